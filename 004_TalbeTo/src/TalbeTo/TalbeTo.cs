@@ -1,0 +1,688 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using WBPROXYLib;
+using AxPropGridLibSh;
+using PropGridLibSh;
+using SimulatorLib;
+
+
+internal partial class Module1
+{
+    internal static object GetControlPropertyValue(Control pControl, string pPropName)
+    {
+        // Calls from a worker thread are marshalled to the control's UI thread through Invoke,
+        // which re-enters this method on the owning thread.
+        if (pControl.InvokeRequired)
+        {
+            var myDelegate = new TalbeTo.GetControlValueCallback(GetControlPropertyValue);
+            return pControl.Invoke(myDelegate, new object[] { pControl, pPropName });
+        }
+        else
+        {
+            Type t = pControl.GetType();
+            if (t != null)
+            {
+                PropertyInfo pi = t.GetProperty(pPropName);
+                if (pi != null)
+                {
+                    return pi.GetValue(pControl, null);
+                }
+            }
+
+            // Returns null both for an unknown property name and for a property whose value is
+            // null, so a caller cannot tell the two apart.
+            return null;
+        }
+    }
+
+    internal static unsafe bool IsValidHeaderInfo(void* pHeaderInfo)
+    {
+        if (pHeaderInfo == null)
+        {
+            return false;
+        }
+
+        // The header starts with two ints, the major version at offset 0 and the minor version at
+        // offset 4.
+        int nMajor = *(int*)pHeaderInfo;
+        int nMinor = *(int*)((nint)pHeaderInfo + 4);
+        if (nMajor > 99 || nMajor < 0)
+        {
+            return false;
+        }
+
+        if (nMinor > 999 || nMinor < 0)
+        {
+            return false;
+        }
+
+        // Only versions up to 2.0 are accepted. For example 1.999 and 2.0 pass, while 2.1 and 3.0
+        // fail.
+        if (nMajor > 2 || (nMajor == 2 && nMinor > 0))
+        {
+            return false;
+        }
+
+        return true;
+    }
+
+    internal static unsafe int InitHeaderInfo(void* pHeaderInfo)
+    {
+        if (pHeaderInfo == null)
+        {
+            // -691 is the same error code NormalizeObjectName returns for a null argument.
+            return -691;
+        }
+
+        *(int*)pHeaderInfo = 2;
+        *(int*)((nint)pHeaderInfo + 4) = 0;
+
+        return 0;
+    }
+
+    internal static unsafe int NormalizeObjectName(char* wcObjectName)
+    {
+        if (wcObjectName == null)
+        {
+            return -691;
+        }
+
+        int nSize = 0;
+        sbyte* pCreateInfo;
+
+        // Code page 3 is CP_THREADACP. Passing -1 with a null buffer returns the required byte
+        // count, including the terminator.
+        nSize = WideCharToMultiByte(3u, 0u, wcObjectName, -1, null, 0, null, null);
+
+        // Names that fit in 16 bytes plus the terminator are left unchanged. Longer names are cut
+        // to the first 16 bytes and written back over the caller's buffer, which must therefore
+        // hold at least 17 wide characters.
+        if (nSize > 16)
+        {
+            pCreateInfo = (sbyte*)ano((uint)nSize);
+            WideCharToMultiByte(3u, 0u, wcObjectName, (int)wcslen(wcObjectName) + 1, pCreateInfo, nSize, null, null);
+            // Cutting at a byte offset can split a multibyte character; converting back then turns
+            // that partial character into whatever the system maps it to.
+            pCreateInfo[16] = 0;
+            MultiByteToWideChar(3u, 0u, pCreateInfo, -1, wcObjectName, 17);
+            ank(pCreateInfo);
+        }
+
+        return 0;
+    }
+
+    internal static unsafe std.ListContainer.ListIterator* ListInsertAtEnd(std.ListContainer* pList, std.ListContainer.ListIterator* pIterator)
+    {
+        // Offset 20 of the list holds the sentinel head node, whose next pointer is the first real
+        // element; an empty list gives back the head itself.
+        std.ListNodeBase._Node* pHead = *(std.ListNodeBase._Node**)((nint)pList + 20);
+        ConstructIterator(pIterator, *GetNextNodePtr(pHead), pList);
+        return pIterator;
+    }
+
+    internal static unsafe std.ListContainer.ListIterator* ListInsertAtBegin(std.ListContainer* pList, std.ListContainer.ListIterator* pIterator)
+    {
+        // The iterator is built on the sentinel head node, which is also what other code compares
+        // against as the past-the-end position.
+        ConstructIterator(pIterator, *(std.ListNodeBase._Node**)((nint)pList + 20), pList);
+        return pIterator;
+    }
+
+    internal static unsafe void ListClear(std.ListContainer* pList)
+    {
+        std.ListNodeBase._Node* pHead = *(std.ListNodeBase._Node**)((nint)pList + 20);
+        // Take the first real node before the head is relinked to itself, because after that the
+        // chain can only be reached through pNode.
+        std.ListNodeBase._Node* pNode = *GetNextNodePtr(pHead);
+        *GetNextNodePtr(pHead) = pHead;
+        *GetPrevNodePtr(pHead) = pHead;
+        *(int*)((nint)pList + 24) = 0;
+
+        // The old chain is walked until it comes back to the sentinel; the head was already reset
+        // above, so the list reads as empty even while nodes are still being freed.
+        while (pNode != pHead)
+        {
+            // Read the next pointer before the node is released, since the node's memory is gone
+            // after DeallocateNode.
+            std.ListNodeBase._Node* pNext = *GetNextNodePtr(pNode);
+            ReleaseNodeMemory((std.ListNodeAllocator*)((nint)pList + 8), pNode);
+            DeallocateNode((std.ListNodeAllocator*)((nint)pList + 8), pNode, 1u);
+            pNode = pNext;
+        }
+    }
+
+    internal static unsafe OBJECT_PARENT_INFO* GetIteratorParentInfo(std.ListContainer.ListIterator* pIterator)
+    {
+        return ReadIteratorParent(pIterator);
+    }
+
+    internal static unsafe bool IteratorNotEquals(std.ListContainer.ListIteratorBase* pLeft, std.ListContainer.ListIteratorBase* pRight)
+    {
+        return !IteratorEquals(pLeft, pRight);
+    }
+
+    internal static unsafe void DestroyListHead(std.ListHead* pHead)
+    {
+        DestroyListHeadBase((std.ListHeadBase*)pHead);
+    }
+
+    internal static unsafe void DestroyListHeadBase(std.ListHeadBase* pHead)
+    {
+        DestroyListNodeBase((std.ListNodeBase*)pHead);
+    }
+
+    internal static unsafe void DestroyListNodeBase(std.ListNodeBase* pNodeBase)
+    {
+        DestroyListAllocatorBase((std.ListAllocatorBase*)pNodeBase);
+    }
+
+    internal static unsafe std.ListNodeBase._Node** GetNextNodePtr(std.ListNodeBase._Node* _Pnode)
+    {
+        // The next link sits at offset 0 of a node and the previous link at offset 4, so this
+        // layout assumes 4-byte pointers.
+        return (std.ListNodeBase._Node**)_Pnode;
+    }
+
+    internal static unsafe std.ListNodeBase._Node** GetPrevNodePtr(std.ListNodeBase._Node* _Pnode)
+    {
+        return (std.ListNodeBase._Node**)((nint)_Pnode + 4);
+    }
+
+    internal static unsafe void ListRelease(std.ListContainer* pList)
+    {
+        ListClear(pList);
+        // ListClear leaves the sentinel in place with links to itself; only here is it freed, and
+        // the head slot is set to null so the list is no longer usable without rebuilding it.
+        std.ListNodeBase._Node* pHead = *(std.ListNodeBase._Node**)((nint)pList + 20);
+        DestroyNodePointer((std.ListPointerAllocator*)((nint)pList + 12), GetNextNodePtr(pHead));
+        DestroyNodePointer((std.ListPointerAllocator*)((nint)pList + 12), GetPrevNodePtr(pHead));
+        DeallocateNode((std.ListNodeAllocator*)((nint)pList + 8), pHead, 1u);
+        *(std.ListNodeBase._Node**)((nint)pList + 20) = null;
+    }
+
+    internal static unsafe std.PointerSwapHelper* GetAllocatorSelf(std.PointerSwapHelper* pAllocator)
+    {
+        return pAllocator;
+    }
+
+    internal static unsafe std.PointerSwapHelper* GetAllocatorSelfCopy(std.PointerSwapHelper* pAllocator, std.PointerSwapHelper* pOther)
+    {
+        return pAllocator;
+    }
+
+    internal static unsafe void DeallocateNode(std.ListNodeAllocator* pAllocator, std.ListNodeBase._Node* _Ptr, uint nCount)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe void ReleaseNodeMemory(std.ListNodeAllocator* pAllocator, std.ListNodeBase._Node* _Ptr)
+    {
+        FreeNodeSlot(_Ptr);
+    }
+
+    internal static unsafe std.ListContainer.ListIterator* ConstructIterator(std.ListContainer.ListIterator* pIterator, std.ListNodeBase._Node* _Pnode, std.ListContainer* _Plist)
+    {
+        InitIteratorBase((std.ListContainer.ListIteratorBase*)pIterator, _Pnode, _Plist);
+        return pIterator;
+    }
+
+    internal static unsafe OBJECT_PARENT_INFO* ReadIteratorParent(std.ListContainer.ListIterator* pIterator)
+    {
+        return GetIteratorValuePtr((std.ListContainer.ListIteratorBase*)pIterator);
+    }
+
+    internal static unsafe std.ListContainer.ListIterator* IncrementIterator(std.ListContainer.ListIterator* pIterator)
+    {
+        IncrementIteratorBase((std.ListContainer.ListIteratorBase*)pIterator);
+        return pIterator;
+    }
+
+    internal static unsafe bool IteratorEquals(std.ListContainer.ListIteratorBase* pLeft, std.ListContainer.ListIteratorBase* pRight)
+    {
+        if (!IteratorIsValid((std._Iterator_base_aux*)pLeft) || !IteratorEquals((std._Iterator_base_aux*)pLeft, (std._Iterator_base_aux*)pRight))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // Two iterators are equal when they point at the same node; the check above first requires
+        // both to be valid and to belong to the same container.
+        return *(std.ListNodeBase._Node**)((nint)pLeft + 4) == *(std.ListNodeBase._Node**)((nint)pRight + 4);
+    }
+
+    internal static unsafe std.ListNodeBase._Node* AllocateNodes(std.ListNodeAllocator* pAllocator, uint _Count)
+    {
+        return AllocateNodeStorage(_Count, null);
+    }
+
+    internal static unsafe void ConstructNodePointer(std.ListPointerAllocator* pAllocator, std.ListNodeBase._Node** _Ptr, std.ListNodeBase._Node** _Val)
+    {
+        AllocateNodePointerCopy(_Ptr, _Val);
+    }
+
+    internal static unsafe void DestroyNodePointer(std.ListPointerAllocator* pAllocator, std.ListNodeBase._Node** _Ptr)
+    {
+        DestroyNodePointerSlot(_Ptr);
+    }
+
+    internal static unsafe std.ListContainer.ListIteratorBase* InitIteratorBase(std.ListContainer.ListIteratorBase* pIterator, std.ListNodeBase._Node* _Pnode, std.ListContainer* _Plist)
+    {
+        InitIteratorSource((std.ListIteratorSource*)pIterator);
+        *(std.ListNodeBase._Node**)((nint)pIterator + 4) = _Pnode;
+        if (_Plist == null)
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        CopyIteratorBase((std._Iterator_base_aux*)pIterator, (std._Container_base_aux*)_Plist);
+        return pIterator;
+    }
+
+    internal static unsafe OBJECT_PARENT_INFO* GetIteratorValuePtr(std.ListContainer.ListIteratorBase* pIterator)
+    {
+        if (!IteratorIsValid((std._Iterator_base_aux*)pIterator))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // Dereferencing the sentinel head is rejected, because the head carries no element value.
+        if (*(std.ListNodeBase._Node**)((nint)pIterator + 4) == *(std.ListNodeBase._Node**)((nint)GetIteratorContainer((std._Iterator_base_aux*)pIterator) + 20))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        return GetNodeValuePtr2(*(std.ListNodeBase._Node**)((nint)pIterator + 4));
+    }
+
+    internal static unsafe std.ListContainer.ListIteratorBase* IncrementIteratorBase(std.ListContainer.ListIteratorBase* pIterator)
+    {
+        if (!IteratorIsValid((std._Iterator_base_aux*)pIterator))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // Stepping past the sentinel is rejected, so an iterator cannot move beyond the end.
+        if (*(std.ListNodeBase._Node**)((nint)pIterator + 4) == *(std.ListNodeBase._Node**)((nint)GetIteratorContainer((std._Iterator_base_aux*)pIterator) + 20))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        *(std.ListNodeBase._Node**)((nint)pIterator + 4) = *GetNextNodePtr(*(std.ListNodeBase._Node**)((nint)pIterator + 4));
+        return pIterator;
+    }
+
+    internal static unsafe std.ListNodeBase._Node* GetIteratorNode(std.ListContainer.ListIteratorBase* pIterator)
+    {
+        return *(std.ListNodeBase._Node**)((nint)pIterator + 4);
+    }
+
+    internal static unsafe std.ListIteratorSource* InitIteratorSource(std.ListIteratorSource* pSource)
+    {
+        InitIteratorStateBase((std.ListIteratorStateBase*)pSource);
+        return pSource;
+    }
+
+    internal static unsafe std.ListIteratorStateBase* InitIteratorStateBase(std.ListIteratorStateBase* pState)
+    {
+        ResetIteratorBase((std._Iterator_base_aux*)pState);
+        return pState;
+    }
+
+    internal static unsafe OBJECT_PARENT_INFO* GetNodeValuePtr2(std.ListNodeBase._Node* _Pnode)
+    {
+        // The node payload starts at offset 8, after the two 4-byte link pointers.
+        return (OBJECT_PARENT_INFO*)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe uint GetListMaxSize(std.ListContainer* pList)
+    {
+        return ComputeMaxSize((std.PointerSwapHelper*)((nint)pList + 16));
+    }
+
+    internal static unsafe void SetAllocatorPointers(std.PointerSwapHelper* pAllocator, OBJECT_PARENT_INFO* _Ptr, OBJECT_PARENT_INFO* _Val)
+    {
+        ConstructParentInfo(_Ptr, _Val);
+    }
+
+    internal static unsafe uint ComputeMaxSize(std.PointerSwapHelper* pAllocator)
+    {
+        // 536870911 is 0x1FFFFFFF, the largest count for which count times 8 still fits in 32
+        // bits. The guard keeps the result at least 1.
+        uint nCount = 536870911u;
+        return 0u < nCount ? nCount : 1u;
+    }
+
+    internal static unsafe void FreeNodeSlot(std.ListNodeBase._Node* _Ptr)
+    {
+    }
+
+    internal static unsafe std.ListPointerAllocator* ReturnPointerAllocator(std.ListPointerAllocator* pAllocator, std.PointerSwapHelper* pOther)
+    {
+        return pAllocator;
+    }
+
+    internal static unsafe void AllocateNodePointerCopy(std.ListNodeBase._Node** _Ptr, std.ListNodeBase._Node** _Val)
+    {
+        // Placement construction of one 4-byte pointer slot at _Ptr; the copy happens only when a
+        // slot comes back.
+        std.ListNodeBase._Node** pSlot = (std.ListNodeBase._Node**)PlacementNew(4u, _Ptr);
+        if (pSlot != null)
+        {
+            *pSlot = *_Val;
+        }
+    }
+
+    internal static unsafe void DestroyNodePointerSlot(std.ListNodeBase._Node** _Ptr)
+    {
+    }
+
+    internal static unsafe std.ListNodeAllocator* ReturnNodeAllocator(std.ListNodeAllocator* pAllocator, std.PointerSwapHelper* pOther)
+    {
+        return pAllocator;
+    }
+
+    internal static unsafe std.AllocatorHolder* ReturnAllocatorHolder(std.AllocatorHolder* pHolder, std.PointerSwapHelper* pOther)
+    {
+        return pHolder;
+    }
+
+    internal static string FormatElapsedTime(uint dwTime)
+    {
+        uint dwTimeValue = dwTime;
+
+        // msec
+        int nMSec = (int)(dwTimeValue % 1000u);
+        // The remainders split milliseconds into h:m:s:ms. For example 3723004 gives 01 : 02 : 03
+        // : 004. Hours are not wrapped at 24, so values over 99 hours print with more than two
+        // digits.
+        dwTimeValue /= 1000;
+
+        // sec
+        int nSec = (int)(dwTimeValue % 60u);
+        dwTimeValue /= 60;
+
+        // min
+        int nMin = (int)(dwTimeValue % 60u);
+        dwTimeValue /= 60;
+
+        // hour
+        int nHour = (int)(dwTimeValue);
+
+        String str = String.Format("{0:D2} : {1:D2} : {2:D2} : {3:D3}", nHour, nMin, nSec, nMSec);
+
+        return str;
+    }
+
+    internal static unsafe double Dot2D(Tuple2f_t* v1, Tuple2f_t* v2)
+    {
+        // A Tuple2f_t is read as two consecutive doubles at offsets 0 and 8.
+        return *(double*)v1 * *(double*)v2 + *(double*)((nint)v1 + 8) * *(double*)((nint)v2 + 8);
+    }
+
+    internal static unsafe double Dot3D(Tuple3f_t* v1, Tuple3f_t* v2)
+    {
+        // A Tuple3f_t is read as three consecutive doubles at offsets 0, 8 and 16.
+        return *(double*)v1 * *(double*)v2 + *(double*)((nint)v1 + 8) * *(double*)((nint)v2 + 8) + *(double*)((nint)v1 + 16) * *(double*)((nint)v2 + 16);
+    }
+
+    internal static unsafe double SquaredLength3D(double* v)
+    {
+        double pretval = *(double*)v * *(double*)v + *(double*)((nint)v + 8) * *(double*)((nint)v + 8) + *(double*)((nint)v + 16) * *(double*)((nint)v + 16);
+        return pretval;
+    }
+
+    internal static unsafe double Length2D(Tuple2f_t* v)
+    {
+        return sqrt(*(double*)v * *(double*)v + *(double*)((nint)v + 8) * *(double*)((nint)v + 8));
+    }
+
+    internal static unsafe double Length3D(double* v)
+    {
+        double pretval = sqrt(SquaredLength3D(v));
+        return pretval;
+    }
+
+    internal static unsafe void Normalize3D(double* v)
+    {
+        // A zero-length vector makes lengthinv infinite, so each component turns into NaN (0 times
+        // infinity).
+        double lengthinv = 1.0 / Length3D(v);
+
+        v[0] *= lengthinv;
+        v[1] *= lengthinv;
+        v[2] *= lengthinv;
+    }
+
+    internal static unsafe void Normalize3D(Tuple3f_t* v)
+    {
+        Normalize3D((double*)v);
+    }
+
+    /// <summary>
+    /// The 4x4 matrix is row-major doubles, with element [r][c] at offset (r*4+c)*8.
+    /// </summary>
+    internal static unsafe void SetZeroMatrix4(Matrix4f_t* M)
+    {
+        *(double*)((nint)M + 120) = 0.0; //(*M)[3][3]
+        *(double*)((nint)M + 88) = 0.0; //(*M)[2][3]
+        *(double*)((nint)M + 56) = 0.0; //(*M)[1][3]
+        *(double*)((nint)M + 24) = 0.0; //(*M)[0][3]
+
+        *(double*)((nint)M + 112) = 0.0; //(*M)[3][2]
+        *(double*)((nint)M + 80) = 0.0; //(*M)[2][2]
+        *(double*)((nint)M + 48) = 0.0; //(*M)[1][2]
+        *(double*)((nint)M + 16) = 0.0; //(*M)[0][2]
+
+        *(double*)((nint)M + 104) = 0.0; //(*M)[3][1]
+        *(double*)((nint)M + 72) = 0.0; //(*M)[2][1]
+        *(double*)((nint)M + 40) = 0.0; //(*M)[1][1]
+        *(double*)((nint)M + 8) = 0.0; //(*M)[0][1]
+
+        *(double*)((nint)M + 96) = 0.0; //(*M)[3][0]
+        *(double*)((nint)M + 64) = 0.0; //(*M)[2][0]
+        *(double*)((nint)M + 32) = 0.0; //(*M)[1][0]
+        *(double*)M = 0.0;//(*M)[0][0]
+    }
+
+    internal static unsafe void SetIdentityMatrix4(Matrix4f_t* M)
+    {
+        // The matrix is cleared first so that only the diagonal ends up as 1.
+        SetZeroMatrix4(M);
+
+        *(double*)((nint)M + 120) = 1.0; //(*M)[3][3]
+        *(double*)((nint)M + 80) = 1.0; //(*M)[2][2]
+        *(double*)((nint)M + 40) = 1.0; //(*M)[1][1]
+        *(double*)M = 1.0;//(*M)[0][0]
+    }
+
+    /// <summary>
+    /// The 3x3 source is row-major with an offset of (r*3+c)*8. Only the top-left 3x3 block of
+    /// NewObj is written, so row 3 and column 3 keep their previous values.
+    /// </summary>
+    internal static unsafe void ExpandMatrix3To4(Matrix3f_t* M, Matrix4f_t* NewObj)
+    {
+        *(double*)NewObj = *(double*)M;//(*NewObj)[0][0] = (*M)[0][0];
+        *(double*)((nint)NewObj + 32) = *(double*)((nint)M + 24); //(*NewObj)[1][0] = (*M)[1][0];
+        *(double*)((nint)NewObj + 64) = *(double*)((nint)M + 48); //(*NewObj)[2][0] = (*M)[2][0];
+
+        *(double*)((nint)NewObj + 8) = *(double*)((nint)M + 8); //(*NewObj)[0][1] = (*M)[0][1];
+        *(double*)((nint)NewObj + 40) = *(double*)((nint)M + 32); //(*NewObj)[1][1] = (*M)[1][1];
+        *(double*)((nint)NewObj + 72) = *(double*)((nint)M + 56); //(*NewObj)[2][1] = (*M)[2][1];
+
+        *(double*)((nint)NewObj + 16) = *(double*)((nint)M + 16); //(*NewObj)[0][2] = (*M)[0][2];
+        *(double*)((nint)NewObj + 48) = *(double*)((nint)M + 40); //(*NewObj)[1][2] = (*M)[1][2];
+        *(double*)((nint)NewObj + 80) = *(double*)((nint)M + 64); //(*NewObj)[2][2] = (*M)[2][2];
+    }
+
+    internal static unsafe void ResetPointSettings(POINT_SETTING_INFO* @this)
+    {
+        ResetSettings((SETTING_INFO*)@this);
+    }
+
+    internal static unsafe void* ReleaseAviManager(TalbeTo.AviManager* @this, uint nFlags)
+    {
+        CloseAviManager(@this);
+        // Bit 0 of nFlags asks for the object's memory to be freed after it is closed. Without
+        // that bit only the close runs, which fits storage the caller owns.
+        if ((nFlags & 1u) != 0u)
+        {
+            delete(@this);
+        }
+
+        return @this;
+    }
+
+    internal static unsafe std.ContactList.ContactIterator* ContactListInsertAtEnd(std.ContactList* pList, std.ContactList.ContactIterator* pIterator)
+    {
+        // Same sentinel layout as the object list: the head sits at offset 20 and its next pointer
+        // is the first contact.
+        std.ContactListBase._Node* pHead = *(std.ContactListBase._Node**)((nint)pList + 20);
+        InitContactIterator(pIterator, *GetContactNextPtr(pHead), pList);
+        return pIterator;
+    }
+
+    internal static unsafe std.ContactList.ContactIterator* ContactListInsertAtBegin(std.ContactList* pList, std.ContactList.ContactIterator* pIterator)
+    {
+        InitContactIterator(pIterator, *(std.ContactListBase._Node**)((nint)pList + 20), pList);
+        return pIterator;
+    }
+
+    internal static unsafe ROBOT_CONTACT_INFO** GetContactValuePtr(std.ContactList.ContactIterator* pIterator)
+    {
+        if (!IteratorIsValid((std._Iterator_base_aux*)pIterator))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // The sentinel head holds no contact, so dereferencing it is rejected.
+        if (*(std.ContactListBase._Node**)((nint)pIterator + 4) == *(std.ContactListBase._Node**)((nint)GetIteratorContainer((std._Iterator_base_aux*)pIterator) + 20))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        return GetContactValuePtrFromNode(*(std.ContactListBase._Node**)((nint)pIterator + 4));
+    }
+
+    internal static unsafe bool ContactIteratorNotEquals(std.ContactList.ContactIterator* pLeft, std.ContactList.ContactIterator* pRight)
+    {
+        return !ContactIteratorEquals(pLeft, pRight);
+    }
+
+    internal static unsafe std.ContactListBase._Node** GetContactNextPtr(std.ContactListBase._Node* _Pnode)
+    {
+        return (std.ContactListBase._Node**)_Pnode;
+    }
+
+    internal static unsafe ROBOT_CONTACT_INFO** GetContactValuePtrFromNode(std.ContactListBase._Node* _Pnode)
+    {
+        // The node stores a pointer to a ROBOT_CONTACT_INFO at offset 8, so this returns the
+        // address of that stored pointer.
+        return (ROBOT_CONTACT_INFO**)((nint)_Pnode + 8);
+    }
+
+    internal static unsafe std.ContactList.ContactIterator* InitContactIterator(std.ContactList.ContactIterator* pIterator, std.ContactListBase._Node* _Pnode, std.ContactList* _Plist)
+    {
+        InitContactIteratorBase((std.ContactIteratorBase*)pIterator);
+        *(std.ContactListBase._Node**)((nint)pIterator + 4) = _Pnode;
+        if (_Plist == null)
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        CopyIteratorBase((std._Iterator_base_aux*)pIterator, (std._Container_base_aux*)_Plist);
+        return pIterator;
+    }
+
+    internal static unsafe std.ContactList.ContactIterator* IncrementContactIterator(std.ContactList.ContactIterator* pIterator)
+    {
+        if (!IteratorIsValid((std._Iterator_base_aux*)pIterator))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // Advancing from the sentinel is rejected, which stops the iterator at the end of the
+        // list.
+        if (*(std.ContactListBase._Node**)((nint)pIterator + 4) == *(std.ContactListBase._Node**)((nint)GetIteratorContainer((std._Iterator_base_aux*)pIterator) + 20))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        *(std.ContactListBase._Node**)((nint)pIterator + 4) = *GetContactNextPtr(*(std.ContactListBase._Node**)((nint)pIterator + 4));
+        return pIterator;
+    }
+
+    internal static unsafe bool ContactIteratorEquals(std.ContactList.ContactIterator* pLeft, std.ContactList.ContactIterator* pRight)
+    {
+        if (!IteratorIsValid((std._Iterator_base_aux*)pLeft) || !IteratorEquals((std._Iterator_base_aux*)pLeft, (std._Iterator_base_aux*)pRight))
+        {
+            _invalid_parameter_noinfo();
+        }
+
+        // Equal when both point at the same node, after checking that both belong to the same
+        // list.
+        return *(std.ContactListBase._Node**)((nint)pLeft + 4) == *(std.ContactListBase._Node**)((nint)pRight + 4);
+    }
+
+    internal static unsafe std.ContactIteratorBase* InitContactIteratorBase(std.ContactIteratorBase* pIterator)
+    {
+        InitContactIteratorState((std.ContactIteratorState*)pIterator);
+        return pIterator;
+    }
+
+    internal static unsafe std.ContactIteratorState* InitContactIteratorState(std.ContactIteratorState* pState)
+    {
+        ResetIteratorBase((std._Iterator_base_aux*)pState);
+        return pState;
+    }
+
+    internal static string FormatElapsedTimeLegacy(uint dwTime)
+    {
+        uint dwTimeValue = dwTime;
+
+        // msec
+        int nMSec = (int)(dwTimeValue % 1000u);
+        dwTimeValue /= 1000;
+
+        // sec
+        int nSec = (int)(dwTimeValue % 60u);
+        dwTimeValue /= 60;
+
+        // min
+        int nMin = (int)(dwTimeValue % 60u);
+        dwTimeValue /= 60;
+
+        // hour
+        int nHour = (int)(dwTimeValue);
+
+        return String.Format("{0:D2} : {1:D2} : {2:D2} : {3:D3}", nHour, nMin, nSec, nMSec);
+    }
+}
+
+
+namespace TalbeTo
+{
+    internal unsafe class CADLOADER_INFO
+    {
+        public void* pCADLoader;
+        public WorldObject* pWorldObject;
+        public int nCount;
+    }
+
+    public class CONNECTION_INFO
+    {
+        public int nRCType;
+        public int nPort;
+        public int MemoryId;
+        public int nConnectStatus;
+        public ushort usCtrlPhase;
+        public ushort usCtrlOprMode;
+        /// <summary>
+        /// Together with hFileMapObject this holds the native handle and view of a file mapping.
+        /// Both are raw pointers, so their lifetime is managed outside this class.
+        /// </summary>
+        public unsafe void* MappedMemoryFile;
+        public string pConnectName;// RC오브젝트 이름
+        public string pIPAddress;// IP주소
+        public unsafe void* hFileMapObject;
+    }
+}
