@@ -1,0 +1,553 @@
+// Stand-in for the virtual robot controller behind the controller proxy (WBPROXYLib): one controller, shared by every
+// WBPControllerClass connected to it, keeping its state in memory (I/O, memory I/O, robot, points, variables, tasks,
+// settings) and its files in a folder (WBPControllerClass.DataFolder; "\Mounted Volume\X" maps to DataFolder\X).
+// It runs a small command subset (Print, Motor/Power, Go/Move/Jump, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
+// assignment, Wait, Call, Xqt, Reset) from the command interface and, line by line, in the functions of the imported
+// program (.obj, else .prg). The robot has six axes that move as they are commanded (joint n = coordinate n).
+// Events go out on a thread of their own, in order.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+
+namespace WBPROXYLib
+{
+    internal sealed class SpelError : Exception
+    {
+        internal readonly int Code;
+        internal SpelError(int code) { Code = code; }
+    }
+
+    internal sealed class Var
+    {
+        internal static readonly string[] Types = { "Boolean", "Byte", "Double", "Integer", "Long", "Real", "Short", "String", "Int8", "Int16", "Int32", "Int64", "UByte", "UShort", "UInt32", "UInt64" };
+        internal string Name, Prog = "";
+        internal int Type, Scope, Id, Dims;
+        internal int[] UB = new int[3];
+        internal readonly Dictionary<string, string> Val = new Dictionary<string, string>();
+        internal string TypeName => Types[Type - 1];
+        internal string Get(string k) => Val.TryGetValue(k, out var v) ? v : TypeName == "String" ? "" : TypeName == "Boolean" ? "False" : "0";
+        internal void Set(string k, object v)
+        {
+            string t = TypeName;
+            Val[k] = t == "String" ? VController.Str(v) : t == "Boolean" ? (VController.Num(v) != 0 ? "True" : "False")
+                : t == "Real" || t == "Double" ? VController.Str(VController.Num(v)) : VController.Str(Math.Round(VController.Num(v), MidpointRounding.AwayFromZero));
+        }
+        internal string Key(int[] idx)
+        {
+            idx = idx ?? new int[0];
+            if (idx.Length != Dims || idx.Where((x, i) => x < 0 || x > UB[i]).Any()) throw new SpelError(VController.ErrArg);
+            return string.Join(",", idx);
+        }
+    }
+
+    internal sealed class Func { internal string Name, Prog; internal int Id, Start, End; internal string[] Lines; }
+    internal sealed class Frame { internal Func F; internal int Line; internal readonly List<Var> Locals = new List<Var>(); }
+
+    internal sealed class VTask
+    {
+        internal int Id, State = 1;
+        internal string Name;
+        internal DateTime Start = DateTime.Now;
+        internal volatile bool Abort;
+        internal readonly ManualResetEvent Gate = new ManualResetEvent(true);
+        internal Ctx C;
+        internal string Where() { var f = C.F; return f == null ? Name : $"{Name},{f.F.Name},{f.F.Prog},{f.Line}"; }
+    }
+
+    // The context a statement runs in: a task, or a command from one proxy (prints collected for its reply).
+    internal sealed class Ctx
+    {
+        internal VTask T;
+        internal WBPControllerClass Client;
+        internal bool PrintEvents;
+        internal volatile bool Abort;
+        internal readonly List<string> Out = new List<string>();
+        internal readonly List<Frame> Frames = new List<Frame>();
+        internal Frame F { get { lock (Frames) return Frames.LastOrDefault(); } }
+    }
+
+    internal sealed class VController
+    {
+        internal const int ErrSyntax = 2001, ErrNoFunc = 2002, ErrNoPoint = 2003, ErrMotorOff = 2004, ErrFile = 2005, ErrTask = 2006,
+            ErrArg = 2007, ErrBusy = 2008, ErrNotSet = 2009, ErrNoModel = 2010, ErrAbort = 2011, ErrNoController = 2012,
+            ErrNotSupported = 2013, ErrNoRobot = 2014, ErrPassword = 2015, ErrNoVar = 2016, ErrVirtualIO = 2017, ErrCollision = 2019, ErrNoProject = 1104, ErrNotConnected = 1502;
+        internal static readonly Dictionary<int, string> Messages = new Dictionary<int, string> {
+            { ErrSyntax, "Syntax error or unknown command." }, { ErrNoFunc, "Function is not defined." }, { ErrNoPoint, "Point is not defined." },
+            { ErrMotorOff, "Motors are off." }, { ErrFile, "File not found or cannot be written." }, { ErrTask, "No such task, or the task is not in that state." },
+            { ErrArg, "Argument out of range." }, { ErrBusy, "A command is already executing." }, { ErrNotSet, "This setting has not been stored on the controller." },
+            { ErrNoModel, "No model data for this manipulator." }, { ErrAbort, "Command aborted." }, { ErrNoController, "Controller not found." },
+            { ErrNotSupported, "Not supported by the virtual controller." }, { ErrNoRobot, "No manipulator is defined." }, { ErrPassword, "Wrong password." },
+            { ErrNoVar, "Variable is not defined." }, { ErrVirtualIO, "Inputs can only be set with virtual I/O enabled." }, { ErrCollision, "Collision detected." }, { 2018, "Socket error." },
+            { ErrNoProject, "No project on the controller." }, { ErrNotConnected, "Not connected to the controller." } };
+
+        internal static readonly VController It = new VController();
+        internal readonly object Sync = new object();
+        internal readonly List<WBPControllerClass> Clients = new List<WBPControllerClass>();
+        readonly BlockingCollection<Action> events = new BlockingCollection<Action>();
+
+        // Controller state
+        internal uint[] In, OutBits, Mem;
+        internal double[] Pos;
+        internal bool Motor, PowerHigh, ProjectOpen;
+        internal int Mode, ErrCode, ErrJoint, Speed, SpeedLevel, JogGroup;
+        internal int[] Accel;
+        internal Dictionary<string, object[]> Settings;
+        internal Dictionary<int, object[]> Mnp;
+        internal Dictionary<int, double[]> Points;
+        internal List<Var> Globals, Preserved;
+        internal Dictionary<string, Func> Funcs;
+        internal VTask[] Tasks;
+        internal HashSet<long> BPs;
+        internal List<string> ErrHist;
+        int jogAxis = -1, jogDir; DateTime jogT;
+
+        VController()
+        {
+            Reset();
+            new Thread(() => { foreach (var a in events.GetConsumingEnumerable()) { try { a(); } catch (Exception) { } } }) { IsBackground = true, Name = "Controller events" }.Start();
+        }
+
+        internal void Reset()
+        {
+            lock (Sync)
+            {
+                if (Tasks != null) foreach (var t in Tasks.Where(t => t != null)) { t.Abort = true; t.Gate.Set(); }
+                In = new uint[24]; OutBits = new uint[24]; Mem = new uint[8]; Pos = new double[6];
+                Motor = PowerHigh = ProjectOpen = false; Mode = 1; ErrCode = ErrJoint = 0; Speed = 5; SpeedLevel = 0; JogGroup = 0; Accel = new[] { 10, 10 };
+                Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); Points = new Dictionary<int, double[]>();
+                Globals = new List<Var>(); Preserved = new List<Var>(); Funcs = null; Tasks = new VTask[33]; BPs = new HashSet<long>(); ErrHist = new List<string>();
+                jogAxis = -1;
+            }
+        }
+
+        // Events: queued and raised on the event thread, to every connected proxy or to one.
+        internal void Raise(Action<WBPControllerClass> a, WBPControllerClass only = null) =>
+            events.Add(() => { WBPControllerClass[] cs; lock (Sync) cs = only != null ? new[] { only } : Clients.ToArray(); foreach (var c in cs) a(c); });
+        void TaskEvent(int code, int task, string msg) => Raise(c => c.OnTask(code, task, msg));
+
+        // ---- files ----
+        internal static string Folder => WBPControllerClass.DataFolder;
+        internal static string Map(string p)
+        {
+            p = (p ?? "").Replace('/', '\\');
+            if (p.StartsWith("\\Mounted Volume", StringComparison.OrdinalIgnoreCase)) p = p.Substring(15);
+            return Path.Combine(Folder, p.Trim('\\').Replace('\\', Path.DirectorySeparatorChar));
+        }
+        internal static string ProjectDir => Map("Project");
+        internal static void CopyDir(string from, string to)
+        {
+            if (!Directory.Exists(from)) throw new SpelError(ErrFile);
+            Directory.CreateDirectory(to);
+            foreach (var f in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                var d = Path.Combine(to, f.Substring(from.Length).TrimStart(Path.DirectorySeparatorChar));
+                Directory.CreateDirectory(Path.GetDirectoryName(d));
+                File.Copy(f, d, true);
+            }
+        }
+
+        // ---- program: the functions and declarations of the project's .obj (else .prg) files, in file-name order ----
+        // A function's ID is its 1-based position over all functions in that order. Preserved variables the program
+        // no longer declares are kept until the project is cleared without keeping them.
+        internal void Load()
+        {
+            var funcs = new Dictionary<string, Func>(StringComparer.OrdinalIgnoreCase);
+            var globals = new List<Var>(); var preserved = new List<Var>();
+            var files = Directory.Exists(ProjectDir) ? Directory.GetFiles(ProjectDir) : new string[0];
+            var progs = files.Where(f => f.EndsWith(".obj", StringComparison.OrdinalIgnoreCase)).ToList();
+            progs.AddRange(files.Where(f => f.EndsWith(".prg", StringComparison.OrdinalIgnoreCase) && !progs.Contains(Path.ChangeExtension(f, ".obj"), StringComparer.OrdinalIgnoreCase)));
+            foreach (var file in progs.OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase))
+            {
+                var lines = File.ReadAllLines(file); string prog = Path.GetFileNameWithoutExtension(file) + ".prg"; Func f = null;
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    var s = StripComment(lines[i]); Match m;
+                    if (f == null && (m = Regex.Match(s, @"^\s*Function\s+(\w+)", RegexOptions.IgnoreCase)).Success)
+                        f = new Func { Name = m.Groups[1].Value, Prog = prog, Id = funcs.Count + 1, Start = i, Lines = lines };
+                    else if (f != null && Regex.IsMatch(s, @"^\s*Fend\b", RegexOptions.IgnoreCase)) { f.End = i; funcs[f.Name] = f; f = null; }
+                    else if (f == null && s.Trim().Length > 0)
+                    {
+                        m = Regex.Match(s, @"^\s*(Global\s+)?(Preserve\s+)?(.*)$", RegexOptions.IgnoreCase);
+                        Declare(m.Groups[3].Value, m.Groups[2].Success ? preserved : globals, m.Groups[2].Success ? 1 : m.Groups[1].Success ? 0 : 2, prog);
+                    }
+                }
+            }
+            lock (Sync)
+            {
+                foreach (var v in globals.Concat(preserved)) { var o = Find(v.Scope == 1 ? Preserved : Globals, v.Name); if (o != null && o.Type == v.Type) foreach (var kv in o.Val) v.Val[kv.Key] = kv.Value; }
+                preserved.AddRange(Preserved.Where(o => Find(preserved, o.Name) == null));
+                for (int i = 0; i < preserved.Count; i++) preserved[i].Id = i + 1;
+                Funcs = funcs; Globals = globals; Preserved = preserved;
+            }
+        }
+        internal Dictionary<string, Func> Program { get { if (Funcs == null) Load(); return Funcs; } }
+
+        // "Integer a, b(10)" adds the variables to the list; anything else is not a declaration.
+        static bool Declare(string s, List<Var> into, int scope, string prog)
+        {
+            var m = Regex.Match(s, @"^\s*(\w+)\s+(.+)$");
+            int type = m.Success ? Array.FindIndex(Var.Types, t => t.Equals(m.Groups[1].Value, StringComparison.OrdinalIgnoreCase)) + 1 : 0;
+            if (type == 0) return false;
+            foreach (var d in SplitTop(m.Groups[2].Value, ","))
+            {
+                var n = Regex.Match(d.Item1, @"^\s*(\w+\$?)\s*(?:\(([\d\s,]*)\))?\s*$");
+                if (!n.Success) throw new SpelError(ErrSyntax);
+                var v = new Var { Name = n.Groups[1].Value, Type = type, Scope = scope, Prog = prog, Id = into.Count + 1 };
+                if (n.Groups[2].Success) { var ub = n.Groups[2].Value.Split(',').Select(x => int.Parse(x.Trim())).ToArray(); v.Dims = ub.Length; ub.CopyTo(v.UB, 0); }
+                into.Add(v);
+            }
+            return true;
+        }
+
+        internal static Var Find(List<Var> l, string name) => l.FirstOrDefault(v => v.Name.Equals(name, StringComparison.OrdinalIgnoreCase));
+        internal Var FindVar(Ctx c, string name) => (c?.F == null ? null : Find(c.F.Locals, name)) ?? Find(Globals, name) ?? Find(Preserved, name);
+
+        // Variable records as the controller reports them: 108 bytes each.
+        internal static byte[] VarInfo(IEnumerable<Var> vars, int task, int stack)
+        {
+            var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+            foreach (var v in vars)
+            {
+                w.Write(Fixed(v.Name, 33)); w.Write((byte)0); w.Write((ushort)v.Type); w.Write((short)v.Scope); w.Write((short)0);
+                foreach (var x in new[] { v.Id, v.Dims, v.UB[0], v.UB[1], v.UB[2], task, stack }) w.Write(x);
+                w.Write(0); w.Write(Fixed(v.Prog, 33)); w.Write(new byte[3]);
+            }
+            return ms.ToArray();
+        }
+        internal static byte[] Fixed(string s, int n) { var b = new byte[n]; Encoding.ASCII.GetBytes(s ?? "", 0, Math.Min((s ?? "").Length, n - 1), b, 0); return b; }
+
+        // ---- I/O ----
+        internal static int Bit(uint[] a, int bit) => bit < 0 || bit >= a.Length * 32 ? throw new SpelError(ErrArg) : (int)(a[bit / 32] >> (bit % 32)) & 1;
+        internal static void SetBit(uint[] a, int bit, int v) { Bit(a, bit); if (v != 0) a[bit / 32] |= 1u << (bit % 32); else a[bit / 32] &= ~(1u << (bit % 32)); }
+        internal static int Bits(uint[] a, int first, int n) { int r = 0; for (int i = 0; i < n; i++) r |= Bit(a, first + i) << i; return r; }
+        internal static void SetBits(uint[] a, int first, int n, int v) { for (int i = 0; i < n; i++) SetBit(a, first + i, (v >> i) & 1); }
+
+        // ---- values ----
+        internal static string Str(object v) => v is double d ? d.ToString("0.######", CultureInfo.InvariantCulture) : (string)v;
+        internal static double Num(object v)
+        {
+            if (v is double d) return d;
+            var s = ((string)v).Trim();
+            return s.Equals("True", StringComparison.OrdinalIgnoreCase) ? -1 : s.Equals("False", StringComparison.OrdinalIgnoreCase) ? 0
+                : double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? d : throw new SpelError(ErrSyntax);
+        }
+        static string StripComment(string s) { bool q = false; for (int i = 0; i < s.Length; i++) { if (s[i] == '"') q = !q; else if (s[i] == '\'' && !q) return s.Substring(0, i); } return s; }
+
+        // Splits at the separators that stand outside quotes and parentheses; each item comes with the separator after it.
+        internal static List<Tuple<string, char>> SplitTop(string s, string seps)
+        {
+            var r = new List<Tuple<string, char>>(); int depth = 0, start = 0; bool q = false;
+            for (int i = 0; i <= s.Length; i++)
+            {
+                char ch = i < s.Length ? s[i] : '\0';
+                if (ch == '"') q = !q;
+                else if (!q && ch == '(') depth++;
+                else if (!q && ch == ')') depth--;
+                else if (ch == '\0' || !q && depth == 0 && seps.IndexOf(ch) >= 0) { r.Add(Tuple.Create(s.Substring(start, i - start).Trim(), ch)); start = i + 1; }
+            }
+            return r;
+        }
+
+        // ---- expressions: numbers, "strings", variables and array elements, Sw/Oport/MemSw/Abs/Int, + - * / Mod, comparisons, And/Or/Not ----
+        sealed class Expr
+        {
+            readonly List<string> t; int i; readonly VController vc; readonly Ctx c;
+            internal Expr(VController vc, Ctx c, string s)
+            {
+                this.vc = vc; this.c = c;
+                t = Regex.Matches(s, @"""[^""]*""|\d+\.?\d*(?:[eE][-+]?\d+)?|\.\d+|[A-Za-z_]\w*\$?|<>|<=|>=|\S").Cast<Match>().Select(m => m.Value).ToList();
+            }
+            string Peek => i < t.Count ? t[i] : "";
+            bool Eat(string s) { if (!Peek.Equals(s, StringComparison.OrdinalIgnoreCase)) return false; i++; return true; }
+            internal object All() { var v = Or(); if (i < t.Count) throw new SpelError(ErrSyntax); return v; }
+            object Or() { var v = And(); while (Eat("Or")) { var r = And(); v = (double)((long)Num(v) | (long)Num(r)); } return v; }
+            object And() { var v = Cmp(); while (Eat("And")) { var r = Cmp(); v = (double)((long)Num(v) & (long)Num(r)); } return v; }
+            object Cmp()
+            {
+                var v = Add(); string op = Peek;
+                if (!new[] { "=", "<>", "<", ">", "<=", ">=" }.Contains(op)) return v;
+                i++; var r = Add();
+                int k = v is string || r is string ? string.CompareOrdinal(Str(v), Str(r)) : Num(v).CompareTo(Num(r));
+                bool b = op == "=" ? k == 0 : op == "<>" ? k != 0 : op == "<" ? k < 0 : op == ">" ? k > 0 : op == "<=" ? k <= 0 : k >= 0;
+                return b ? -1.0 : 0.0;
+            }
+            object Add()
+            {
+                var v = Mul();
+                while (Peek == "+" || Peek == "-")
+                {
+                    bool plus = t[i++] == "+"; var r = Mul();
+                    v = plus && (v is string || r is string) ? Str(v) + Str(r) : (object)(Num(v) + (plus ? 1 : -1) * Num(r));
+                }
+                return v;
+            }
+            object Mul()
+            {
+                var v = Unary();
+                while (Peek == "*" || Peek == "/" || Peek.Equals("Mod", StringComparison.OrdinalIgnoreCase))
+                {
+                    string op = t[i++]; double a = Num(v), b = Num(Unary());
+                    v = op == "*" ? a * b : op == "/" ? a / b : (double)((long)a % (long)b);
+                }
+                return v;
+            }
+            object Unary() => Eat("-") ? -Num(Unary()) : Eat("Not") ? (double)~(long)Num(Unary()) : Primary();
+            object Primary()
+            {
+                string s = Peek; i++;
+                if (s == "(") { var v = Or(); if (!Eat(")")) throw new SpelError(ErrSyntax); return v; }
+                if (s.StartsWith("\"")) return s.Trim('"');
+                if (s.Length > 0 && (char.IsDigit(s[0]) || s[0] == '.')) return Num(s);
+                if (s.Length == 0 || !(char.IsLetter(s[0]) || s[0] == '_')) throw new SpelError(ErrSyntax);
+                var args = new List<object>();
+                if (Eat("(")) { if (!Eat(")")) { do args.Add(Or()); while (Eat(",")); if (!Eat(")")) throw new SpelError(ErrSyntax); } }
+                switch (s.ToLowerInvariant())
+                {
+                    case "sw": return (double)Bit(vc.In, (int)Num(args.Single()));
+                    case "oport": return (double)Bit(vc.OutBits, (int)Num(args.Single()));
+                    case "memsw": return (double)Bit(vc.Mem, (int)Num(args.Single()));
+                    case "abs": return Math.Abs(Num(args.Single()));
+                    case "int": return Math.Floor(Num(args.Single()));
+                }
+                var var = vc.FindVar(c, s) ?? throw new SpelError(ErrNoVar);
+                var val = var.Get(var.Key(args.Select(a => (int)Num(a)).ToArray()));
+                return var.TypeName == "String" ? (object)val : Num(val);
+            }
+        }
+        internal object Eval(string s, Ctx c) => new Expr(this, c, s).All();
+        int Int(string s, Ctx c) => (int)Num(Eval(s, c));
+
+        internal double[] Point(string s, Ctx c)
+        {
+            s = Regex.Replace(s, @"\s*/\s*\d+\s*$", "").Trim(); Match m;
+            if (s == "P*" || s.Equals("Here", StringComparison.OrdinalIgnoreCase)) return (double[])Pos.Clone();
+            if ((m = Regex.Match(s, @"^P(\d+)$", RegexOptions.IgnoreCase)).Success) return Points.TryGetValue(int.Parse(m.Groups[1].Value), out var p) ? (double[])p.Clone() : throw new SpelError(ErrNoPoint);
+            if ((m = Regex.Match(s, @"^XY\s*\((.*)\)$", RegexOptions.IgnoreCase)).Success)
+            {
+                var a = SplitTop(m.Groups[1].Value, ",").Select(x => Num(Eval(x.Item1, c))).ToArray();
+                if (a.Length < 4 || a.Length > 6) throw new SpelError(ErrSyntax);
+                var r = new double[6]; a.CopyTo(r, 0); return r;
+            }
+            throw new SpelError(ErrSyntax);
+        }
+
+        void SetMotor(bool on) { Motor = on; Raise(c => c.OnRobot(1, on ? "True" : "False")); if (!on && PowerHigh) SetPower(false); }
+        void SetPower(bool high) { PowerHigh = high; Raise(c => c.OnRobot(2, high ? "True" : "False")); }
+
+        void Print(Ctx c, string text)
+        {
+            if (c.T != null) { int id = c.T.Id; Raise(x => x.OnDisplay(1, id, text + "\r\n")); return; }
+            c.Out.Add(text);
+            if (c.PrintEvents) Raise(x => x.OnDisplay(1, 129, text + "\r\n"));
+        }
+
+        // Waits the given time, or until the condition holds; a task also stops here while it is halted or paused.
+        void Wait(Ctx c, Func<bool> done)
+        {
+            while (true)
+            {
+                if (c.Abort || c.T != null && c.T.Abort) throw new SpelError(ErrAbort);
+                if (done()) return;
+                c.T?.Gate.WaitOne();
+                Thread.Sleep(10);
+            }
+        }
+
+        // Runs one statement; returns 0 or an error number.
+        internal int Exec(string s, Ctx c)
+        {
+            try { Run(StripComment(s).Trim(), c); return 0; }
+            catch (SpelError e) { return e.Code; }
+            catch (Exception e) when (e is FormatException || e is InvalidOperationException || e is InvalidCastException || e is OverflowException) { return ErrSyntax; }
+        }
+
+        void Run(string s, Ctx c)
+        {
+            if (s.Length == 0) return;
+            var m = Regex.Match(s, @"^([A-Za-z_]\w*\$?)\s*(.*)$");
+            if (!m.Success) throw new SpelError(ErrSyntax);
+            string kw = m.Groups[1].Value.ToLowerInvariant(), rest = m.Groups[2].Value.Trim();
+            var args = rest.Length == 0 ? new List<Tuple<string, char>>() : SplitTop(rest, ",");
+            switch (kw)
+            {
+                case "print":
+                    var sb = new StringBuilder();
+                    if (rest.Length > 0) foreach (var item in SplitTop(rest, ",;")) sb.Append(item.Item1.Length == 0 ? "" : Str(Eval(item.Item1, c))).Append(item.Item2 == ',' ? " " : "");
+                    Print(c, sb.ToString());
+                    return;
+                case "motor":
+                    if (Mnp.Count == 0) throw new SpelError(ErrNoRobot);
+                    SetMotor(OnOff(rest)); return;
+                case "power":
+                    if (Mnp.Count == 0) throw new SpelError(ErrNoRobot);
+                    SetPower(rest.Equals("High", StringComparison.OrdinalIgnoreCase) || OnOff(rest)); return;
+                case "go": case "move": case "jump":
+                    if (Mnp.Count == 0) throw new SpelError(ErrNoRobot);
+                    var p = Point(rest, c);
+                    if (!Motor) throw new SpelError(ErrMotorOff);
+                    lock (Sync) Pos = p;
+                    return;
+                case "speed": case "accel":
+                    if (args.Count == 0) { Print(c, kw == "speed" ? Speed.ToString() : $"{Accel[0]} {Accel[1]}"); return; }
+                    var n = args.Select(a => Int(a.Item1, c)).ToArray();
+                    if (kw == "speed") Speed = n[0]; else Accel = new[] { n[0], n.Length > 1 ? n[1] : n[0] };
+                    return;
+                case "on": case "off": case "memon": case "memoff":
+                    lock (Sync) SetBit(kw.StartsWith("mem") ? Mem : OutBits, Int(args[0].Item1, c), kw.EndsWith("on") ? 1 : 0);
+                    return;
+                case "out":
+                    lock (Sync) SetBits(OutBits, Int(args[0].Item1, c) * 8, 8, Int(args[1].Item1, c));
+                    return;
+                case "setsw":
+                    if (!(Settings.TryGetValue("Controller6", out var c6) && ((int[])c6[0]).Length > 6 && ((int[])c6[0])[6] == 1)) throw new SpelError(ErrVirtualIO);
+                    lock (Sync) SetBit(In, Int(args[0].Item1, c), Int(args[1].Item1, c));
+                    return;
+                case "wait":
+                    if (Regex.IsMatch(rest, @"[=<>]|^\s*(sw|oport|memsw)\b", RegexOptions.IgnoreCase)) Wait(c, () => Num(Eval(args[0].Item1, c)) != 0);
+                    else { var end = DateTime.Now.AddSeconds(Num(Eval(rest, c))); Wait(c, () => DateTime.Now >= end); }
+                    return;
+                case "call":
+                    Call(rest, c); return;
+                case "xqt":
+                    int e = StartTask(rest.Trim('"', ' ')); if (e != 0) throw new SpelError(e);
+                    return;
+                case "reset":
+                    lock (Sync) { ErrCode = ErrJoint = 0; }
+                    return;
+            }
+            if (c.F != null && Declare(s, c.F.Locals, 3, c.F.F.Prog)) return;
+            if ((m = Regex.Match(s, @"^P(\d+)\s*=\s*(.+)$", RegexOptions.IgnoreCase)).Success) { var pt = Point(m.Groups[2].Value, c); lock (Sync) Points[int.Parse(m.Groups[1].Value)] = pt; return; }
+            if ((m = Regex.Match(s, @"^(\w+\$?)\s*(?:\((.*?)\))?\s*=\s*(.+)$")).Success)
+            {
+                var v = FindVar(c, m.Groups[1].Value) ?? throw new SpelError(ErrNoVar);
+                var idx = m.Groups[2].Success ? SplitTop(m.Groups[2].Value, ",").Select(x => Int(x.Item1, c)).ToArray() : null;
+                var val = Eval(m.Groups[3].Value, c);
+                lock (Sync) v.Set(v.Key(idx), val);
+                return;
+            }
+            if (rest.Length == 0 && Program.ContainsKey(s)) { Call(s, c); return; }
+            throw new SpelError(ErrSyntax);
+        }
+
+        static bool OnOff(string s) => s.Equals("On", StringComparison.OrdinalIgnoreCase) || (s.Equals("Off", StringComparison.OrdinalIgnoreCase) || s.Equals("Low", StringComparison.OrdinalIgnoreCase) ? false : throw new SpelError(ErrSyntax));
+
+        // Runs a function line by line; a task stops before a line with a breakpoint and while halted or paused.
+        void Call(string name, Ctx c)
+        {
+            if (!Program.TryGetValue(Regex.Replace(name, @"\(\s*\)\s*$", "").Trim(), out var f)) throw new SpelError(ErrNoFunc);
+            if (c.Frames.Count >= 32) throw new SpelError(ErrArg);
+            var fr = new Frame { F = f };
+            lock (c.Frames) c.Frames.Add(fr);
+            for (int i = f.Start + 1; i < f.End; i++)
+            {
+                fr.Line = i + 1;
+                if (c.T != null)
+                {
+                    bool bp; lock (Sync) bp = BPs.Contains(BPKey(f.Id, fr.Line));
+                    if (bp && StateIf(c.T, 4)) TaskEvent(4, c.T.Id, c.T.Where());
+                    c.T.Gate.WaitOne();
+                }
+                if (c.Abort || c.T != null && c.T.Abort) throw new SpelError(ErrAbort);
+                Run(StripComment(f.Lines[i]).Trim(), c);
+            }
+            lock (c.Frames) c.Frames.Remove(fr);
+        }
+        internal static long BPKey(int func, int line) => ((long)func << 32) | (uint)line;
+
+        // ---- tasks: ID 1-32; TaskEvent codes and texts as the program reads them (running, aborted, finished, breakpoint, halt, pause, error) ----
+        internal int StartTask(string name)
+        {
+            Func f;
+            try { if (!Program.TryGetValue(name, out f)) return ErrNoFunc; } catch (SpelError e) { return e.Code; }
+            VTask t; var c = new Ctx();
+            lock (Sync)
+            {
+                int id = Array.FindIndex(Tasks, 1, x => x == null);
+                if (id < 0) return ErrTask;
+                Tasks[id] = t = c.T = new VTask { Id = id, Name = f.Name, C = c };
+            }
+            TaskEvent(1, t.Id, $"{t.Name},{t.Start:HH:mm:ss},NORMAL");
+            new Thread(() =>
+            {
+                int err = 0; string where = "";
+                try { Call(f.Name, c); } catch (SpelError e) { err = e.Code; where = t.Where(); }
+                lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{DateTime.Now:yyyy/MM/dd HH:mm:ss},{err},{where}"); } }
+                if (err == ErrAbort) TaskEvent(2, t.Id, t.Name);
+                else if (err != 0) TaskEvent(9, t.Id, $"{where},{err},0,0");
+                else TaskEvent(3, t.Id, t.Name);
+            }) { IsBackground = true, Name = "Task " + t.Id }.Start();
+            return 0;
+        }
+
+        // Moves a task to the state and closes its gate, if it is running.
+        bool StateIf(VTask t, int state)
+        {
+            lock (Sync) { if (t.State != 1 || t.Abort) return false; t.State = state; t.Gate.Reset(); return true; }
+        }
+        internal int Halt(int id, int state = 5)
+        {
+            var t = Task(id);
+            if (t == null || !StateIf(t, state)) return ErrTask;
+            TaskEvent(state, id, state == 5 ? t.Where() : t.Name);
+            return 0;
+        }
+        internal int Resume(int id)
+        {
+            var t = Task(id);
+            lock (Sync) { if (t == null || t.State == 1) return ErrTask; t.State = 1; t.Gate.Set(); }
+            TaskEvent(1, id, $"{t.Name},{t.Start:HH:mm:ss},NORMAL");
+            return 0;
+        }
+        internal int Abort(int id)
+        {
+            var t = Task(id);
+            if (t == null) return ErrTask;
+            t.Abort = true; t.Gate.Set();
+            return 0;
+        }
+        internal VTask Task(int id) { lock (Sync) return id > 0 && id < Tasks.Length ? Tasks[id] : null; }
+        internal int[] TaskIds() { lock (Sync) return Tasks.Where(t => t != null).Select(t => t.Id).ToArray(); }
+
+        // ---- jog: axis n of "0".."11" is n / 2, plus for even; continuous jog runs until aborted ----
+        internal int Jog(int cmd, string prm, WBPControllerClass client)
+        {
+            if (Mnp.Count == 0) return ErrNoRobot;
+            if (!Motor) return ErrMotorOff;
+            if (!int.TryParse(prm, out int code) || code < 0 || code > 11) return ErrArg;
+            lock (Sync)
+            {
+                if (cmd == 1) { jogAxis = code / 2; jogDir = code % 2 == 0 ? 1 : -1; jogT = DateTime.Now; return 0; }
+                Settings.TryGetValue("JogRate" + JogGroup, out var rate);
+                Pos[code / 2] += (code % 2 == 0 ? 1 : -1) * (rate == null ? 0 : ((double[])rate[0])[code / 2]);
+            }
+            Raise(x => x.OnEndAsyncMotCmd($"0,0,{code / 2 + 1}"), client);
+            return 0;
+        }
+        // Continuous jog speed of this robot: 10 units/s per jog speed level above 0.
+        internal void Advance()
+        {
+            lock (Sync)
+            {
+                if (jogAxis < 0) return;
+                var now = DateTime.Now;
+                Pos[jogAxis] += jogDir * 10 * (SpeedLevel + 1) * (now - jogT).TotalSeconds;
+                jogT = now;
+            }
+        }
+        internal bool StopJog() { Advance(); lock (Sync) { bool was = jogAxis >= 0; jogAxis = -1; return was; } }
+
+        internal double[] Position(int n)
+        {
+            Advance();
+            var r = new double[n];
+            lock (Sync) Array.Copy(Pos, r, 6);
+            return r;
+        }
+    }
+}
