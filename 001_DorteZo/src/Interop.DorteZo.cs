@@ -848,8 +848,34 @@ namespace DorteZo {
         }
 
         public void Dispose() {
-            this.Finalize();
+            this.Release();
             System.GC.SuppressFinalize(this);
+        }
+
+        ~_DRcsvideoEvents_EventProvider() {
+            this.Release();
+        }
+
+        /// <summary>
+        /// Unadvises every sink helper still connected and releases the connection point.
+        /// </summary>
+        private void Release() {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint != null)) {
+                    foreach (DorteZo._DRcsvideoEvents_SinkHelper sinkHelper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            catch (System.Exception) {
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
         }
     }
 
@@ -877,6 +903,28 @@ namespace DorteZo {
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
         public virtual extern void AboutBox();
+
+        // The properties added to _DRcsvideo.
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        public virtual extern bool PaintBackground { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        public virtual extern int hWnd { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        public virtual extern uint BackColor { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        public virtual extern short BorderStyle { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        public virtual extern string ToolTipText { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        public virtual extern bool ShowToolTip { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        public virtual extern int ClientLeft { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        public virtual extern int ClientTop { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        public virtual extern int ClientWidth { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        public virtual extern int ClientHeight { get; set; }
     }
 
     /// <summary>
@@ -896,6 +944,43 @@ namespace DorteZo {
         [System.Runtime.InteropServices.DispIdAttribute(-552)]
         [System.Runtime.CompilerServices.MethodImplAttribute((System.Runtime.CompilerServices.MethodImplOptions.InternalCall | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig))]
         void AboutBox();
+
+        // The properties the wrapper AxRcsvideo forwards to.
+        [System.Runtime.InteropServices.DispIdAttribute(4)]
+        bool PaintBackground { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(-515)]
+        int hWnd { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(-501)]
+        uint BackColor { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(1)]
+        short BorderStyle { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(2)]
+        string ToolTipText { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(3)]
+        bool ShowToolTip { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(5)]
+        int ClientLeft { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(6)]
+        int ClientTop { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(7)]
+        int ClientWidth { get; set; }
+        [System.Runtime.InteropServices.DispIdAttribute(8)]
+        int ClientHeight { get; set; }
+    }
+
+    /// <summary>
+    /// The coclass interface: the control's dispatch interface together with its event interface.
+    /// </summary>
+    [System.Runtime.InteropServices.ComImportAttribute()]
+    [System.Runtime.InteropServices.GuidAttribute("A5F8E8A6-433C-4212-AE17-83FF580EBB32")]
+    [System.Runtime.InteropServices.CoClassAttribute(typeof(RcsvideoClass))]
+    public interface Rcsvideo : DorteZo._DRcsvideo, DorteZo._DRcsvideoEvents_Event {
+    }
+
+    /// <summary>
+    /// Empty: the event provider implements add_/remove_ methods, not C# events.
+    /// </summary>
+    public interface _DRcsvideoEvents_Event {
     }
 
     /// <summary>

@@ -55,14 +55,59 @@ namespace AxProgEditLibSh
 
 	#region AxHost _DProgeditEvents_MouseDownEventHandler
 	public delegate void _DProgeditEvents_MouseDownEventHandler (object sender, _DProgeditEvents_MouseDownEvent e);
+
+	public class _DProgeditEvents_MouseDownEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DProgeditEvents_MouseDownEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
 	#endregion // AxHost _DProgeditEvents_MouseDownEventHandler
 
 	#region AxHost _DProgeditEvents_MouseMoveEventHandler
 	public delegate void _DProgeditEvents_MouseMoveEventHandler (object sender, _DProgeditEvents_MouseMoveEvent e);
+
+	public class _DProgeditEvents_MouseMoveEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DProgeditEvents_MouseMoveEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
 	#endregion // AxHost _DProgeditEvents_MouseMoveEventHandler
 
 	#region AxHost _DProgeditEvents_MouseUpEventHandler
 	public delegate void _DProgeditEvents_MouseUpEventHandler (object sender, _DProgeditEvents_MouseUpEvent e);
+
+	public class _DProgeditEvents_MouseUpEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DProgeditEvents_MouseUpEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
 	#endregion // AxHost _DProgeditEvents_MouseUpEventHandler
 
 	#region AxHost _DProgeditEvents_BreakPointToggledEventHandler

@@ -13,7 +13,7 @@ namespace AxProgEditLibSh
     /// because it is the default event.
     /// </summary>
     [DefaultEvent("BreakPointToggled"), DesignTimeVisible(true), System.Windows.Forms.AxHost.Clsid("{903300b3-94aa-4782-a80e-07b5cdbe5233}")]
-    public class AxProgedit : System.Windows.Forms.AxHost
+    public class AxProgedit : ActiveX.AxHost
     {
         /// <summary>
         /// This holds the control's dispatch interface once AttachInterfaces runs. It stays null
@@ -27,7 +27,7 @@ namespace AxProgEditLibSh
         /// <summary>
         /// The cookie for the connection point. It is needed to disconnect the sink in DetachSink.
         /// </summary>
-        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        private ActiveX.AxHost.ConnectionPointCookie cookie;
         /// <summary>
         /// The backing delegate for ClickEvent. The Event suffix keeps this member apart from the
         /// inherited Control.Click, and the same applies to the key and mouse events below. Each
@@ -64,7 +64,7 @@ namespace AxProgEditLibSh
         {
             // This routes the AxHost About box request to AboutBox, which forwards it to the
             // control. Like other methods, AboutBox throws when ocx is null.
-            base.SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(this.AboutBox));
+            base.SetAboutBoxDelegate(new ActiveX.AxHost.AboutBoxDelegate(this.AboutBox));
         }
 
         /// <summary>
@@ -1548,7 +1548,7 @@ namespace AxProgEditLibSh
                 // which calls back into the internal RaiseOn methods below. The multicaster is
                 // built first because the cookie needs it as the sink object. The cookie is kept
                 // so DetachSink can disconnect the same connection later.
-                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(_DProgeditEvents));
+                this.cookie = new ActiveX.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(_DProgeditEvents));
             }
             catch (Exception)
             {

@@ -7,17 +7,17 @@ namespace AxDorteZo
 	/// constructor below. EraseBackground is the event the designer opens by default.
 	/// </summary>
 	[ System.ComponentModel.DefaultEvent("EraseBackground"), System.Windows.Forms.AxHost.ClsidAttribute("{c4b83c5f-7985-4992-94ae-30508842e1c1}"), System.ComponentModel.DesignTimeVisible(true)]
-	public class AxRcsvideo : System.Windows.Forms.AxHost
+	public class AxRcsvideo : ActiveX.AxHost
 	{
 		private DorteZo._DRcsvideo ocx;
 		private AxRcsvideoEventMulticaster eventMulticaster;
-		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+		private ActiveX.AxHost.ConnectionPointCookie cookie;
 		
 		public AxRcsvideo() : base("c4b83c5f-7985-4992-94ae-30508842e1c1") 
 		{
 			// Registers AboutBox so the designer's About command reaches the control; it throws if
 			// invoked before the control is created.
-			SetAboutBoxDelegate(new System.Windows.Forms.AxHost.AboutBoxDelegate(AboutBox));
+			SetAboutBoxDelegate(new ActiveX.AxHost.AboutBoxDelegate(AboutBox));
 		}
 		
 		#region Property Definitions
@@ -65,7 +65,7 @@ namespace AxDorteZo
 			                   // properties are valid; otherwise the value cached by
 			                   // base.BackColor is returned, so the getter works before the
 			                   // control is created.
-			                   if (ocx != null && PropsValid()) return System.Windows.Forms.AxHost.GetColorFromOleColor(ocx.BackColor);
+			                   if (ocx != null && PropsValid()) return ActiveX.AxHost.GetColorFromOleColor(ocx.BackColor);
 			                   return base.BackColor;
 			               }
 			set{
@@ -74,7 +74,7 @@ namespace AxDorteZo
 			                   base.BackColor = value;
 			                   // Converts to an OLE color because the control's BackColor is
 			                   // declared as a UInt32 alias, not a System.Drawing.Color.
-			                   if (ocx != null) ocx.BackColor = System.Windows.Forms.AxHost.GetOleColorFromColor(value);
+			                   if (ocx != null) ocx.BackColor = ActiveX.AxHost.GetOleColorFromColor(value);
 			               }
 		}
 		
@@ -225,7 +225,7 @@ namespace AxDorteZo
 				// Until this succeeds no control events reach the .NET events; any failure is
 				// swallowed, so the wrapper still works for properties and methods but raises no
 				// events.
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(ocx, eventMulticaster , typeof(DorteZo._DRcsvideoEvents));
+				cookie = new ActiveX.AxHost.ConnectionPointCookie(ocx, eventMulticaster , typeof(DorteZo._DRcsvideoEvents));
 			}
 			catch 
 			{

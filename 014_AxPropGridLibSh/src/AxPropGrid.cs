@@ -11,7 +11,7 @@ namespace AxPropGridLibSh
     [DefaultEvent("VerifyChoice")]
     [DesignTimeVisible(true)]
     [AxHost.Clsid("{b91033d9-4a67-4ad5-aa7e-2fb918262d08}")]
-    public class AxPropGrid : AxHost
+    public class AxPropGrid : ActiveX.AxHost
     {
         /// <summary>
         /// This stays null until AttachInterfaces runs and after any failed cast. Every public
@@ -19,7 +19,7 @@ namespace AxPropGridLibSh
         /// </summary>
         private PropGridLibSh._DPropGrid ocx;
         private AxPropGridEventMulticaster eventMulticaster;
-        private AxHost.ConnectionPointCookie cookie;
+        private ActiveX.AxHost.ConnectionPointCookie cookie;
 
         /// <summary>
         /// The GUID string must match the Clsid attribute on the class. AxHost creates the ActiveX
@@ -29,7 +29,7 @@ namespace AxPropGridLibSh
         {
             // Routes AxHost's about-box request to AboutBox below. That method throws if the
             // control has not been created yet.
-            this.SetAboutBoxDelegate(new AxHost.AboutBoxDelegate(this.AboutBox));
+            this.SetAboutBoxDelegate(new ActiveX.AxHost.AboutBoxDelegate(this.AboutBox));
         }
 
         /// <summary>
@@ -724,7 +724,7 @@ namespace AxPropGridLibSh
                 throw new AxHost.InvalidActiveXStateException("get_ValueForeColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint returnValue = this.ocx.get_ValueForeColor(propNum);
-            return AxHost.GetColorFromOleColor(returnValue);
+            return ActiveX.AxHost.GetColorFromOleColor(returnValue);
         }
 
         /// <summary>
@@ -752,7 +752,7 @@ namespace AxPropGridLibSh
                 throw new AxHost.InvalidActiveXStateException("get_NameForeColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             uint returnValue = this.ocx.get_NameForeColor(propNum);
-            return AxHost.GetColorFromOleColor(returnValue);
+            return ActiveX.AxHost.GetColorFromOleColor(returnValue);
         }
 
         /// <summary>
@@ -927,7 +927,7 @@ namespace AxPropGridLibSh
                 // point on ocx. If this throws, the error is dropped and the form still loads, but
                 // none of the events below are ever raised, because nothing else calls the RaiseOn
                 // methods in this class.
-                this.cookie = new AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(PropGridLibSh._DPropGridEvents));
+                this.cookie = new ActiveX.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(PropGridLibSh._DPropGridEvents));
             }
             catch (Exception)
             {

@@ -135,6 +135,34 @@ namespace AxPropGridLibSh
 			this.choice = choice;
 		}
 	}
+	public class _DPropGridEvents_MouseDownEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DPropGridEvents_MouseDownEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
+	public class _DPropGridEvents_MouseUpEvent
+	{
+		public short button;
+		public short shift;
+		public int x;
+		public int y;
+		public _DPropGridEvents_MouseUpEvent(short button, short shift, int x, int y)
+		{
+			this.button = button;
+			this.shift = shift;
+			this.x = x;
+			this.y = y;
+		}
+	}
 	public class _DPropGridEvents_VerifyChoiceEvent
 	{
 		public int propNum;

@@ -174,6 +174,30 @@ namespace PropGridLibSh
 
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(28)]
         void set_ValueSpecialChars(int PropNum, [MarshalAs(UnmanagedType.BStr)] string p1);
+
+        // Properties and the Value accessors the wrapper AxPropGrid forwards to.
+        [DispId(1)] string FontName { get; set; }
+        [DispId(2)] int FontSize { get; set; }
+        [DispId(3)] bool FontBold { get; set; }
+        [DispId(4)] int RowHeight { get; set; }
+        [DispId(5)] string NameTitle { get; set; }
+        [DispId(6)] string ValueTitle { get; set; }
+        [DispId(7)] bool AllowRedraw { get; set; }
+        [DispId(8)] bool NameHighLight { get; set; }
+        [DispId(9)] string TitleFontName { get; set; }
+        [DispId(10)] int TitleFontSize { get; set; }
+        [DispId(11)] bool TitleFontBold { get; set; }
+        [DispId(12)] short TitleFontCharset { get; set; }
+        [DispId(13)] short FontCharset { get; set; }
+        [DispId(14)] bool IntegralHeight { get; set; }
+        [DispId(15)] bool ShowUnits { get; set; }
+        [DispId(16)] int Row { get; set; }
+        [DispId(17)] short BorderStyle { get; set; }
+        [DispId(34)] bool AllowColumnSizing { get; set; }
+        [DispId(35)] int NameColumnWidth { get; set; }
+        [DispId(39)] int VisibleRows { get; set; }
+        [return: MarshalAs(UnmanagedType.BStr)] string get_Value(int PropNum);
+        void set_Value(int PropNum, [MarshalAs(UnmanagedType.BStr)] string p1);
     }
 
     /// <summary>
@@ -306,12 +330,51 @@ namespace PropGridLibSh
         [DispId(28)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void set_ValueSpecialChars(int PropNum, [MarshalAs(UnmanagedType.BStr)] string p1);
+
+        // Same members as added to _DPropGrid.
+        [DispId(1)] public virtual extern string FontName { get; set; }
+        [DispId(2)] public virtual extern int FontSize { get; set; }
+        [DispId(3)] public virtual extern bool FontBold { get; set; }
+        [DispId(4)] public virtual extern int RowHeight { get; set; }
+        [DispId(5)] public virtual extern string NameTitle { get; set; }
+        [DispId(6)] public virtual extern string ValueTitle { get; set; }
+        [DispId(7)] public virtual extern bool AllowRedraw { get; set; }
+        [DispId(8)] public virtual extern bool NameHighLight { get; set; }
+        [DispId(9)] public virtual extern string TitleFontName { get; set; }
+        [DispId(10)] public virtual extern int TitleFontSize { get; set; }
+        [DispId(11)] public virtual extern bool TitleFontBold { get; set; }
+        [DispId(12)] public virtual extern short TitleFontCharset { get; set; }
+        [DispId(13)] public virtual extern short FontCharset { get; set; }
+        [DispId(14)] public virtual extern bool IntegralHeight { get; set; }
+        [DispId(15)] public virtual extern bool ShowUnits { get; set; }
+        [DispId(16)] public virtual extern int Row { get; set; }
+        [DispId(17)] public virtual extern short BorderStyle { get; set; }
+        [DispId(34)] public virtual extern bool AllowColumnSizing { get; set; }
+        [DispId(35)] public virtual extern int NameColumnWidth { get; set; }
+        [DispId(39)] public virtual extern int VisibleRows { get; set; }
+        [return: MarshalAs(UnmanagedType.BStr)] public virtual extern string get_Value(int PropNum);
+        public virtual extern void set_Value(int PropNum, [MarshalAs(UnmanagedType.BStr)] string p1);
     }
 
     /// <summary>
     /// ComVisible(false) keeps these delegates out of any exported type library; they exist only
     /// for managed event wiring.
     /// </summary>
+    /// <summary>
+    /// The coclass interface: the control's dispatch interface together with its event interface.
+    /// </summary>
+    [ComImport, Guid("8A078D79-851C-43CF-B0BD-DE2F490CD5B3"), CoClass(typeof(PropGridClass))]
+    public interface PropGrid : _DPropGrid, _DPropGridEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Empty: the event provider implements add_/remove_ methods, not C# events.
+    /// </summary>
+    public interface _DPropGridEvents_Event
+    {
+    }
+
     [ComVisible(false)]
     public delegate void _DPropGridEvents_ClickEventHandler();
     

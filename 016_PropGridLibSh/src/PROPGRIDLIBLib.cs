@@ -14,6 +14,8 @@ namespace PropGridLibSh
 		pgEditPosNegInteger = 2,
 		pgEditPosFloat = 3,
 		pgEditPosNegFloat = 4,
+		// The drop-down text is chosen from the list only, never typed.
+		pgEditCmbDropList = 5,
 	} 
 	#endregion
 
@@ -25,6 +27,9 @@ namespace PropGridLibSh
 		pgStyleDropDown = 2,
 		pgStyleEllipsesButton = 3,
 		pgStyleNumericUpDown = 4,
+		// The program's names: a label is a read-only value, a combo drop list is the drop-down.
+		pgvsLabel = pgStyleReadOnly,
+		pgEditCmbDropList = pgStyleDropDown,
 	} 
 	#endregion
 

@@ -635,8 +635,40 @@ namespace PropGridLibSh
         /// </summary>
         public void Dispose()
         {
-            Finalize();
+            Release();
             GC.SuppressFinalize(this);
+        }
+
+        ~_DPropGridEvents_EventProvider()
+        {
+            Release();
+        }
+
+        /// <summary>
+        /// The finalization logic: unadvises every helper still connected and releases the
+        /// connection point.
+        /// </summary>
+        private void Release()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_DPropGridEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }

@@ -448,6 +448,7 @@ namespace PROGEDITLib {
         void AboutBox();
     }
     
+#if false // Another build's _DProgedit/_DProgeditEvents; PROGEDIT.0.CS holds the ones the sink helper and provider match.
     /// <summary>
     /// Empty dispatch interface marked by TypeLibType 4112; it carries no members, so calls made
     /// through it must use late binding by dispatch id rather than typed methods.
@@ -508,6 +509,7 @@ namespace PROGEDITLib {
         void MarginRightClick(int nMargin, int nLine);
     }
     
+#endif
     /// <summary>
     /// Empty event interface; because it declares no events, no C# event members exist for
     /// MarginClick, TextChanged and the rest through this type, even though ComSourceInterfaces

@@ -1544,13 +1544,44 @@ namespace PROGEDITLib
         }
 
         /// <summary>
-        /// After the explicit call, GC.SuppressFinalize keeps the runtime from running the
+        /// After the explicit release, GC.SuppressFinalize keeps the runtime from running the
         /// finalizer a second time for this instance.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.Release();
             GC.SuppressFinalize(this);
+        }
+
+        ~_DProgeditEvents_EventProvider()
+        {
+            this.Release();
+        }
+
+        /// <summary>
+        /// Unadvises every sink helper still connected and releases the connection point.
+        /// </summary>
+        private void Release()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (_DProgeditEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
+            catch (Exception)
+            {
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
         }
     }
 }
