@@ -396,16 +396,6 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Turns a pixel span into a scale that maps half the window onto 1. Example: width 641 gives
-    /// 1/((641-1)*0.5) = 1/320 = 0.003125. A width of 1 divides by zero, and a width of 0 gives -2.
-    /// </summary>
-    internal unsafe static void SetArcBallScale(CArcBall* _this, float NewWidth, float NewHeight)
-    {
-        *(float*)((byte*)_this + 48L) = (float)(1.0 / (((double)NewWidth - 1.0) * 0.5));
-        *(float*)((byte*)_this + 52L) = (float)(1.0 / (((double)NewHeight - 1.0) * 0.5));
-    }
-
-    /// <summary>
     /// Zeroes the six doubles at offsets 0 to 40, then sets the scales from a size of 0, which
     /// makes both -2 until SetArcBallScale is called with real dimensions.
     /// </summary>
@@ -494,12 +484,6 @@ internal partial class Module1
     internal static float ceilf(float _X)
     {
         float result = (float)Math.Ceiling((double)_X);
-        return result;
-    }
-
-    internal static double AbsDouble(double _X)
-    {
-        double result = System.Math.Abs(_X);
         return result;
     }
 

@@ -543,11 +543,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ROBOTOBJECT_GetPointFileSettingInfoCount(WorldObject* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glLoadIdentity();
-
 	/// <summary>
 	/// Make the context not current, or make another one current, before deleting it. Display
 	/// lists, textures and quadric-drawn lists created in it become invalid.
@@ -570,16 +565,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int gluBuild2DMipmaps([MarshalAs(UnmanagedType.U4)] uint p0, int p1, int p2, int p3, [MarshalAs(UnmanagedType.U4)] uint p4, [MarshalAs(UnmanagedType.U4)] uint p5, void* p6);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glCallList([MarshalAs(UnmanagedType.U4)] uint p0);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glColor3f(float p0, float p1, float p2);
 
 	/// <summary>
 	/// An inner radius of 0 draws a filled disk, while a positive inner radius leaves a hole. The
@@ -633,20 +618,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glTexGeni([MarshalAs(UnmanagedType.U4)] uint p0, [MarshalAs(UnmanagedType.U4)] uint p1, int p2);
 
-	/// <summary>
-	/// Drawn along +z from z = 0 to the height in p3. Base and top radii may differ, and a top
-	/// radius of 0 gives a cone. The ends are open.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void gluCylinder(GLUquadric* p0, double p1, double p2, double p3, int p4, int p5);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glEnable([MarshalAs(UnmanagedType.U4)] uint p0);
-
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -682,47 +653,15 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void glVertexPointer(int p0, [MarshalAs(UnmanagedType.U4)] uint p1, int p2, void* p3);
 
-	/// <summary>
-	/// Returns null when memory runs out. Each quadric must be freed with gluDeleteQuadric once its
-	/// last use ends.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static GLUquadric* gluNewQuadric();
-
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glLineWidth(float p0);
 
-	/// <summary>
-	/// Returns the first name of p0 consecutive display lists, or 0 if they could not be allocated.
-	/// Release them with glDeleteLists using the same first name and count.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static uint glGenLists(int p0);
-
-	/// <summary>
-	/// The origin is the window's bottom-left corner. It should be reset whenever the window is
-	/// resized, or drawing keeps the old size.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glViewport(int p0, int p1, int p2, int p3);
-
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glTexEnvi([MarshalAs(UnmanagedType.U4)] uint p0, [MarshalAs(UnmanagedType.U4)] uint p1, int p2);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glMatrixMode([MarshalAs(UnmanagedType.U4)] uint p0);
 
 	/// <summary>
 	/// Clears the name stack. glPushName and glPopName only have effect in GL_SELECT mode, and they
@@ -736,21 +675,7 @@ internal partial class Module1
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glVertex3f(float p0, float p1, float p2);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ROBOTOBJECT_GetEndEffectorList(WorldObject* p0, StdEndEffectorList** p1);
-
-	/// <summary>
-	/// Must be balanced by glPopAttrib. This restores enable flags, colours and similar state
-	/// changed in between, so a missed pop leaks state into later drawing.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glPushAttrib([MarshalAs(UnmanagedType.U4)] uint p0);
 
 	/// <summary>
 	/// The argument must lie in [-1, 1], or the result is NaN. A dot product of unit vectors can
@@ -793,15 +718,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glRotatef(float p0, float p1, float p2, float p3);
-
-	/// <summary>
-	/// Every push must be matched by a glPopMatrix on the same matrix mode. The model-view stack
-	/// holds at least 32 entries, and pushing past its depth raises a stack overflow error.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glPushMatrix();
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -871,17 +787,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int wglUseFontBitmapsW(HDC__* p0, [MarshalAs(UnmanagedType.U4)] uint p1, [MarshalAs(UnmanagedType.U4)] uint p2, [MarshalAs(UnmanagedType.U4)] uint p3);
 
-	/// <summary>
-	/// Each returned row is padded to the GL_PACK_ALIGNMENT boundary, which is 4 bytes by default.
-	/// For RGB data at width 641, a row is 641 × 3 = 1923 bytes, padded to 1924, so a 480-row frame
-	/// needs 1924 × 480 = 923,520 bytes, not 641 × 3 × 480. Rows come back bottom row first, which
-	/// is the same order as a bottom-up DIB frame.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void glReadPixels(int p0, int p1, int p2, int p3, [MarshalAs(UnmanagedType.U4)] uint p4, [MarshalAs(UnmanagedType.U4)] uint p5, void* p6);
-
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -891,11 +796,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ROBOTOBJECT_GetEndEffectorAxis(WorldObject* p0, int p1, Tuple3f_t* p2);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glPopMatrix();
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -910,17 +810,7 @@ internal partial class Module1
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void gluDeleteQuadric(GLUquadric* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ROBOTOBJECT_GetComponentTransform(WorldObject* p0, int p1, int p2, int p3, Matrix4f_t* p4);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glRotated(double p0, double p1, double p2, double p3);
 
 	/// <summary>
 	/// 0 turns depth-buffer writes off while depth testing continues. It must be turned back on
@@ -935,11 +825,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glDrawArrays([MarshalAs(UnmanagedType.U4)] uint p0, int p1, int p2);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glTranslated(double p0, double p1, double p2);
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -974,26 +859,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static uint wcslen(char* p0);
-
-	/// <summary>
-	/// Between glBegin and glEnd, only vertex, normal, colour, texture-coordinate and material
-	/// calls are allowed. Any glGet, matrix-stack or state-enable call there is an error and is
-	/// ignored.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glBegin([MarshalAs(UnmanagedType.U4)] uint p0);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glDisable([MarshalAs(UnmanagedType.U4)] uint p0);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glPopAttrib();
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1030,15 +895,6 @@ internal partial class Module1
 	public extern static void glPushName([MarshalAs(UnmanagedType.U4)] uint p0);
 
 	/// <summary>
-	/// Eye point, then look-at point, then up vector. The up vector must not be parallel to the
-	/// viewing direction, or the resulting matrix is degenerate.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void gluLookAt(double p0, double p1, double p2, double p3, double p4, double p5, double p6, double p7, double p8);
-
-	/// <summary>
 	/// The returned font must eventually go to DeleteObject, and not while it is still selected
 	/// into a device context. The face name in p13 is a null-terminated wide string.
 	/// </summary>
@@ -1046,16 +902,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static HFONT__* CreateFontW(int p0, int p1, int p2, int p3, int p4, [MarshalAs(UnmanagedType.U4)] uint p5, [MarshalAs(UnmanagedType.U4)] uint p6, [MarshalAs(UnmanagedType.U4)] uint p7, [MarshalAs(UnmanagedType.U4)] uint p8, [MarshalAs(UnmanagedType.U4)] uint p9, [MarshalAs(UnmanagedType.U4)] uint p10, [MarshalAs(UnmanagedType.U4)] uint p11, [MarshalAs(UnmanagedType.U4)] uint p12, char* p13);
-
-	/// <summary>
-	/// Takes the same matrix and viewport arrays as gluUnProject, and its window y is also measured
-	/// from the bottom. It returns 0 when the projection fails, in which case the output values are
-	/// not meaningful.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static int gluProject(double p0, double p1, double p2, double* p3, double* p4, int* p5, double* p6, double* p7, double* p8);
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1072,25 +918,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static int ROBOTOBJECT_GetTimedJoint(WorldObject* p0, int p1, CJointTimedInfo*** p2);
 
-	/// <summary>
-	/// Expects 16 doubles in column-major order: elements 12, 13 and 14 hold the translation.
-	/// Passing a row-major array applies the transpose.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void glMultMatrixd(double* p0);
-
-	/// <summary>
-	/// p0 is the vertical field of view in degrees, and p1 is width / height, so 800 × 600 gives
-	/// 1.333. Near and far must both be positive. Depth precision falls as the far/near ratio
-	/// grows, so 0.1 to 10000 resolves depth far worse than 10 to 10000.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void gluPerspective(double p0, double p1, double p2, double p3);
-
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
@@ -1099,30 +926,7 @@ internal partial class Module1
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glEnd();
-
-	/// <summary>
-	/// GL_PACK_ALIGNMENT governs rows written by glReadPixels, and GL_UNPACK_ALIGNMENT governs rows
-	/// read from client memory. Setting it to 1 removes the padding described at glReadPixels.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glPixelStorei([MarshalAs(UnmanagedType.U4)] uint p0, int p1);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glPointSize(float p0);
-
-	/// <summary>
-	/// Takes effect only while GL_SCISSOR_TEST is enabled. Like the viewport, its origin is the
-	/// bottom-left corner.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glScissor(int p0, int p1, int p2, int p3);
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1133,11 +937,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void glNormal3fv(float* p0);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glScaled(double p0, double p1, double p2);
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1206,25 +1005,6 @@ internal partial class Module1
 	public unsafe extern static int ROBOTOBJECT_GetCADLayout(WorldObject* p0, CAD_LAYOUT** p1);
 
 	/// <summary>
-	/// The destination must hold as many values as the query returns: 16 for GL_MODELVIEW_MATRIX or
-	/// GL_PROJECTION_MATRIX, and 4 for GL_VIEWPORT when read with glGetIntegerv.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void glGetDoublev([MarshalAs(UnmanagedType.U4)] uint p0, double* p1);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glClearColor(float p0, float p1, float p2, float p3);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glClear([MarshalAs(UnmanagedType.U4)] uint p0);
-
-	/// <summary>
 	/// Must be called before glRenderMode switches to GL_SELECT. The size is a count of uint
 	/// entries, not bytes, and the buffer must stay fixed in memory until selection mode ends.
 	/// </summary>
@@ -1237,20 +1017,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public extern static void glDepthFunc([MarshalAs(UnmanagedType.U4)] uint p0);
-
-	/// <summary>
-	/// Centred on the current origin. The slice and stack counts set the tessellation, and low
-	/// counts such as 4 give a visibly faceted shape.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void gluSphere(GLUquadric* p0, double p1, int p2, int p3);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public extern static void glDeleteLists([MarshalAs(UnmanagedType.U4)] uint p0, int p1);
 
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
@@ -1272,27 +1038,10 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static HGLRC__* wglCreateContext(HDC__* p0);
 
-	/// <summary>
-	/// Window coordinates have their origin at the bottom-left, while Windows mouse coordinates
-	/// start at the top. In a 600-pixel-high viewport, mouse y 100 becomes 600 - 1 - 100 = 499. The
-	/// arrays are 16 doubles each for the model-view and projection matrices, plus 4 ints for the
-	/// viewport. A window z of 0 gives the near-plane point and 1 gives the far-plane point. The
-	/// call returns 0 if the matrices cannot be inverted.
-	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static int gluUnProject(double p0, double p1, double p2, double* p3, double* p4, int* p5, double* p6, double* p7, double* p8);
-
 	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe extern static void glMaterialfv([MarshalAs(UnmanagedType.U4)] uint p0, [MarshalAs(UnmanagedType.U4)] uint p1, float* p2);
-
-	[DllImport("", CallingConvention = CallingConvention.StdCall, SetLastError = true, EntryPoint = "")]
-	[SuppressUnmanagedCodeSecurity]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe extern static void glGetIntegerv([MarshalAs(UnmanagedType.U4)] uint p0, int* p1);
 
 	/// <summary>
 	/// The default is 1.0, which is the far plane. With the GL_LESS depth function, any other clear

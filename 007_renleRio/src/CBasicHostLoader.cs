@@ -1,6 +1,6 @@
 using System;using System.ComponentModel;using System.IO;using System.Collections;using System.ComponentModel.Design;using System.ComponentModel.Design.Serialization;using System.Drawing;using System.Runtime.Serialization;using System.Runtime.Serialization.Formatters.Soap;using System.Text;using System.Xml;using System.Windows.Forms;using System.Reflection;
 
-using beldaNor;using ecTools;
+using beldaNor;
 
 namespace renleRio
 {
@@ -105,7 +105,8 @@ namespace renleRio
 					SetDesignerProperty(m_gbForm.DesignForm, "FormBorderStyle", m_gbForm.FormBorderStyle);
 					Point P = new Point(m_gbForm.Left, m_gbForm.Top);
 					SetDesignerProperty(m_gbForm.DesignForm, "Location", P);
-					SetDesignerProperty(m_gbForm.DesignForm, "StartPosition", m_gbForm.StartPosition);
+					// StartPosition stays in the model only: the design form is no top-level window, and
+					// Mono would move it to the centre of the screen when it loads.
 
 					foreach(CGBControl ctrl in m_gbForm.Controls)
 					{
@@ -205,7 +206,7 @@ namespace renleRio
 							case EGBObjectTypes.G_BUTTON:
 								// Only the default back color mode uses the visual style
 								// background. In any other mode the BackColor set above shows.
-								SetDesignerProperty(ctrl.DesignControl, "UseVisualStyleBackColor", ctrl.BackColorMode == BackColorModes.UseDefault);
+								SetDesignerProperty(ctrl.DesignControl, "UseVisualStyleBackColor", ctrl.BackColorMode == CGBControl.EBackColorMode.VisualStyle);
 								break;
 							case EGBObjectTypes.G_LABEL: break;
 							case EGBObjectTypes.G_TEXTBOX:

@@ -26,7 +26,7 @@ namespace renleRio
             if (options.Parent == null)
             {
                 initParent = this.CreateOptionCollection(options, "WindowsFormsDesigner", null);
-                options2 = new System.Windows.Forms.Design.DesignerOptions();
+                options2 = new CGBDesignerOptions();
                 options2.UseSnapLines = this.m_options.UseSnapLines;
                 options2.SnapToGrid = this.m_options.SnapToGrid;
                 options2.ShowGrid = this.m_options.ShowGrid;

@@ -65,7 +65,7 @@ namespace renleRio
             //
             // Set the specific properties
             //
-            if (m_backColorMode == EColorMode.CM_STANDARD)
+            if (m_backColorMode == EBackColorMode.VisualStyle)
             {
                 // With the standard colour mode the button keeps the visual style back colour;
                 // otherwise m_backColor from the base class must show through, which needs this

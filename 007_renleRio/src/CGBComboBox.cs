@@ -106,6 +106,12 @@ namespace renleRio
             // Always reports success, even if the base class load returned false.
             return true;
         } // Load()
+        public override Boolean Save(CWBCommon wb)
+        {
+            base.Save(wb);
+            wb.EnvSetValue(string.Format("Form{0}/Control{1}/", GBForm.FormNumber, ControlNumber) + "DropDownStyle", (int)m_dropDownStyle);
+            return true;
+        } // Save()
         #endregion Public methods
     } // CGBComboBox
 } // renleRio

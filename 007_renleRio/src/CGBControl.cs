@@ -1270,6 +1270,55 @@ namespace renleRio
       return (returnVal);
     }
     //-----------------------------------------------------
+    /// <summary>
+    /// Writes the keys Load reads. The parent and its child index come from the live design
+    /// control when there is one, as the menu items take their owners.
+    /// </summary>
+    public virtual bool Save(CWBCommon wb)
+    {
+      string s = String.Format("Form{0}/Control{1}/", GBForm.FormNumber, ControlNumber);
+
+      if(m_designControl != null && m_designControl.Parent != null)
+      {
+        m_parentName = m_designControl.Parent.Name;
+        m_childIndex = m_designControl.Parent.Controls.GetChildIndex(m_designControl);
+      }
+      wb.EnvSetValue(s + "Name", m_name);
+      wb.EnvSetValue(s + "BackColor", m_backColor.Name);
+      wb.EnvSetValue(s + "BackColorMode", (int)m_backColorMode);
+      wb.EnvSetValue(s + "BorderStyle", (int)m_borderStyle);
+      wb.EnvSetValue(s + "Checked", m_checked);
+      wb.EnvSetValue(s + "ChildIndex", m_childIndex);
+      wb.EnvSetValue(s + "Enabled", m_enabled);
+      wb.EnvSetValue(s + "EventTaskType", (int)m_eventTaskType);
+      wb.EnvSetValue(s + "ForeColor", m_foreColor.Name);
+      wb.EnvSetValue(s + "FontName", m_font.Name);
+      wb.EnvSetValue(s + "FontSize", m_font.Size);
+      wb.EnvSetValue(s + "FontBold", m_font.Bold);
+      wb.EnvSetValue(s + "FontItalic", m_font.Italic);
+      wb.EnvSetValue(s + "Left", m_left);
+      wb.EnvSetValue(s + "Height", m_height);
+      wb.EnvSetValue(s + "Image", m_imageFile);
+      wb.EnvSetValue(s + "ImageAlign", (int)m_imageAlign);
+      wb.EnvSetValue(s + "Parent", m_parentName);
+      wb.EnvSetValue(s + "Sorted", m_sorted);
+      if(m_controlType != EGBObjectTypes.G_TEXTBOX)
+      {
+        wb.EnvSetValue(s + "TextAlign", (int)m_textAlign);
+      }
+      wb.EnvSetValue(s + "TabIndex", m_tabIndex);
+      wb.EnvSetValue(s + "Top", m_top);
+      wb.EnvSetValue(s + "Visible", m_visible);
+      wb.EnvSetValue(s + "Width", m_width);
+      wb.EnvSetValue(s + "Text", m_text ?? "");
+      wb.EnvSetValue(s + "ToolTipText", m_toolTipText);
+      for(int i = 0; i < m_events.Count; i++)
+      {
+        wb.EnvSetValue(s + m_events[i].EventName, m_events[i].Function);
+      }
+      return true;
+    }
+    //-----------------------------------------------------
     public virtual void UserClick(object sender, EventArgs e)
     {
       Thread t = null;

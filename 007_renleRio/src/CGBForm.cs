@@ -336,7 +336,7 @@ namespace renleRio
                 control = new CGBListBox();
             else if (type == typeof(ComboBox))
                 control = new CGBComboBox();
-            else if (type == typeof(beldaNor.MyMenuStrip))
+            else if (type == typeof(MyMenuStrip))
                 control = new CGBMenuStrip();
             else if (type == typeof(ToolStripMenuItem))
                 control = new CGBToolStripMenuItem();
@@ -383,7 +383,7 @@ namespace renleRio
                     }
                     break;
 
-                case EGBObjectTypes.G_MAINMENUITEM:
+                case EGBObjectTypes.G_MAINMENU:
                     {
                         control.DesignMainMenu = (MainMenu)newComponent;
                         control.Name = ((MainMenu)newComponent).Name;
@@ -641,7 +641,7 @@ namespace renleRio
                     case EGBObjectTypes.G_TOOLSTRIPMENUITEM:
                         control = new CGBToolStripMenuItem();
                         break;
-                    case EGBObjectTypes.G_MAINMENUITEM:
+                    case EGBObjectTypes.G_MAINMENU:
                         control = new CGBMainMenu();
                         break;
                     default:

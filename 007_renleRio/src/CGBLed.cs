@@ -224,6 +224,17 @@ namespace renleRio
             m_ioType = (EGBIOTypes)wb.EnvGetValue(sPrefix + "IOType", 0);
             return true;
         } // Load()
+        public override Boolean Save(CWBCommon wb)
+        {
+            string sPrefix = string.Format("Form{0}/Control{1}/", GBForm.FormNumber, ControlNumber);
+            base.Save(wb);
+            wb.EnvSetValue(sPrefix + "AllowStateChange", m_allowStateChange);
+            wb.EnvSetValue(sPrefix + "ImageOff", m_imageOff);
+            wb.EnvSetValue(sPrefix + "ImageOn", m_imageOn);
+            wb.EnvSetValue(sPrefix + "IOBit", m_ioBit);
+            wb.EnvSetValue(sPrefix + "IOType", (int)m_ioType);
+            return true;
+        } // Save()
         #endregion Public methods
     } // CGBLed
 } // renleRio

@@ -19,11 +19,11 @@ namespace renleRio
             this.m_checked = false;
             this.m_controlType = EGBObjectTypes.G_MAINMENU;
             this.m_defaultHeight = 20;
-            this.aab = ContentAlignment.MiddleLeft;
+            this.m_defaultTextAlign = ContentAlignment.MiddleLeft;
             this.m_defaultWidth = 80;
             this.m_height = this.m_defaultHeight;
             this.m_text = "";
-            this.aac = this.aab;
+            this.m_textAlign = this.m_defaultTextAlign;
             this.m_width = this.m_defaultWidth;
             this.m_events.Create(EGBEvents.GP_CLICK, "Click", EGBHelpIDs.GPHID_CLICK, "");
             this.m_events.DefaultEvent = EGBEvents.GP_CLICK;

@@ -108,6 +108,12 @@ namespace renleRio
             }
             return result;
         } // Load()
+        public override Boolean Save(CWBCommon wb)
+        {
+            bool result = base.Save(wb);
+            wb.EnvSetValue(string.Format("Form{0}/Control{1}/", GBForm.FormNumber, ControlNumber) + "SizeMode", (int)m_sizeMode);
+            return result;
+        } // Save()
         #endregion Public methods
     } // CGBPictureBox
 } // renleRio

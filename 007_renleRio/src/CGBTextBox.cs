@@ -304,6 +304,23 @@ namespace renleRio
             // Always reports success, even if the base class load returned false.
             return true;
         } // Load()
+        /// <summary>
+        /// No mask character is written as an empty value.
+        /// </summary>
+        public override Boolean Save(CWBCommon wb)
+        {
+            string portPrefix = string.Format("Form{0}/Control{1}/", GBForm.FormNumber, ControlNumber);
+            base.Save(wb);
+            wb.EnvSetValue(portPrefix + "PasswordChar", m_passwordChar == (char)0 ? "" : m_passwordChar.ToString());
+            wb.EnvSetValue(portPrefix + "Multiline", m_multiline);
+            wb.EnvSetValue(portPrefix + "ReadOnly", m_readOnly);
+            wb.EnvSetValue(portPrefix + "ScrollBars", (int)m_scrollBars);
+            wb.EnvSetValue(portPrefix + "TextAlign", (int)m_textAlign);
+            wb.EnvSetValue(portPrefix + "Update", m_update);
+            wb.EnvSetValue(portPrefix + "Variable", m_variable);
+            wb.EnvSetValue(portPrefix + "WordWrap", m_wordWrap);
+            return true;
+        } // Save()
         #endregion Public methods
     } // CGBTextBox
 } // renleRio

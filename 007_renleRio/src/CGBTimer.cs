@@ -139,6 +139,23 @@ namespace renleRio
         }
 
         /// <summary>
+        /// Writes the keys Load reads, without the base class keys, as Load reads none of them.
+        /// </summary>
+        public override bool Save(CWBCommon wb) 
+        {
+            string prefix = string.Format("Form{0}/Control{1}/", this.GBForm.FormNumber, this.ControlNumber);
+
+            wb.EnvSetValue(prefix + "Name", m_name);
+            wb.EnvSetValue(prefix + "Enabled", m_enabled);
+            wb.EnvSetValue(prefix + "Interval", m_interval);
+            for (int cnt = 0; cnt < m_events.Count; cnt++) 
+            {
+                wb.EnvSetValue(prefix + m_events[cnt].EventName, m_events[cnt].Function);
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Locks this Timer
         /// </summary>
         /// 

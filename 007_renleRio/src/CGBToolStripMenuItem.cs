@@ -22,11 +22,11 @@ namespace renleRio
             m_checked = false;
             m_controlType = EGBObjectTypes.G_TOOLSTRIPMENUITEM;
             m_defaultHeight = 20;
-            m_alignment = ContentAlignment.MiddleLeft;
+            m_defaultTextAlign = ContentAlignment.MiddleLeft;
             m_defaultWidth = 80;
             m_height = m_defaultHeight;
             m_text = "";
-            m_textAlign = m_alignment;
+            m_textAlign = m_defaultTextAlign;
             m_width = m_defaultWidth;
 
             // Click is the only event this item offers, so it is also the default event.

@@ -218,6 +218,17 @@ namespace renleRio
             return true;
         }
 
+        public override bool Save(CWBCommon wb) 
+        {
+            string prefix = string.Format("Form{0}/Control{1}/", this.GBForm.FormNumber, this.ControlNumber);
+
+            base.Save(wb);
+            wb.EnvSetValue(prefix + "Camera", m_camera);
+            wb.EnvSetValue(prefix + "GraphicsEnabled", m_graphicsEnabled);
+            wb.EnvSetValue(prefix + "VideoEnabled", m_videoEnabled);
+            return true;
+        }
+
         /// <summary>
         /// Locks the RuntimeVideoBox
         /// </summary>

@@ -197,12 +197,12 @@ namespace renleRio
 			}
 		}
 
-		public List<CGBForm> Forms
+		public CGBFormList Forms
 		{
 			get
 			{
-				List<CGBForm> result;
-				result = this.m_forms;
+				CGBFormList result;
+				result = new CGBFormList(this);
 				return result;
 			}
 		}
@@ -716,8 +716,8 @@ namespace renleRio
 				case EGBEvents.GP_KEYPRESS:
 				{
 					result = new SFuncParamInfo[2];
-					result[0] = new SFuncParamInfo("Sender$", EDataType.DT_TEXT, false, false, false);
-					result[1] = new SFuncParamInfo("Key$", EDataType.DT_TEXT, false, true, true);
+					result[0] = new SFuncParamInfo("Sender$", EDataType.String, false, false, false);
+					result[1] = new SFuncParamInfo("Key$", EDataType.String, false, true, true);
 					break;
 				}
 				case EGBEvents.GP_CLICK:
@@ -728,7 +728,7 @@ namespace renleRio
 				case EGBEvents.GP_TICK:
 				{
 					result = new SFuncParamInfo[1];
-					result[0] = new SFuncParamInfo("Sender$", EDataType.DT_TEXT, false, false, false);
+					result[0] = new SFuncParamInfo("Sender$", EDataType.String, false, false, false);
 					break;
 				}
 			}
@@ -774,7 +774,7 @@ namespace renleRio
 		}
 
 		/// <summary>
-		/// Maps the task type to a task flag value: 0 for Autostart or an unlisted type, 32 for
+		/// Maps the task type to a task flag value: 0 for Normal or an unlisted type, 32 for
 		/// NoPause, 64 for NoEmgAbort.
 		/// </summary>
 		public int GetSpelEventTaskType(EGBTaskTypes eventTaskType)
@@ -783,7 +783,7 @@ namespace renleRio
 			result = 0;
 			switch (eventTaskType)
 			{
-				case EGBTaskTypes.Autostart:
+				case EGBTaskTypes.Normal:
 				{
 					result = 0;
 					break;

@@ -1,7 +1,6 @@
 namespace renleRio
 {
 using System;
-using ERCUTILSLib;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;

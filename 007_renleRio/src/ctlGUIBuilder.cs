@@ -141,7 +141,7 @@ namespace renleRio {
             // dgProps
             // 
             this.dgProps.Dock = DockStyle.Fill;
-            ((AxHost)(this.dgProps)).Enabled = true;
+            ((ActiveX.AxHost)(this.dgProps)).Enabled = true;
             this.dgProps.Location = new System.Drawing.Point(0, 0);
             this.dgProps.Name = "dgProps";
             this.dgProps.OcxState = ((AxHost.State)(resources.GetObject("dgProps.OcxState")));
@@ -157,7 +157,7 @@ namespace renleRio {
             // dgEvents
             // 
             this.dgEvents.Dock = DockStyle.Fill;
-            ((AxHost)(this.dgEvents)).Enabled = true;
+            ((ActiveX.AxHost)(this.dgEvents)).Enabled = true;
             this.dgEvents.Location = new System.Drawing.Point(0, 0);
             this.dgEvents.Name = "dgEvents";
             this.dgEvents.OcxState = ((AxHost.State)(resources.GetObject("dgEvents.OcxState")));
@@ -755,7 +755,7 @@ namespace renleRio {
             if ((!Utils.IsThemeActive())) {
                 this.tbarMgrGUI.Style = ToolbarStyle.Office2000;
             }
-            options = new System.Windows.Forms.Design.DesignerOptions();
+            options = new CGBDesignerOptions();
             options.UseSnapLines = this.GUIBuilder.SnapToLines;
             options.GridSize = new Size(this.GUIBuilder.GridWidth, this.GUIBuilder.GridHeight);
             // Snap to grid and grid display are always on. Only snap lines and the grid size come
@@ -841,7 +841,7 @@ namespace renleRio {
             
             this.dgProps.BorderStyle = 0;
             this.dgProps.IntegralHeight = false;
-            ((AxHost)(this.dgProps)).ImeMode = ImeMode.Inherit;
+            ((ActiveX.AxHost)(this.dgProps)).ImeMode = ImeMode.Inherit;
             this.dgProps.AllowColumnSizing = true;
             this.dgProps.NameTitle = CCaptions.GetCaption(1418);
             this.dgProps.ValueTitle = CCaptions.GetCaption(1419);
@@ -1553,7 +1553,7 @@ namespace renleRio {
         private void hostSurface_DoubleClick(object sender, System.EventArgs e) {
             // A double-click on the surface opens the script for the default event of whatever was
             // last loaded into the event grid, if it has one.
-            if ((this.m_events.DefaultEvent != EGBEvents.GE_NONE)) {
+            if ((this.m_events.DefaultEvent != EGBEvents.None)) {
                 this.ShowEventCode(this.m_events.DefaultEvent);
             }
         }
@@ -2389,7 +2389,7 @@ namespace renleRio {
                                 this.SetDesignerProperty(control, "BackColor", propBackColor);
                                 // A default-mode button has UseVisualStyleBackColor turned off, so
                                 // that the new back colour is actually drawn.
-                                if ((prop.ControlType == EGBObjectTypes.G_BUTTON) && (prop.BackColorMode == EGBBackColorMode.GBC_DEFAULT)) {
+                                if ((prop.ControlType == EGBObjectTypes.G_BUTTON) && (prop.BackColorMode == CGBControl.EBackColorMode.VisualStyle)) {
                                     this.SetDesignerProperty(control, "UseVisualStyleBackColor", false);
                                 }
                             }

@@ -1,15 +1,14 @@
 namespace beldaNor {
 	public class CErrorMessages
 {
-		private static string[] m_errorMessages;
+		private static string[] m_errorMessages = new string[0];
 		private static bool m_init = false;
 		public CErrorMessages() {
 		}
 
 		/// <summary>
-		/// A negative code throws. This also throws if the message table was never assigned,
-		/// because m_errorMessages stays null. A code past the end of the table returns an empty
-		/// string.
+		/// A negative code throws. A code past the end of the table, or any code while the table
+		/// is empty, returns an empty string.
 		/// </summary>
 		public static string GetErrorMessage(int errCode) {
 			string ret;

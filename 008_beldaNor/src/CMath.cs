@@ -161,7 +161,7 @@ double [] B = new double [dimensions];
 
 /// <summary>
 /// Arrays use index 1 upward: xData, yData and zData need at least nData + 1 elements, and coef
-/// needs at least (ndeg + 2) by (ndeg + 2). The coefficient of x^(j-1)·y^(i-1) ends up in coef[j,i]
+/// needs at least (ndeg + 2) by (ndeg + 2). The coefficient of x^(i-1)·y^(j-1) ends up in coef[j,i]
 /// for every j + i &lt;= ndeg + 2.
 /// </summary>
 public static void CalcSurfitCoefs( int ndeg, int nData, double[] xData, double[] yData, double[] zData, double[,] coef )
@@ -313,6 +313,17 @@ public static void CalcSurfitCoefs( int ndeg, int nData, double[] xData, double[
 }
 
 
+
+/// <summary>
+/// z = the polynomial of degree ndeg that CalcSurfitCoefs fitted, at (x, y).
+/// </summary>
+public static void SurfaceFit( int ndeg, double[,] coef, double x, double y, ref double z )
+{
+        z = 0.0;
+        for (int j = 1; j <= ndeg + 1; j++)
+            for (int i = 1; i <= ndeg + 2 - j; i++)
+                z = z + coef[j, i] * Math.Pow(x, i - 1) * Math.Pow(y, j - 1);
+}
 
 /// <summary>
 /// outputMatrix = matrix1 · matrix2, sized rows1 by cols1 times cols1 by cols2. The output must be

@@ -193,6 +193,22 @@ namespace beldaNor
     }
 
     ///////////////////////////////////////////////////////////////////
+    public Boolean EnvOpenFile(String path)
+    {
+      Int32 ret;
+      Int32 hEnvFile = 0;
+
+      // A file that does not exist yet opens empty; EnvFlushFile creates it.
+      unsafe
+      {
+        ret = WBEVOpenFile(path, &hEnvFile);
+      }
+      m_hEnvFile = (ret == 1) ? hEnvFile : 0;
+
+      return ret == 1;
+    }
+
+    ///////////////////////////////////////////////////////////////////
     public Boolean EnvCloseFile()
     {
       Int32 ret;

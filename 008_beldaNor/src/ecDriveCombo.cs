@@ -146,6 +146,33 @@ namespace beldaNor
     }
     #endregion
 
+    /// <summary>
+    /// Lists the root drives that are ready ("C:\" and so on; "/" on Linux, shown as "//" so that
+    /// every item starts with the two characters Drive returns), then selects the current drive, or
+    /// the first one when none matches.
+    /// </summary>
+    private void ecDriveCombo_Load(object sender, EventArgs e)
+    {
+      List<DriveData> drives = new List<DriveData>();
+      DriveData driveData;
+
+      foreach (DriveInfo info in DriveInfo.GetDrives())
+      {
+        if (info.Name != Path.GetPathRoot(info.Name) || !info.IsReady)
+          continue;
+        driveData = new DriveData();
+        driveData.name = info.Name.Substring(0, Math.Min(2, info.Name.Length)).PadRight(2, Path.DirectorySeparatorChar);
+        driveData.type = info.DriveType;
+        drives.Add(driveData);
+        this.cmbDrives.Items.Add(driveData.name);
+      }
+      this.m_drives = drives.ToArray();
+
+      this.SetCurrDrive();
+      if (this.cmbDrives.SelectedIndex < 0 && this.cmbDrives.Items.Count > 0)
+        this.cmbDrives.SelectedIndex = 0;
+    } // end function ecDriveCombo_Load
+
     private void ecDriveCombo_Resize(object sender, EventArgs e)
     {
       this.cmbDrives.Width = this.Width;

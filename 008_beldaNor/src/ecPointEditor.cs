@@ -64,6 +64,19 @@ namespace beldaNor
 			All			= 1,
 			Tool		= 6,
 			DHS			= 5,
+			// Names 003 uses: the point-file window (Pts) opens in the editor's own default mode,
+			// the designer's setting (Crd) is the Cartesian one.
+			Pts			= SixAxis,
+			Crd			= Cartesian,
+		}
+
+		/// <summary>
+		/// Values for ScrollBars (an int): only None (0) is applied to the grid.
+		/// </summary>
+		public static class ScrollBarsType
+		{
+			public const int None = (int)System.Windows.Forms.ScrollBars.None;
+			public const int WithPlus = (int)System.Windows.Forms.ScrollBars.Both;
 		}
 	
 		public static int MAX_POINTS = 1000;
@@ -1101,6 +1114,128 @@ namespace beldaNor
 		public int LoadFile(string path)
 		{
 			return LoadFile(path, false);
+		}
+
+		/// <summary>
+		/// Reads a file that SaveFile wrote: each point goes to the row of its Number, the other rows
+		/// stay undefined. A reload (keepActiveRow) keeps the active row; a first load activates row
+		/// 0. Returns 0, or 10010 when the file cannot be opened.
+		/// </summary>
+		public int LoadFile(string path, bool keepActiveRow)
+		{
+			CWBCommon	env = null;
+			CRobotPoint	point = null;
+			int			activeRow;
+			int			row;
+			int			count;
+
+			env = new CWBCommon();
+			if (!System.IO.File.Exists(path) || !env.EnvOpenFile(path))
+			{
+				return 10010;
+			}
+
+			if (m_saveDisplayMode == true)
+			{
+				m_displayMode = (EDisplayModes)env.EnvGetValue("DisplayMode", (int)m_displayMode);
+			}
+			if (Utils.RCMode == Utils.ERCMode.RCPLUS_60 || Utils.RCMode == Utils.ERCMode.RCPLUS_70)
+			{
+				m_showR = env.EnvGetValue("DisplayR", m_showR);
+				m_showS = env.EnvGetValue("DisplayS", m_showS);
+				m_showT = env.EnvGetValue("DisplayT", m_showT);
+				m_numberOfJoints = env.EnvGetValue("NumberOfJoints", m_numberOfJoints);
+			}
+
+			activeRow = ActiveRowIndex;
+			InitGrid();
+			LoadGrid(!keepActiveRow);
+
+			point = new CRobotPoint();
+			count = env.EnvGetValue("NumberOfPoints", 0);
+			for (int i = 1; i <= count; i++)
+			{
+				point.Read(env, i);
+				row = point.Number - m_firstPointNumber;
+				if (row >= 0 && row < m_dataTable.Rows.Count)
+				{
+					this[row] = point;
+				}
+			}
+			env.EnvCloseFile();
+
+			UpdateDisplay();
+			if (keepActiveRow && activeRow >= 0 && activeRow < m_dataTable.Rows.Count)
+			{
+				dgPoints.ActiveRow = dgPoints.Rows[activeRow];
+			}
+			m_changed = false;
+			return 0;
+		}
+
+		/// <summary>
+		/// Reverse of Copy: pasted points go to the rows from the active row on, each as far from it
+		/// as it was from the first copied point; plain text goes into the cell being edited.
+		/// </summary>
+		public void Paste()
+		{
+			string[]	lines = null;
+			string[]	fields = null;
+			CRobotPoint	point = null;
+			int			ptStart;
+			int			row;
+
+			if (!ClipboardHasPoints)
+			{
+				if (Clipboard.ContainsText() && dgPoints.ActiveCell != null && dgPoints.ActiveCell.IsInEditMode)
+				{
+					dgPoints.ActiveCell.SelText = Clipboard.GetText();
+				}
+				return;
+			}
+
+			lines = ((string)Clipboard.GetData("SPELPOINTS2")).Split('\n');
+			ptStart = int.Parse(lines[0]);
+			for (int i = 1; i < lines.Length; i++)
+			{
+				fields = lines[i].Split('\f');
+				row = ActiveRowIndex + int.Parse(fields[0]) - ptStart;
+				if (row >= m_dataTable.Rows.Count)
+				{
+					break;
+				}
+				point = new CRobotPoint();
+				point.Number = (int)m_dataTable.Rows[row][0];
+				point.Defined = bool.Parse(fields[1]);
+				point.UndefinedData.SetValue(int.Parse(fields[2]));
+				point.Name = fields[3];
+				point.X = double.Parse(fields[4]);
+				point.Y = double.Parse(fields[5]);
+				point.Z = double.Parse(fields[6]);
+				point.U = double.Parse(fields[7]);
+				point.V = double.Parse(fields[8]);
+				point.W = double.Parse(fields[9]);
+				point.R = double.Parse(fields[10]);
+				point.S = double.Parse(fields[11]);
+				point.T = double.Parse(fields[12]);
+				point.Local = int.Parse(fields[13]);
+				point.Lefty = bool.Parse(fields[14]);
+				point.Below = bool.Parse(fields[15]);
+				point.Flip = bool.Parse(fields[16]);
+				point.J1Flag = int.Parse(fields[17]);
+				point.J2Flag = int.Parse(fields[18]);
+				point.J4Flag = int.Parse(fields[19]);
+				point.J6Flag = int.Parse(fields[20]);
+				point.J1Angle = double.Parse(fields[21]);
+				point.J4Angle = double.Parse(fields[22]);
+				point.Description = fields[23];
+				point.SimVisible = bool.Parse(fields[24]);
+				this[row] = point;
+				RaisePointChanged(this, new PointChangedEventArgs(row, point));
+			}
+
+			m_changed = true;
+			RaiseDataChanged(this, new DataChangedEventArgs());
 		}
 
 		public void SelectAll()

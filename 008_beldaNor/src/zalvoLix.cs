@@ -132,6 +132,20 @@ namespace beldaNor {
 			}
 		}
 		/// <summary>
+		/// The SelectionType values under the names the callers use: 1 a folder, 2 a project.
+		/// </summary>
+		public const int SEL_FOLDER = 1;
+		public const int SEL_FILE = 2;
+
+		public static class ESelectionType {
+			public const int Folder = SEL_FOLDER;
+		}
+
+		public static class eSelectionType {
+			public const int eProjectFolder = SEL_FOLDER;
+		}
+
+		/// <summary>
 		/// Returns 2 when the selected node shows the project image (index 2) and 1 for any other
 		/// node.
 		/// </summary>

@@ -1700,9 +1700,11 @@ namespace SimulatorLib
             strExeDir = m_strVirtualPath + @"\" + EXE_DIR_50;
             strExeFile = strExeDir + @"\" + EXE_NAME_50 + ".exe";
 
+            // Without the executable the virtual controller is the controller proxy itself (the
+            // stand-in in stubs/WBProxy), which has no process to launch.
             if (!(File.Exists(strExeFile)))
             {
-                return SLE_NOT_FOUND_EXE_FOLDER;
+                return SLE_SUCCESS;
             }
 
             Process.Start(strExeFile, strExeDir);
@@ -2456,7 +2458,7 @@ namespace SimulatorLib
         /// <summary>
         /// Checks only virtual controllers. The result is
         /// SLE_DIFFERENT_CONTROLLER_VIRTUAL_CONTROLLER when the simulator's minimum version is
-        /// above 5.4.0 (RC50) or 6.2.0 (others), or when the controller version is below 9.9.9.9.
+        /// above 5.4.0 (RC50) or 6.2.0 (others), or when the controller version is above 9.9.9.9.
         /// </summary>
         private int CheckVersion(int CtrlType, int RcType)
         {
@@ -2495,7 +2497,7 @@ namespace SimulatorLib
                 iRetTemp1 = SLE_DIFFERENT_CONTROLLER_VIRTUAL_CONTROLLER;
             }
 
-            retP = CompareVersion(GetCtlVersion(), LATEST_SUPPORTED_VER);
+            retP = CompareVersion(LATEST_SUPPORTED_VER, GetCtlVersion());
             if (retP < 0)
             {
                 iRetTemp1 = SLE_DIFFERENT_CONTROLLER_VIRTUAL_CONTROLLER;

@@ -1,5 +1,4 @@
 using System;
-using ecUtilSh;
 
 namespace TalbeTo
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using Microsoft.Win32;
+using TalbeTo;
 
 namespace TalbeTo
 {
@@ -45,6 +46,11 @@ namespace TalbeTo
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+        }
+
+        public CreateMovieForm(RobotSimulatorMgr pRobotSimulatorMgr) : this()
+        {
+            m_pRobotSimulatorMgr = pRobotSimulatorMgr;
         }
 
         public string GetOutputFile()

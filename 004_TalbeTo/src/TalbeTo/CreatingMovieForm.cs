@@ -3,10 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ecUtilSh;
 
 using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinTree;
 
 namespace TalbeTo
 {

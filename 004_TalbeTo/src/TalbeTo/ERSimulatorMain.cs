@@ -536,6 +536,33 @@ namespace TalbeTo
         // Return type		: void
         // Description		: Dsiplay the formView
         //------------------------------------------------------------
+        public int RenameVirtualConnection(string strOldVirtualName, string strNewVirtualName)
+        {
+            string strOldDirPath, strNewDirPath;
+            if (m_initRCType == EInitRCType.RCPLUS_UnKnown)
+            {
+                return 7750;
+            }
+            strOldDirPath = m_strRCDir + "\\Simulator\\" + strOldVirtualName;
+            strNewDirPath = m_strRCDir + "\\Simulator\\" + strNewVirtualName;
+            if (!Directory.Exists(strOldDirPath))
+            {
+                return 7756;
+            }
+            if (Directory.Exists(strNewDirPath))
+            {
+                return 7757;
+            }
+            try
+            {
+                Directory.Move(strOldDirPath, strNewDirPath); // The virtual controller's folder carries its name
+            }
+            catch (Exception)
+            {
+                return 7758;
+            }
+            return m_SimulatorMgr.RenameControllerConnection(strOldVirtualName, strNewVirtualName, (int)m_initRCType);
+        }
         public void SimulatorFormShow(EFormExecType execType, Form parent, bool asMdiChild)
         {
             // Does nothing before Initialize.

@@ -1,4 +1,3 @@
-using ecUtilSh;
 using System;
 
 namespace TalbeTo

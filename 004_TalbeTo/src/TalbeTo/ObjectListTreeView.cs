@@ -183,11 +183,11 @@ namespace TalbeTo
 
             // The count and the filenames come from the native object. Each name is copied into a
             // managed string before sorting.
-            i_num = ROBOTOBJECT_GetPointFileSettingInfoCount(pWorldObject);
+            i_num = Module1.ROBOTOBJECT_GetPointFileSettingInfoCount(pWorldObject);
             strPointFilenameArray = new string[i_num];
             for (i = 0; i < i_num; ++i)
             {
-                char* pszFilename = ROBOTOBJECT_GetPointFilename(pWorldObject, i);
+                char* pszFilename = Module1.ROBOTOBJECT_GetPointFilename(pWorldObject, i);
                 strPointFilenameArray[i] = new String( pszFilename);
             }
             StringComparer myStringComparer;
@@ -379,7 +379,7 @@ namespace TalbeTo
                 if (((TREENODE_TAG_INFO)rootNode.Tag).nTagInfoType == (int)TreeNodeTypes.OBJECT_INFO)
                 {
                     WorldObject* worldObject = ((TREENODE_TAG_INFO)rootNode.Tag).pWorldObject;
-                    if ((ObjectType)ROBOTOBJECT_GetObjectType(worldObject) == ObjectType.OBJTYPE_ROBOT)
+                    if ((ObjectType)Module1.ROBOTOBJECT_GetObjectType(worldObject) == ObjectType.OBJTYPE_ROBOT)
                     {
                         foundNodes.Add(rootNode);
                     }
@@ -412,7 +412,7 @@ namespace TalbeTo
                 // no node.
                 m_pContextMenuObject = ((TREENODE_TAG_INFO)e.Node.Tag).pWorldObject;
 
-                m_nObjectType = ROBOTOBJECT_GetObjectType(m_pContextMenuObject);
+                m_nObjectType = Module1.ROBOTOBJECT_GetObjectType(m_pContextMenuObject);
                 switch ((ObjectType)m_nObjectType)
                 {
                     // For robots only the Hand node offers delete; the robot itself cannot be
@@ -522,7 +522,7 @@ namespace TalbeTo
             switch ((TreeNodeTypes)pNodeTagInfo.nTagInfoType)
             {
                 case TreeNodeTypes.OBJECT_INFO:
-                    switch ((ObjectType)ROBOTOBJECT_GetObjectType(pNodeTagInfo.pWorldObject))
+                    switch ((ObjectType)Module1.ROBOTOBJECT_GetObjectType(pNodeTagInfo.pWorldObject))
                     {
                         case ObjectType.OBJTYPE_ROBOT:
                         case ObjectType.OBJTYPE_WAFER:

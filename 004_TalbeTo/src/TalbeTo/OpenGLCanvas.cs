@@ -711,7 +711,7 @@ namespace TalbeTo
         /// </summary>
         private unsafe void DrawObject(WorldObject* pWorldObject)
         {
-            switch (Module1.ROBOTOBJECT_GetObjectType(pWorldObject))
+            switch ((WorldObjectType)Module1.ROBOTOBJECT_GetObjectType(pWorldObject))
             {
                 case WorldObjectType.OBJECT_TYPE_ROBOT:
                     this.DrawRobot(pWorldObject);

@@ -747,7 +747,7 @@ namespace TalbeTo
                         {
                             pNewLogForm.landaRenLogname.Text = "";
 							bIsValidName = false;
-			                TalbeToMain.MsgBox(3551);
+			                ERSimulatorMain.MsgBox(3551);
                         }
                         else
                         {
@@ -777,7 +777,7 @@ namespace TalbeTo
                                         {
                                             pNewLogForm.landaRenLogname.Text = "";
                                             bIsValidName = false;
-                                            TalbeToMain.MsgBox(3551);
+                                            ERSimulatorMain.MsgBox(3551);
                                             break;
                                         }
                                     }
@@ -794,7 +794,7 @@ namespace TalbeTo
                                         {
                                             pNewLogForm.landaRenLogname.Text = "";
                                             bIsValidName = false;
-                                            TalbeToMain.MsgBox(3551);
+                                            ERSimulatorMain.MsgBox(3551);
                                             break;
                                         }
                                     }
@@ -810,7 +810,7 @@ namespace TalbeTo
                                             {
                                                 pNewLogForm.landaRenLogname.Text = "";
                                                 bIsValidName = false;
-                                                TalbeToMain.MsgBox(3551);
+                                                ERSimulatorMain.MsgBox(3551);
                                                 break;
                                             }                                            
                                         }

@@ -81,6 +81,13 @@ namespace TalbeTo
 			}
 		}
 
+		private unsafe void RenderOptionsForm_Load(object sender, System.EventArgs e)
+		{
+			GLCANVAS_RENDER_INFO* pGLCanvasRenderInfo = null;
+			m_pParentForm.OpenGLCanvasGetRenderInfo(&pGLCanvasRenderInfo);
+			SetRenderOptions(pGLCanvasRenderInfo);
+		}
+
 		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
@@ -347,12 +354,12 @@ namespace TalbeTo
 			// Cancelling stops the built-in help cursor mode so the settings help context opens at
 			// once.
 			e.Cancel = true;
-            m_pRobotSimulatorMgr.ShowHelp(ERSimulatorMgr.ERSimulatorHelp.Context_Dialog_Settings);
+            m_pRobotSimulatorMgr.ShowHelp(RobotSimulatorMgr.ERSimulatorHelp.Context_Dialog_Settings);
 		}
 
 		private void RenderOptionsForm_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
 		{
-            m_pRobotSimulatorMgr.ShowHelp(ERSimulatorMgr.ERSimulatorHelp.Context_Dialog_Settings);
+            m_pRobotSimulatorMgr.ShowHelp(RobotSimulatorMgr.ERSimulatorHelp.Context_Dialog_Settings);
 		}
 	}
 }

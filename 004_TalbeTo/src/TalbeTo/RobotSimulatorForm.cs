@@ -10,12 +10,10 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using Microsoft.Win32;
 
-using ercUtilSh;
 using SimulatorLib;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinTree;
 
 namespace TalbeTo
 {
@@ -378,7 +376,7 @@ namespace TalbeTo
         {
             if (m_SelectedTreenodeTagInfo != null)
             {
-                switch (SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject))
+                switch (Module1.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject))
                 {
                     //////////////////////////////////////////////////////////////
                     // 1-> CS1
@@ -1041,7 +1039,7 @@ namespace TalbeTo
 
             if (m_SelectedTreenodeTagInfo != null)
             {
-                if ((SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject) == (int)ObjectType.Robot) && (m_SelectedTreenodeTagInfo.nTagInfoType == 0))
+                if ((Module1.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject) == (int)ObjectType.Robot) && (m_SelectedTreenodeTagInfo.nTagInfoType == 0))
                 {
                     RobotSimulatorForm.SetButtonEnableValue(ToolButton_Hand, true);
                 }
@@ -1105,7 +1103,7 @@ namespace TalbeTo
                     m_pPointFileMonitorTable.Rows[nItem]["Name"] = null;
                 }
 
-                nCount = (int)SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointFileSettingInfoCount(pWorldObject);
+                nCount = (int)Module1.ROBOTOBJECT_GetPointFileSettingInfoCount(pWorldObject);
 
                 pFilename = (char*)0;
 
@@ -1114,7 +1112,7 @@ namespace TalbeTo
                 pFilenameArray = new String[nCount];
                 for (nTempCount = 0; nTempCount < nCount; nTempCount++)
                 {
-                    pFilename = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointFilename(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempCount);
+                    pFilename = Module1.ROBOTOBJECT_GetPointFilename(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempCount);
                     pFilenameArray[nTempCount] = new String(pFilename);
                 }
 
@@ -1135,7 +1133,7 @@ namespace TalbeTo
                     // The name is copied into unmanaged UTF-16 memory for the native lookup and
                     // freed straight after. The pointer must not be kept past the FreeHGlobal.
                     pTempFilename = (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(pFilenameArray[nTempCount]);
-                    nTempFileNo = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointFileMapNumberbyFilename(m_SelectedTreenodeTagInfo.pWorldObject, pTempFilename);
+                    nTempFileNo = Module1.ROBOTOBJECT_GetPointFileMapNumberbyFilename(m_SelectedTreenodeTagInfo.pWorldObject, pTempFilename);
                     System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)pTempFilename);
 
                     if (nTempFileNo != -1)
@@ -1145,7 +1143,7 @@ namespace TalbeTo
                         // neither.
                         for (nItem = 0; nItem < 1000; nItem++)
                         {
-                            pTempPointSettingInfo = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointSettingInfo(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempFileNo, (UInt16)nItem);
+                            pTempPointSettingInfo = Module1.ROBOTOBJECT_GetPointSettingInfo(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempFileNo, (UInt16)nItem);
                             if (pTempPointSettingInfo != null)
                             {
                                 if (*(Boolean*)((Byte*)pTempPointSettingInfo + 4) == true)
@@ -1297,7 +1295,7 @@ namespace TalbeTo
 
                         for (nCount = 0; nCount < 1000; nCount++)
                         {
-                            pPointSettingInfo = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointSettingInfo(pWorldObject, (UInt32)PointfileNo, (UInt16)nCount);
+                            pPointSettingInfo = Module1.ROBOTOBJECT_GetPointSettingInfo(pWorldObject, (UInt32)PointfileNo, (UInt16)nCount);
                             if ((pPointSettingInfo != null) && (*(Boolean*)((Byte*)pPointSettingInfo + 4) == true))
                             {
 
@@ -1392,12 +1390,12 @@ namespace TalbeTo
                     int nItem;
                     char* pTempFilename = null;
                     nArray = null;
-                    nCount = (int)SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointFileSettingInfoCount(pWorldObject);
+                    nCount = (int)Module1.ROBOTOBJECT_GetPointFileSettingInfoCount(pWorldObject);
 
                     pFilenameArray = new String[nCount];
                     for (nTempCount = 0; nTempCount < nCount; nTempCount++)
                     {
-                        pFilenameArray[nTempCount] = new String(SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointFilename(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempCount));
+                        pFilenameArray[nTempCount] = new String(Module1.ROBOTOBJECT_GetPointFilename(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempCount));
                     }
 
                     StringComparer pSComp = StringComparer.CurrentCultureIgnoreCase;
@@ -1412,14 +1410,14 @@ namespace TalbeTo
                         nDefinedPointNo = 0;
 
                         pTempFilename = (char*)System.Runtime.InteropServices.Marshal.StringToHGlobalUni(pFilenameArray[nTempCount]);
-                        nTempFileNo = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointFileMapNumberbyFilename(m_SelectedTreenodeTagInfo.pWorldObject, pTempFilename);
+                        nTempFileNo = Module1.ROBOTOBJECT_GetPointFileMapNumberbyFilename(m_SelectedTreenodeTagInfo.pWorldObject, pTempFilename);
                         System.Runtime.InteropServices.Marshal.FreeHGlobal((IntPtr)pTempFilename);
 
                         if (nTempFileNo != -1)
                         {
                             for (nItem = 0; nItem < 1000; nItem++)
                             {
-                                POINT_SETTING_INFO* pPointSettingInfo = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetPointSettingInfo(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempFileNo, (UInt16)nItem);
+                                POINT_SETTING_INFO* pPointSettingInfo = Module1.ROBOTOBJECT_GetPointSettingInfo(m_SelectedTreenodeTagInfo.pWorldObject, (UInt32)nTempFileNo, (UInt16)nItem);
                                 if (pPointSettingInfo != null)
                                 {
                                     if (*(Boolean*)((Byte*)pPointSettingInfo + 4) == true)
@@ -2815,7 +2813,7 @@ namespace TalbeTo
         /// </summary>
         private unsafe void ObjectPropertyAxPropGrid_LoadPropChoice(object sender, AxPropGridLibSh._DPropGridEvents_LoadPropChoiceEvent e)
         {
-            int nSelectedTreenodeinfoObjectType = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject);
+            int nSelectedTreenodeinfoObjectType = Module1.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject);
 
             if ((nSelectedTreenodeinfoObjectType == (int)ObjectType.CS4) && (e.propNum == 1))
             {
@@ -2861,7 +2859,7 @@ namespace TalbeTo
 
             if (m_SelectedTreenodeTagInfo.nTagInfoType == (Int32)TREENODE_TAG_INFO_TYPE.SelectedTreenodeTagInfoType_Robot)
             {
-                int nObjectType = SimulatorLib.SimulatorMngClass.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject);
+                int nObjectType = Module1.ROBOTOBJECT_GetObjectType(m_SelectedTreenodeTagInfo.pWorldObject);
                 if (nObjectType == (int)ObjectType.Robot)
                 {
                     switch (nRow)

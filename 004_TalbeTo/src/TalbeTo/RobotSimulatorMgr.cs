@@ -321,7 +321,7 @@ namespace TalbeTo
 			}
 			// The object file lives under <RC dir>\Simulator\<registered object name>\; the
 			// registered name comes from GetRegInfo, not the connection name.
-			string fileName = m_pRCDirectory + "\\Simulator\\" + objectName + "\\" + TalbeToMain.SIMOBJECT_FILE;
+			string fileName = m_pRCDirectory + "\\Simulator\\" + objectName + "\\" + ERSimulatorMain.SIMOBJECT_FILE;
 			result = Module1.SaveSimulatorObjectFile(this, fileName);
 			// The updated flag is cleared even when the save fails, so a failed save does not
 			// trigger a later "unsaved changes" prompt; any save error maps to 7751.
@@ -590,7 +590,7 @@ namespace TalbeTo
 			// every edit, and not while SimNoObjectChanged suppresses it.
 			if (!SimNoObjectChanged && !m_bSimulatorObjectUpdated)
 			{
-				TalbeToMain.ObjectChangedFromSim(null, new SimChangedEventArgs(false, true));
+				ERSimulatorMain.ObjectChangedFromSim(null, new SimChangedEventArgs(false, true));
 			}
 			m_bSimulatorObjectUpdated = true;
 		}
@@ -801,7 +801,7 @@ namespace TalbeTo
 					Module1.QueryPerformanceCounter((_LARGE_INTEGER*)(playback + PlaybackStartCounterOffset));
 					*isRunning = true;
 					m_pSimulatorForm.PlaybackControlSetIsRunning(*isRunning);
-					TalbeToMain.PlaybackStatusChangedFromSim(*isRunning);
+					ERSimulatorMain.PlaybackStatusChangedFromSim(*isRunning);
 				}
 				break;
 			case PlaybackType.Stop:
@@ -809,7 +809,7 @@ namespace TalbeTo
 				{
 					*isRunning = false;
 					m_pSimulatorForm.PlaybackControlSetIsRunning(*isRunning);
-					TalbeToMain.PlaybackStatusChangedFromSim(*isRunning);
+					ERSimulatorMain.PlaybackStatusChangedFromSim(*isRunning);
 					// AVI streams are released only on a real stop of a running movie.
 					if (*isMovie)
 					{
@@ -968,12 +968,12 @@ namespace TalbeTo
 			point.Number = PointNumber;
 			point.IsVisibleInSim = IsVisible;
 			point.FileName = PointFileName;
-			TalbeToMain.PointChangedFromSim(point);
+			ERSimulatorMain.PointChangedFromSim(point);
 		}
 
 		public void NotifyClipboadChanged(object sender, beldaNor.ClipboardChangedEventArgs e)
 		{
-			TalbeToMain.ClipboardChangedFromSim(sender, e);
+			ERSimulatorMain.ClipboardChangedFromSim(sender, e);
 		}
 
 		public void AppendPointFile(int RobotNumber, string strPointFile)
@@ -1156,20 +1156,20 @@ namespace TalbeTo
 				char ch = pObjectName[i];
 				if (char.IsWhiteSpace(ch))
 				{
-					TalbeToMain.MsgBox(3553);
+					ERSimulatorMain.MsgBox(3553);
 					return -684;
 				}
 				if (CheckObjectNameIsDigit(ch) || ch.CompareTo('_') == 0)
 				{
 					if (i == 0)
 					{
-						TalbeToMain.MsgBox(3553);
+						ERSimulatorMain.MsgBox(3553);
 						return -684;
 					}
 				}
 				else if (!CheckObjectNameIsAlphabet(ch) && !CheckObjectNameIsKana(ch) && !char.IsLetterOrDigit(ch))
 				{
-					TalbeToMain.MsgBox(3553);
+					ERSimulatorMain.MsgBox(3553);
 					return -684;
 				}
 			}

@@ -9,7 +9,9 @@ namespace TalbeTo
     {
         RCPLUS_UnKnown,
         RCPLUS_50,
-        RCPLUS_60
+        RCPLUS_60,
+        // The name the main program (003) gives the 5.0 controller type.
+        ERSIM_INITRC_TYPE_PROSPECT = RCPLUS_50
     };
 
     // フォームから呼び出される処理の種類
@@ -17,6 +19,10 @@ namespace TalbeTo
     {
         AllFunction = 1, // 全機能が動作する
         SimulationOnly = 2, // シミュレーションのみ
+        // The main program's (003) names: its MDI child has every function, its stand-alone
+        // window (monitor mode) only the simulation.
+        ERSIM_FORM_MDI_CHILD = AllFunction,
+        ERSIM_FORM_STANDALONE = SimulationOnly,
     };
 
     // 再生操作

@@ -1,9 +1,11 @@
 // Stand-in for the virtual robot controller behind the controller proxy (WBPROXYLib): one controller, shared by every
 // WBPControllerClass connected to it, keeping its state in memory (I/O, memory I/O, robot, points, variables, tasks,
 // settings) and its files in a folder (WBPControllerClass.DataFolder; "\Mounted Volume\X" maps to DataFolder\X).
-// It runs a small command subset (Print, Motor/Power, Go/Move/Jump, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
-// assignment, Wait, Call, Xqt, Reset) from the command interface and, line by line, in the functions of the imported
-// program (.obj, else .prg). The robot has six axes that move as they are commanded (joint n = coordinate n).
+// It runs a small command subset (Print, Motor/Power, Go/Move/Jump, Home, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
+// assignment, Wait, Call, Xqt, Reset, the robot settings and point commands of the robot manager, the port settings of
+// the controller setup; statements joined by ";") from the command interface and, line by line, in the functions of the
+// imported program (.obj, else .prg). The robot has six axes that move as they are commanded (joint n = coordinate n,
+// a pulse is one unit); its settings are kept per robot (Robot n selects one).
 // Events go out on a thread of their own, in order.
 using System;
 using System.Collections.Concurrent;
@@ -100,6 +102,9 @@ namespace WBPROXYLib
         internal Dictionary<string, object[]> Settings;
         internal Dictionary<int, object[]> Mnp;
         internal Dictionary<int, double[]> Points;
+        internal Dictionary<int, string> Labels;
+        internal Dictionary<string, double[]> RobotSet;
+        internal int Robot;
         internal List<Var> Globals, Preserved;
         internal Dictionary<string, Func> Funcs;
         internal VTask[] Tasks;
@@ -121,6 +126,8 @@ namespace WBPROXYLib
                 In = new uint[24]; OutBits = new uint[24]; Mem = new uint[8]; Pos = new double[6];
                 Motor = PowerHigh = ProjectOpen = false; Mode = 1; ErrCode = ErrJoint = 0; Speed = 5; SpeedLevel = 0; JogGroup = 0; Accel = new[] { 10, 10 };
                 Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); Points = new Dictionary<int, double[]>();
+                Labels = new Dictionary<int, string>(); RobotSet = new Dictionary<string, double[]>(); Robot = 1;
+                Settings["setcom1"] = new object[] { "9600,8,1,N,CRLF,NONE,NONE,0" };
                 Globals = new List<Var>(); Preserved = new List<Var>(); Funcs = null; Tasks = new VTask[33]; BPs = new HashSet<long>(); ErrHist = new List<string>();
                 jogAxis = -1;
             }
@@ -254,7 +261,8 @@ namespace WBPROXYLib
             return r;
         }
 
-        // ---- expressions: numbers, "strings", variables and array elements, Sw/Oport/MemSw/Abs/Int, + - * / Mod, comparisons, And/Or/Not ----
+        // ---- expressions: numbers, "strings", variables and array elements, Sw/Oport/MemSw/Abs/Int, SFree(axis), HomeDef, XYLimDef,
+        // Arm/Tool/Ecp, TargetOK(point), + - * / Mod, comparisons, And/Or/Not ----
         sealed class Expr
         {
             readonly List<string> t; int i; readonly VController vc; readonly Ctx c;
@@ -302,6 +310,12 @@ namespace WBPROXYLib
             {
                 string s = Peek; i++;
                 if (s == "(") { var v = Or(); if (!Eat(")")) throw new SpelError(ErrSyntax); return v; }
+                if (s.Equals("TargetOK", StringComparison.OrdinalIgnoreCase) && Eat("("))
+                {
+                    int from = i;
+                    for (int depth = 1; depth > 0; i++) depth += i == t.Count ? throw new SpelError(ErrSyntax) : t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0;
+                    return vc.Reachable(vc.Point(string.Concat(t.GetRange(from, i - 1 - from)), c)) ? -1.0 : 0.0;
+                }
                 if (s.StartsWith("\"")) return s.Trim('"');
                 if (s.Length > 0 && (char.IsDigit(s[0]) || s[0] == '.')) return Num(s);
                 if (s.Length == 0 || !(char.IsLetter(s[0]) || s[0] == '_')) throw new SpelError(ErrSyntax);
@@ -314,6 +328,10 @@ namespace WBPROXYLib
                     case "memsw": return (double)Bit(vc.Mem, (int)Num(args.Single()));
                     case "abs": return Math.Abs(Num(args.Single()));
                     case "int": return Math.Floor(Num(args.Single()));
+                    case "sfree": int j = (int)Num(args.Single()); return vc.RobotSet.TryGetValue(vc.Robot + "/sfree", out var f) && j >= 1 && j <= 6 ? f[j - 1] : 0.0;
+                    case "homedef": return vc.RobotSet.ContainsKey(vc.Robot + "/homeset") ? -1.0 : 0.0;
+                    case "xylimdef": return vc.Defined("xylim", out _) ? -1.0 : 0.0;
+                    case "arm": case "tool": case "ecp": return (double)vc.Current(s.ToLowerInvariant());
                 }
                 var var = vc.FindVar(c, s) ?? throw new SpelError(ErrNoVar);
                 var val = var.Get(var.Key(args.Select(a => (int)Num(a)).ToArray()));
@@ -325,7 +343,7 @@ namespace WBPROXYLib
 
         internal double[] Point(string s, Ctx c)
         {
-            s = Regex.Replace(s, @"\s*/\s*\d+\s*$", "").Trim(); Match m;
+            s = Regex.Replace(s, @"(\s*/\s*\w+(\([^()]*\))?)+\s*$", "").Trim(); Match m;
             if (s == "P*" || s.Equals("Here", StringComparison.OrdinalIgnoreCase)) return (double[])Pos.Clone();
             if ((m = Regex.Match(s, @"^P(\d+)$", RegexOptions.IgnoreCase)).Success) return Points.TryGetValue(int.Parse(m.Groups[1].Value), out var p) ? (double[])p.Clone() : throw new SpelError(ErrNoPoint);
             if ((m = Regex.Match(s, @"^XY\s*\((.*)\)$", RegexOptions.IgnoreCase)).Success)
@@ -362,9 +380,18 @@ namespace WBPROXYLib
         // Runs one statement; returns 0 or an error number.
         internal int Exec(string s, Ctx c)
         {
-            try { Run(StripComment(s).Trim(), c); return 0; }
+            try { Line(StripComment(s), c); return 0; }
             catch (SpelError e) { return e.Code; }
             catch (Exception e) when (e is FormatException || e is InvalidOperationException || e is InvalidCastException || e is OverflowException) { return ErrSyntax; }
+        }
+
+        // Statements joined by ";" run one after another; in a Print, ";" belongs to the Print.
+        void Line(string s, Ctx c)
+        {
+            var parts = Regex.IsMatch(s, @"^\s*print\b", RegexOptions.IgnoreCase) ? null : SplitTop(s, ";");
+            if (parts == null || parts.Count < 2) { Run(s.Trim(), c); return; }
+            Run(parts[0].Item1, c);
+            Line(string.Join(";", parts.Skip(1).Select(p => p.Item1)), c);
         }
 
         void Run(string s, Ctx c)
@@ -374,6 +401,7 @@ namespace WBPROXYLib
             if (!m.Success) throw new SpelError(ErrSyntax);
             string kw = m.Groups[1].Value.ToLowerInvariant(), rest = m.Groups[2].Value.Trim();
             var args = rest.Length == 0 ? new List<Tuple<string, char>>() : SplitTop(rest, ",");
+            if (RobotSetting(kw, args, c) || PortSetting(kw, rest, c)) return;
             switch (kw)
             {
                 case "print":
@@ -420,6 +448,34 @@ namespace WBPROXYLib
                 case "reset":
                     lock (Sync) { ErrCode = ErrJoint = 0; }
                     return;
+                case "robot":
+                    if (args.Count == 0) { Print(c, Robot.ToString()); return; }
+                    int rb = Int(args[0].Item1, c);
+                    lock (Sync) Robot = Mnp.ContainsKey(rb) ? rb : throw new SpelError(ErrNoRobot);
+                    return;
+                case "home": case "mcal":
+                    if (!Mnp.ContainsKey(Robot)) throw new SpelError(ErrNoRobot);
+                    var home = kw == "mcal" ? null : RobotSet.TryGetValue(Robot + "/homeset", out var h) ? h : throw new SpelError(ErrNotSet);
+                    if (!Motor) throw new SpelError(ErrMotorOff);
+                    if (home != null) lock (Sync) Array.Copy(home, Pos, home.Length);
+                    return;
+                case "pdel":
+                    int p1 = Int(args[0].Item1, c), p2 = args.Count > 1 ? Int(args[1].Item1, c) : p1;
+                    lock (Sync) for (int i = p1; i <= p2; i++) { Points.Remove(i); Labels.Remove(i); }
+                    return;
+                case "clearpoints":
+                    lock (Sync) { Points.Clear(); Labels.Clear(); }
+                    return;
+                case "plabel":
+                    int pl = Int(args[0].Item1, c);
+                    if (!Points.ContainsKey(pl)) throw new SpelError(ErrNoPoint);
+                    lock (Sync) Labels[pl] = Str(Eval(args[1].Item1, c));
+                    return;
+                case "loadpoints": case "savepoints":
+                    var file = Path.Combine(ProjectDir, Str(Eval(args[0].Item1, c)));
+                    try { if (kw == "loadpoints") LoadPoints(file); else SavePoints(file); }
+                    catch (Exception x) when (x is IOException || x is UnauthorizedAccessException || x is FormatException) { throw new SpelError(ErrFile); }
+                    return;
             }
             if (c.F != null && Declare(s, c.F.Locals, 3, c.F.F.Prog)) return;
             if ((m = Regex.Match(s, @"^P(\d+)\s*=\s*(.+)$", RegexOptions.IgnoreCase)).Success) { var pt = Point(m.Groups[2].Value, c); lock (Sync) Points[int.Parse(m.Groups[1].Value)] = pt; return; }
@@ -433,6 +489,138 @@ namespace WBPROXYLib
             }
             if (rest.Length == 0 && Program.ContainsKey(s)) { Call(s, c); return; }
             throw new SpelError(ErrSyntax);
+        }
+
+        // ---- robot settings, kept per robot ----
+        // Numbered definitions: set "TLSET n,XY(x,y,z,u,v,w)" (LOCAL, ECPSET, PLANE alike), "BOX n,minX,maxX,minY,maxY,minZ,maxZ[,On|Off]",
+        // "ARMSET n,a,b,c,d,e", "ARCH n,depart,approach"; clear "TLCLR n" (LOCALCLR, ECPCLR, PLANECLR, BOXCLR, ARMCLR). The bare
+        // command lists one line per defined entry, written as it is set ("TLSET 1,XY(10,0,0,0,0,0)"); "TLSET n" answers entry n.
+        static readonly Tuple<string, string, int, int, int[]>[] Defs = {
+            Tuple.Create("tlset", "tlclr", 1, 15, new int[0]), Tuple.Create("local", "localclr", 1, 15, new int[0]),
+            Tuple.Create("ecpset", "ecpclr", 1, 15, new int[0]), Tuple.Create("plane", "planeclr", 1, 15, new int[0]),
+            Tuple.Create("box", "boxclr", 1, 15, new[] { 6, 7 }), Tuple.Create("armset", "armclr", 1, 15, new[] { 5 }),
+            Tuple.Create("arch", (string)null, 0, 6, new[] { 2 }) };
+        // Single settings and the value counts they take: set "RANGE a,b,..." and the bare command answers "a,b,..."; HOMECLR clears HOMESET.
+        static readonly Dictionary<string, int[]> Singles = new Dictionary<string, int[]> {
+            { "range", new[] { 12 } }, { "xylim", new[] { 6 } }, { "homeset", new[] { 4, 6 } }, { "hordr", new[] { 4, 6 } }, { "weight", new[] { 2 } }, { "inertia", new[] { 2 } } };
+        // TOOL/ARM/ECP n select entry n (0, or a defined one), the bare command answers it; SFREE/SLOCK [axis, ...] free or lock axes (all without one).
+        static readonly Dictionary<string, string> Selects = new Dictionary<string, string> { { "tool", "tlset" }, { "arm", "armset" }, { "ecp", "ecpset" } };
+
+        bool RobotSetting(string kw, List<Tuple<string, char>> args, Ctx c)
+        {
+            var d = Defs.FirstOrDefault(x => x.Item1 == kw || x.Item2 == kw);
+            if (d == null && !Singles.ContainsKey(kw) && !Selects.ContainsKey(kw) && kw != "homeclr" && kw != "sfree" && kw != "slock") return false;
+            if (!Mnp.ContainsKey(Robot)) throw new SpelError(ErrNoRobot);
+            string r = Robot + "/";
+            double[] v;
+            if (d != null)
+            {
+                string list = r + d.Item1 + "/";
+                if (args.Count == 0 && kw == d.Item1)
+                {
+                    foreach (var e in RobotSet.Where(x => x.Key.StartsWith(list)).Select(x => Tuple.Create(int.Parse(x.Key.Substring(list.Length)), x.Value)).OrderBy(x => x.Item1).ToList())
+                        Print(c, Definition(d, e.Item1, e.Item2));
+                    return true;
+                }
+                int n = Int(args[0].Item1, c);
+                if (n < d.Item3 || n > d.Item4) throw new SpelError(ErrArg);
+                if (kw == d.Item2) lock (Sync) RobotSet.Remove(args.Count == 1 ? list + n : throw new SpelError(ErrSyntax));
+                else if (args.Count == 1) Print(c, RobotSet.TryGetValue(list + n, out v) ? Definition(d, n, v) : throw new SpelError(ErrNotSet));
+                else
+                {
+                    v = d.Item5.Length == 0 ? (args.Count == 2 ? Point(args[1].Item1, c) : throw new SpelError(ErrSyntax)) : Values(args.Skip(1), d.Item5, c);
+                    lock (Sync) RobotSet[list + n] = v;
+                }
+                return true;
+            }
+            if (Singles.TryGetValue(kw, out var counts))
+            {
+                if (args.Count == 0) Print(c, RobotSet.TryGetValue(r + kw, out v) ? string.Join(",", v.Select(x => Str(x))) : throw new SpelError(ErrNotSet));
+                else { v = Values(args, counts, c); lock (Sync) RobotSet[r + kw] = v; }
+            }
+            else if (kw == "homeclr") lock (Sync) RobotSet.Remove(r + "homeset");
+            else if (Selects.TryGetValue(kw, out var of))
+            {
+                if (args.Count == 0) { Print(c, Current(kw).ToString()); return true; }
+                int n = Int(args[0].Item1, c);
+                if (n != 0 && !RobotSet.ContainsKey($"{r}{of}/{n}")) throw new SpelError(ErrNotSet);
+                lock (Sync) RobotSet[r + kw] = new double[] { n };
+            }
+            else
+                lock (Sync)
+                {
+                    v = RobotSet.TryGetValue(r + "sfree", out var f) ? f : RobotSet[r + "sfree"] = new double[6];
+                    foreach (int j in args.Count == 0 ? Enumerable.Range(1, 6) : args.Select(a => Int(a.Item1, c)).ToList())
+                        v[j >= 1 && j <= 6 ? j - 1 : throw new SpelError(ErrArg)] = kw == "sfree" ? 1 : 0;
+                }
+            return true;
+        }
+        static string Definition(Tuple<string, string, int, int, int[]> d, int n, double[] v) =>
+            $"{d.Item1.ToUpperInvariant()} {n}," + (d.Item5.Length == 0 ? $"XY({string.Join(",", v.Select(x => Str(x)))})"
+            : string.Join(",", v.Select((x, i) => i < d.Item5[0] ? Str(x) : x != 0 ? "On" : "Off")));
+        double[] Values(IEnumerable<Tuple<string, char>> args, int[] counts, Ctx c)
+        {
+            var v = args.Select(a => Regex.IsMatch(a.Item1, "^(On|Off)$", RegexOptions.IgnoreCase) ? (OnOff(a.Item1) ? 1 : 0) : Num(Eval(a.Item1, c))).ToArray();
+            return counts.Contains(v.Length) ? v : throw new SpelError(ErrSyntax);
+        }
+        internal int Current(string kw, int robot = 0) => RobotSet.TryGetValue($"{(robot == 0 ? Robot : robot)}/{kw}", out var v) ? (int)v[0] : 0;
+        bool Defined(string kw, out double[] v) => RobotSet.TryGetValue($"{Robot}/{kw}", out v) && v.Any(x => x != 0);
+        // A target is reachable inside the XYLIM limits; an axis whose limits are both 0 has none.
+        bool Reachable(double[] p) => !Defined("xylim", out var l) || Enumerable.Range(0, 3).All(i => l[2 * i] == 0 && l[2 * i + 1] == 0 || p[i] >= l[2 * i] && p[i] <= l[2 * i + 1]);
+
+        // ---- port settings: "SETCOM #1, 9600, 8, 1, N, CRLF, NONE, NONE, 0" (RS-232C port 1, the one fitted; it starts with
+        // these settings), "SETNET #201, "host", 2001, CRLF, NONE, 0" (ports 201-208), "SETREMOTEETHERNET port,term,timeout,"pw"[,monitor]",
+        // "SETREMOTECOM port,"pw"[,monitor]". Without settings the command answers the stored ones, comma-separated ("9600,8,1,N,CRLF,NONE,NONE,0"). ----
+        static readonly Dictionary<string, int[]> Ports = new Dictionary<string, int[]> {
+            { "setcom", new[] { 8 } }, { "setnet", new[] { 5 } }, { "setremoteethernet", new[] { 4, 5 } }, { "setremotecom", new[] { 2, 3 } } };
+        bool PortSetting(string kw, string rest, Ctx c)
+        {
+            if (!Ports.TryGetValue(kw, out var counts)) return false;
+            var m = Regex.Match(rest, @"^(?:#\s*(\d+)\s*(?:,|$))?(.*)$");
+            int port = m.Groups[1].Success ? int.Parse(m.Groups[1].Value) : 0;
+            if (m.Groups[1].Success != (kw == "setcom" || kw == "setnet")) throw new SpelError(ErrSyntax);
+            if (kw == "setcom" && port != 1 || kw == "setnet" && (port < 201 || port > 208)) throw new SpelError(ErrNotSupported);
+            var vals = m.Groups[2].Value.Trim().Length == 0 ? null : SplitTop(m.Groups[2].Value, ",").Select(x => x.Item1).ToArray();
+            lock (Sync)
+                if (vals == null) Print(c, Settings.TryGetValue(kw + port, out var s) ? (string)s[0] : throw new SpelError(ErrNotSet));
+                else Settings[kw + port] = counts.Contains(vals.Length) ? new object[] { string.Join(",", vals) } : throw new SpelError(ErrSyntax);
+            return true;
+        }
+
+        // ---- point files: env files ("key=value" lines) with NumberOfPoints and Point{i}/Number, Label, X .. W ----
+        internal static string Esc(string s) => (s ?? "").Replace("\\", "\\\\").Replace("\n", "\\n").Replace("\r", "\\r");
+        void LoadPoints(string file)
+        {
+            var kv = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (var l in File.ReadAllLines(file)) { int e = l.IndexOf('='); if (e > 0) kv[l.Substring(0, e)] = Regex.Replace(l.Substring(e + 1), @"\\(.)", x => x.Value == "\\n" ? "\n" : x.Value == "\\r" ? "\r" : x.Groups[1].Value); }
+            string Get(string k, string def) => kv.TryGetValue(k, out var x) ? x : def;
+            lock (Sync)
+            {
+                Points.Clear(); Labels.Clear();
+                for (int i = 1; i <= int.Parse(Get("NumberOfPoints", "0")); i++)
+                {
+                    string p = $"Point{i}/"; int n = int.Parse(Get(p + "Number", "-1"));
+                    if (n < 0) continue;
+                    Points[n] = "XYZUVW".Select(a => double.Parse(Get(p + a, "0"), CultureInfo.InvariantCulture)).ToArray();
+                    Labels[n] = Get(p + "Label", "");
+                }
+            }
+        }
+        void SavePoints(string file)
+        {
+            var l = new List<string>();
+            lock (Sync)
+            {
+                l.Add("NumberOfPoints=" + Points.Count);
+                int i = 0;
+                foreach (var p in Points.OrderBy(x => x.Key))
+                {
+                    string k = $"Point{++i}/";
+                    l.Add($"{k}Number={p.Key}"); l.Add($"{k}Label={Esc(Labels.TryGetValue(p.Key, out var s) ? s : "")}");
+                    l.AddRange(p.Value.Select((x, j) => $"{k}{"XYZUVW"[j]}={Str(x)}"));
+                }
+            }
+            File.WriteAllLines(file, l);
         }
 
         static bool OnOff(string s) => s.Equals("On", StringComparison.OrdinalIgnoreCase) || (s.Equals("Off", StringComparison.OrdinalIgnoreCase) || s.Equals("Low", StringComparison.OrdinalIgnoreCase) ? false : throw new SpelError(ErrSyntax));
@@ -454,7 +642,7 @@ namespace WBPROXYLib
                     c.T.Gate.WaitOne();
                 }
                 if (c.Abort || c.T != null && c.T.Abort) throw new SpelError(ErrAbort);
-                Run(StripComment(f.Lines[i]).Trim(), c);
+                Line(StripComment(f.Lines[i]), c);
             }
             lock (c.Frames) c.Frames.Remove(fr);
         }
@@ -475,9 +663,9 @@ namespace WBPROXYLib
             TaskEvent(1, t.Id, $"{t.Name},{t.Start:HH:mm:ss},NORMAL");
             new Thread(() =>
             {
-                int err = 0; string where = "";
-                try { Call(f.Name, c); } catch (SpelError e) { err = e.Code; where = t.Where(); }
-                lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{DateTime.Now:yyyy/MM/dd HH:mm:ss},{err},{where}"); } }
+                int err = 0; string where = ""; Frame at = null;
+                try { Call(f.Name, c); } catch (SpelError e) { err = e.Code; where = t.Where(); at = c.F; }
+                lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{DateTime.Now:yyyy/MM/dd HH:mm:ss},{err},{at?.F.Name},{at?.Line ?? 0},{t.Id}"); } }
                 if (err == ErrAbort) TaskEvent(2, t.Id, t.Name);
                 else if (err != 0) TaskEvent(9, t.Id, $"{where},{err},0,0");
                 else TaskEvent(3, t.Id, t.Name);

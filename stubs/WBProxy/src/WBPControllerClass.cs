@@ -156,7 +156,30 @@ namespace WBPROXYLib
         }
         public int SpelBackupSystem(string ToPathName) => Io(() => VController.CopyDir(VController.Folder, ToPathName));
         public int SpelRestoreSystem(string FromPathName, int CheckFlg) => Io(() => { VController.CopyDir(FromPathName, VController.Folder); V.Funcs = null; });
-        public int SpelSaveCurrStatus(string ToPathName) => SpelBackupSystem(ToPathName);
+        /// <summary>The status the status viewer reads: the project's files; CurrentStatus.txt, an env file ("key=value" lines) of the
+        /// project name, motor and power, robot 1's model, name, serial number, arm, tool, position, joints (joint n = coordinate n) and
+        /// HOFS pulses; ErrorHist.csv, the error history.</summary>
+        public int SpelSaveCurrStatus(string ToPathName) => Io(() =>
+        {
+            Directory.CreateDirectory(ToPathName);
+            if (Directory.Exists(VController.ProjectDir)) VController.CopyDir(VController.ProjectDir, ToPathName);
+            SpelGetProjectName(out var project, out _);
+            var l = new List<string> { "System/CurStatus/Project/Name=" + VController.Esc(project) };
+            string[] hist;
+            lock (V.Sync)
+            {
+                l.Add($"System/CurStatus/MotorStatus={(V.Motor ? 1 : 0)}"); l.Add($"System/CurStatus/PowerStatus={(V.PowerHigh ? 1 : 0)}");
+                if (V.Mnp.TryGetValue(1, out var m)) l.AddRange(new[] { "Model", "Name", "Serial" }.Select((k, i) => $"ROBOT01/{k}={VController.Esc((string)m[i])}"));
+                l.Add($"ROBOT01/Arm={V.Current("arm", 1)}"); l.Add($"ROBOT01/Tool={V.Current("tool", 1)}");
+                var pos = V.Position(6);
+                l.AddRange(pos.Select((x, i) => $"ROBOT01/{"XYZUVW"[i]}={VController.Str(x)}"));
+                l.AddRange(pos.Select((x, i) => $"ROBOT01/J{i + 1}={VController.Str(x)}"));
+                if (V.Settings.TryGetValue("HOFS1", out var hofs)) l.AddRange(((Array)hofs[0]).Cast<object>().Select((x, i) => $"SRAM/HOFS_Pulse_{i + 1}={Convert.ToInt32(x)}"));
+                hist = V.ErrHist.ToArray();
+            }
+            File.WriteAllLines(Path.Combine(ToPathName, "CurrentStatus.txt"), l);
+            File.WriteAllLines(Path.Combine(ToPathName, "ErrorHist.csv"), hist);
+        });
         public int SpelExportOS(string ToPathName) => VController.ErrNotSupported;
         public int SpelImportOS(string FromPathName) => VController.ErrNotSupported;
         public int SpelExportErrHistFile(string ToPathName) { string[] l; lock (V.Sync) l = V.ErrHist.ToArray(); return Io(() => File.WriteAllLines(ToPathName, l)); }
@@ -278,7 +301,7 @@ namespace WBPROXYLib
             MnpModelName = (string)m?[0]; MnpName = (string)m?[1]; MnpSirialNo = (string)m?[2]; Type = m == null ? 0 : (int)m[3];
             return m == null ? VController.ErrNoRobot : 0;
         }
-        public int SpelRemManipulator(int MnpNo) => Do(() => V.Mnp.Remove(MnpNo));
+        public int SpelRemManipulator(int MnpNo) => Do(() => { V.Mnp.Remove(MnpNo); foreach (var k in V.RobotSet.Keys.Where(k => k.StartsWith(MnpNo + "/")).ToList()) V.RobotSet.Remove(k); });
         public int SpelGetMnpNum(out int MnpNum) { lock (V.Sync) MnpNum = V.Mnp.Count; return 0; }
         /// <summary>Records of 42 bytes: name (16), type (Int16), x, y, z length (doubles).</summary>
         public int SpelEnumRobotTypes(int DUNo, bool IgnoreAmp, out object MnpInfo)
@@ -400,15 +423,30 @@ namespace WBPROXYLib
         public int MemsyncStop(int MemID) { lock (memsync) return memsync.Remove(MemID) ? 0 : VController.ErrArg; }
         public int SpelSimResetTaktTime() => 0;
         public int SpelSimCreateBackupFile(string filePath, object BuckupInfo, object PrjFile, object PcFile) => SpelBackupSystem(filePath);
-        /// <summary>The controller keeps no tool, local, box, plane or pallet definitions: none are reported.</summary>
-        public int SpelSimGetToolValue(int MnpNo, int ToolNo, out object ToolValue) { ToolValue = new byte[0]; return 0; }
-        public int SpelSimGetLocalValue(int MnpNo, int LocalNo, out object LocalValue) { LocalValue = new byte[0]; return 0; }
-        public int SpelSimGetBoxValue(int MnpNo, int BoxNo, out object BoxValue) { BoxValue = new byte[0]; return 0; }
-        public int SpelSimGetPlaneValue(int MnpNo, int PlaneNo, out object PlaneValue) { PlaneValue = new byte[0]; return 0; }
+        /// <summary>The robot's definitions (TLSET, LOCAL, BOX, PLANE): an Int32 defined flag and six floats each (a box: min X, Y, Z,
+        /// max X, Y, Z); number 65535 gives entries 0 to 15.</summary>
+        static int SimValues(int MnpNo, string kind, int no, out object value)
+        {
+            var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+            lock (V.Sync)
+                foreach (int n in no == 65535 ? Enumerable.Range(0, 16) : new[] { no })
+                {
+                    bool ok = V.RobotSet.TryGetValue($"{MnpNo}/{kind}/{n}", out var v);
+                    w.Write(ok ? 1 : 0);
+                    foreach (int i in kind == "box" ? new[] { 0, 2, 4, 1, 3, 5 } : new[] { 0, 1, 2, 3, 4, 5 }) w.Write(ok ? (float)v[i] : 0f);
+                }
+            value = ms.ToArray();
+            return Robot(MnpNo);
+        }
+        public int SpelSimGetToolValue(int MnpNo, int ToolNo, out object ToolValue) => SimValues(MnpNo, "tlset", ToolNo, out ToolValue);
+        public int SpelSimGetLocalValue(int MnpNo, int LocalNo, out object LocalValue) => SimValues(MnpNo, "local", LocalNo, out LocalValue);
+        public int SpelSimGetBoxValue(int MnpNo, int BoxNo, out object BoxValue) => SimValues(MnpNo, "box", BoxNo, out BoxValue);
+        public int SpelSimGetPlaneValue(int MnpNo, int PlaneNo, out object PlaneValue) => SimValues(MnpNo, "plane", PlaneNo, out PlaneValue);
+        /// <summary>The controller keeps no pallet definitions: none are reported.</summary>
         public int SpelSimGetPalletValue(int MnpNo, int PalletNo, out object PalletValue) { PalletValue = new byte[0]; return 0; }
         public int SpelSimGetPalletPoint(int MnpNo, int PalletNo, int StartX, int StartY, int PoseNum, out object PoseData) { PoseData = null; return VController.ErrNotSet; }
         public int SpelSimSetPalletValue(int MnpNo, int PalletNo, int PalletVisible) => Put($"PalletVisible{MnpNo},{PalletNo}", PalletVisible);
-        public int SpelSimGetCurrentTool(int MnpNo, out int ToolNo) { ToolNo = 0; return Robot(MnpNo); }
+        public int SpelSimGetCurrentTool(int MnpNo, out int ToolNo) { ToolNo = V.Current("tool", MnpNo); return Robot(MnpNo); }
         public int SpelSimGetCurrentLocal(int MnpNo, out int LocalNo) { LocalNo = 0; return Robot(MnpNo); }
         /// <summary>The simulator moves the robot: joint n becomes axis n.</summary>
         public int SpelSimSetJointValue(int MnpNo, object JntValue) => Robot(MnpNo) != 0 ? Robot(MnpNo) : Do(() => { var j = ((Array)JntValue).Cast<object>().Select(Convert.ToDouble).ToArray(); Array.Copy(j, V.Pos, Math.Min(6, j.Length)); });
