@@ -3,7 +3,7 @@
 // answers the symbol queries from the project files in the current directory. Only the members the program
 // calls. It holds no word list of the language: lines are split into comments ('), strings ("), numbers and
 // words; the only words it reads are the ones the program's own code writes (Function, Fend, Global, Preserve,
-// ByRef, As) and the type names of beldaNor.EDataType.
+// ByRef, As) and the type names of beldaNor.EDataType. IsKeyword answers true for those words only, with no help topic.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,7 +17,8 @@ namespace SPELPARSERMODLib
     public class SpelParserClass
     {
         // Error numbers of this stand-in.
-        const int ERR_STRING = 1, ERR_PAREN = 2, ERR_FUNCTION = 3, ERR_ORDER = 4, ERR_FILE = 5;
+        const int ERR_STRING = 1, ERR_PAREN = 2, ERR_FUNCTION = 3, ERR_ORDER = 4, ERR_FILE = 5, ERR_COUNT = 6;
+        static readonly string[] Words = { "Function", "Fend", "Global", "Preserve", "ByRef", "As" };
         // Colours (the editor's colour numbers) of comments, strings and numbers; words stay plain.
         const int COMMENT_COLOR = 2, STRING_COLOR = 5, NUMBER_COLOR = 1;
         static readonly Regex Token = new Regex(@"\G(?:(?<c>'.*)|(?<s>""[^""]*""?)|(?<n>(?:\d+\.?\d*|\.\d+)(?:[eE][+-]?\d+)?)|(?<w>[A-Za-z_]\w*\$?)|(?<p>.))");
@@ -25,6 +26,8 @@ namespace SPELPARSERMODLib
 
         string m_dir = Environment.CurrentDirectory;
         int m_maxPointFiles = 100;
+        // The project's include and point files as last set; null until set (then all of the folder's files count).
+        string[] m_includeFiles, m_pointFiles;
 
         public int ErrorColor { get; set; } = 4;
         public string ErrLabelFile { get; set; } = "";
@@ -47,6 +50,37 @@ namespace SPELPARSERMODLib
         public void ResetParser2(int MaxPtsFiles)
         {
             m_maxPointFiles = MaxPtsFiles;
+        }
+
+        public int SetIncludeFiles2(int fileNum, object fileNames)
+        {
+            return SetFiles(fileNum, fileNames, int.MaxValue, ref m_includeFiles);
+        }
+
+        public int SetPointFiles2(int fileNum, object fileNames)
+        {
+            return SetFiles(fileNum, fileNames, m_maxPointFiles, ref m_pointFiles);
+        }
+
+        static int SetFiles(int fileNum, object fileNames, int max, ref string[] files)
+        {
+            string[] names = fileNames as string[] ?? new string[0];
+            if (fileNum < 0 || fileNum > names.Length)
+                return ERR_FILE;
+            if (fileNum > max)
+                return ERR_COUNT;
+            files = names.Take(fileNum).ToArray();
+            return 0;
+        }
+
+        // status is SPEL_KWID_KEYWORD for a word the parser reads; it knows no help topics, so helpID and helpIDf are 0.
+        public bool IsKeyword(string word, out int status, out int helpID, out int helpIDf)
+        {
+            List<Tok> code = Code(word ?? "");
+            bool known = code.Count == 1 && (TypeOf(code, 0) != 0 || Words.Any(w => Is(code, 0, w)));
+            status = known ? (int)SpelKeywordTypeID.SPEL_KWID_KEYWORD : 0;
+            helpID = helpIDf = 0;
+            return known;
         }
 
         public int CheckSyntax(string lineIn, string fileName, int lineNum, out string lineOut, out string colorLineOut)
@@ -125,7 +159,7 @@ namespace SPELPARSERMODLib
         public bool GetEnumPointLabel(string pointFileName, bool vbAddFlag, out int NumOfLabel, ref object Labels)
         {
             string named = string.IsNullOrEmpty(pointFileName) ? "" : Path.Combine(m_dir, Local(pointFileName));
-            IEnumerable<string> files = File.Exists(named) ? new[] { named } : ProjectFiles(".pts").Take(m_maxPointFiles);
+            IEnumerable<string> files = File.Exists(named) ? new[] { named } : Listed(m_pointFiles, ".pts").Take(m_maxPointFiles);
             List<string> labels = vbAddFlag && Labels is string[] ? new List<string>((string[])Labels) : new List<string>();
             foreach (string file in files)
                 foreach (string line in File.ReadAllLines(file))
@@ -291,6 +325,11 @@ namespace SPELPARSERMODLib
                 .OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase);
         }
 
+        IEnumerable<string> Listed(string[] names, string ext)
+        {
+            return names == null ? ProjectFiles(ext) : names.Select(n => Path.Combine(m_dir, Local(n))).Where(File.Exists);
+        }
+
         List<Func> Functions()
         {
             List<Func> funcs = new List<Func>();
@@ -311,7 +350,7 @@ namespace SPELPARSERMODLib
         // Function (context: its name) or module (context: the file name).
         void Scan(List<Func> funcs, List<Var> vars)
         {
-            foreach (string path in ProjectFiles(".prg").Concat(ProjectFiles(".inc")))
+            foreach (string path in ProjectFiles(".prg").Concat(Listed(m_includeFiles, ".inc")))
             {
                 string file = Path.GetFileName(path), func = null;
                 string[] lines = File.ReadAllLines(path);

@@ -53,9 +53,9 @@ namespace WBPROXYLib
 
     internal sealed class VTask
     {
-        internal int Id, State = 1;
+        internal int Id, State = 1, StepDepth;
         internal string Name;
-        internal DateTime Start = DateTime.Now;
+        internal DateTime Start;
         internal volatile bool Abort;
         internal readonly ManualResetEvent Gate = new ManualResetEvent(true);
         internal Ctx C;
@@ -110,6 +110,8 @@ namespace WBPROXYLib
         internal VTask[] Tasks;
         internal HashSet<long> BPs;
         internal List<string> ErrHist;
+        internal TimeSpan Clock;
+        internal DateTime Now => DateTime.Now + Clock;
         int jogAxis = -1, jogDir; DateTime jogT;
 
         VController()
@@ -639,6 +641,7 @@ namespace WBPROXYLib
                 {
                     bool bp; lock (Sync) bp = BPs.Contains(BPKey(f.Id, fr.Line));
                     if (bp && StateIf(c.T, 4)) TaskEvent(4, c.T.Id, c.T.Where());
+                    else if (StepDone(c.T)) TaskEvent(5, c.T.Id, c.T.Where());
                     c.T.Gate.WaitOne();
                 }
                 if (c.Abort || c.T != null && c.T.Abort) throw new SpelError(ErrAbort);
@@ -648,7 +651,8 @@ namespace WBPROXYLib
         }
         internal static long BPKey(int func, int line) => ((long)func << 32) | (uint)line;
 
-        // ---- tasks: ID 1-32; TaskEvent codes and texts as the program reads them (running, aborted, finished, breakpoint, halt, pause, error) ----
+        // ---- tasks: ID 1-32; TaskEvent codes and texts as the program reads them (running, aborted, finished, breakpoint, halt, pause,
+        // stepping, walking, error) ----
         internal int StartTask(string name)
         {
             Func f;
@@ -658,14 +662,14 @@ namespace WBPROXYLib
             {
                 int id = Array.FindIndex(Tasks, 1, x => x == null);
                 if (id < 0) return ErrTask;
-                Tasks[id] = t = c.T = new VTask { Id = id, Name = f.Name, C = c };
+                Tasks[id] = t = c.T = new VTask { Id = id, Name = f.Name, C = c, Start = Now };
             }
             TaskEvent(1, t.Id, $"{t.Name},{t.Start:HH:mm:ss},NORMAL");
             new Thread(() =>
             {
                 int err = 0; string where = ""; Frame at = null;
                 try { Call(f.Name, c); } catch (SpelError e) { err = e.Code; where = t.Where(); at = c.F; }
-                lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{DateTime.Now:yyyy/MM/dd HH:mm:ss},{err},{at?.F.Name},{at?.Line ?? 0},{t.Id}"); } }
+                lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{Now:yyyy/MM/dd HH:mm:ss},{err},{at?.F.Name},{at?.Line ?? 0},{t.Id}"); } }
                 if (err == ErrAbort) TaskEvent(2, t.Id, t.Name);
                 else if (err != 0) TaskEvent(9, t.Id, $"{where},{err},0,0");
                 else TaskEvent(3, t.Id, t.Name);
@@ -673,10 +677,30 @@ namespace WBPROXYLib
             return 0;
         }
 
-        // Moves a task to the state and closes its gate, if it is running.
+        // Moves a task to the state and closes its gate, if it is running (or stepping, or walking).
         bool StateIf(VTask t, int state)
         {
-            lock (Sync) { if (t.State != 1 || t.Abort) return false; t.State = state; t.Gate.Reset(); return true; }
+            lock (Sync) { if (t.State != 1 && t.State != 7 && t.State != 8 || t.Abort) return false; t.State = state; t.Gate.Reset(); return true; }
+        }
+        // A stepping or walking task halts before the first line it reaches at a call depth of StepDepth or less.
+        bool StepDone(VTask t)
+        {
+            lock (Sync) { if (t.State != 7 && t.State != 8 || t.Abort || t.C.Frames.Count > t.StepDepth) return false; t.State = 5; t.Gate.Reset(); return true; }
+        }
+        // Lets a task halted at a breakpoint or by Halt run on, as state 7 (stepping) or 8 (walking), until it halts again before a
+        // line: into a call (any depth) or over it (the depth it is at, or the caller's once its function returns).
+        internal int Step(int id, int state, bool into)
+        {
+            var t = Task(id);
+            lock (Sync)
+            {
+                if (t == null || t.State != 4 && t.State != 5) return ErrTask;
+                t.State = state;
+                lock (t.C.Frames) t.StepDepth = into ? int.MaxValue : t.C.Frames.Count;
+                TaskEvent(state, id, t.Name);
+                t.Gate.Set();
+            }
+            return 0;
         }
         internal int Halt(int id, int state = 5)
         {

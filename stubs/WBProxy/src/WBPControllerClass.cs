@@ -103,7 +103,14 @@ namespace WBPROXYLib
         public int SpelSetSWOptions(int OptionNum, object SwInfo) => Put("SWOptions", OptionNum, SwInfo);
         public int SpelGetLanguage(out int LangID) { LangID = Val("Language", 0, 0); return 0; }
         public int SpelSetLanguage(int LangID) => Put("Language", LangID);
-        public int SpelGetDate(out object strDateTime) { strDateTime = BitConverter.GetBytes(DateTime.UtcNow.ToFileTimeUtc()); return 0; }
+        /// <summary>The controller clock: an 8-byte UTC FILETIME; setting it keeps its offset from this machine's clock.</summary>
+        public int SpelGetDate(out object strDateTime) { strDateTime = BitConverter.GetBytes(V.Now.ToFileTimeUtc()); return 0; }
+        public int SpelSetDate(object strDateTime)
+        {
+            if (!(strDateTime is byte[] b) || b.Length != 8 || BitConverter.ToInt64(b, 0) < 0) return VController.ErrArg;
+            lock (V.Sync) V.Clock = DateTime.FromFileTimeUtc(BitConverter.ToInt64(b, 0)).ToLocalTime() - DateTime.Now;
+            return 0;
+        }
         public int SpelGetErrMsg(int ErrCode, int LangID, out string ErrMsg) => VController.Messages.TryGetValue(ErrCode, out ErrMsg) ? 0 : VController.ErrArg;
         public int SpelGetUsbSpeed(out int UsbSpeed) { UsbSpeed = Val("UsbSpeed", 0, 0); return 0; }
         public int SpelSetUsbSpeed(int UsbSpeed) => Put("UsbSpeed", UsbSpeed);
@@ -137,6 +144,23 @@ namespace WBPROXYLib
                 File.Copy(FromPathName, to, true);
                 if (Regex.IsMatch(to, @"\.(obj|prg)$", RegexOptions.IgnoreCase)) V.Funcs = null;
             });
+        }
+        /// <summary>UInt32 attributes and size, UInt16 checksum (the sum of the file's bytes), then the UTC FILETIMEs of creation,
+        /// last access and last write.</summary>
+        public int SpelGetFileInfomation(string FileName, out object stFileInfo)
+        {
+            object r = null;
+            int e = Io(() =>
+            {
+                var f = new FileInfo(VController.Map(FileName));
+                if (!f.Exists) throw new SpelError(VController.ErrFile);
+                var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+                w.Write((uint)f.Attributes); w.Write((uint)f.Length); w.Write((ushort)File.ReadAllBytes(f.FullName).Sum(x => (long)x));
+                foreach (var t in new[] { f.CreationTimeUtc, f.LastAccessTimeUtc, f.LastWriteTimeUtc }) w.Write(t.ToFileTimeUtc());
+                r = ms.ToArray();
+            });
+            stFileInfo = r;
+            return e;
         }
         public int SpelExportFile(string FromPathName, string ToPathName) => Io(() => File.Copy(VController.Map(FromPathName), ToPathName, true));
         public int SpelDeleteFile(string PathName) => Io(() => { var f = VController.Map(PathName); if (!File.Exists(f)) throw new SpelError(VController.ErrFile); File.Delete(f); V.Funcs = null; });
@@ -214,6 +238,23 @@ namespace WBPROXYLib
         public int SpelAbortAsycCmd() { lock (this) if (command != null) command.Abort = true; return 0; }
         public int SpelAsyncMotion(int CmdNo, string Prm) => connected ? V.Jog(CmdNo, Prm, this) : VController.ErrNotConnected;
         public int SpelAbortAsyncMotion() { if (V.StopJog()) V.Raise(x => x.OnEndAsyncMotCmd("0,0,0"), this); return 0; }
+        public int SpelStepintoTask(int TaskNo) => V.Step(TaskNo, 7, true);
+        public int SpelStepoverTask(int TaskNo) => V.Step(TaskNo, 7, false);
+        public int SpelWalkTask(int TaskNo) => V.Step(TaskNo, 8, false);
+        /// <summary>The state of tasks 1 to 32, one Int32 each (0: no task).</summary>
+        public int SpelGetAllTaskStates(out object TaskStatus) { lock (V.Sync) TaskStatus = V.Tasks.Skip(1).Select(t => t?.State ?? 0).ToArray(); return 0; }
+        /// <summary>Int32 state, type (0), function ID and line it is at, Int64 UTC FILETIME start, then the name.</summary>
+        public int SpelGetTaskState(int TaskNo, out object TaskStatus)
+        {
+            TaskStatus = null;
+            if (TaskNo < 1 || TaskNo > 32) return VController.ErrArg;
+            var t = V.Task(TaskNo); var f = t?.C.F;
+            var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+            foreach (var x in new[] { t?.State ?? 0, 0, f?.F.Id ?? 0, f?.Line ?? 0 }) w.Write(x);
+            w.Write(t == null ? 0L : t.Start.ToFileTimeUtc()); w.Write(Encoding.GetEncoding(1252).GetBytes(t?.Name ?? ""));
+            TaskStatus = ms.ToArray();
+            return 0;
+        }
         public int SpelSwitchBP(int FuncID, int Line, int Switch) => Do(() => { if (Switch != 0) V.BPs.Add(VController.BPKey(FuncID, Line)); else V.BPs.Remove(VController.BPKey(FuncID, Line)); });
         public int SpelResetBP() => Do(() => V.BPs.Clear());
         /// <summary>The task's calls, innermost first: (function ID, line) as two Int32 each.</summary>
@@ -351,6 +392,8 @@ namespace WBPROXYLib
         public int SpelGetFieldbusInfo(int BoardNo, out object FbusInfo) { FbusInfo = null; return VController.ErrNotSet; }
         public int SpelGetRemoteInDef(int RemoteDefID, out object In_No) => GetObj("RemoteIn", out In_No, new int[0]);
         public int SpelGetRemoteOutDef(int RemoteDefID, out object Out_No) => GetObj("RemoteOut", out Out_No, new int[0]);
+        public int SpelGetRemoteIn(out object In_No) => GetObj("RemoteIn", out In_No, new int[0]);
+        public int SpelGetRemoteOut(out object Out_No) => GetObj("RemoteOut", out Out_No, new int[0]);
         public int SpelSetRemoteIn(object In_No) => Put("RemoteIn", In_No);
         public int SpelSetRemoteOut(object Out_No) => Put("RemoteOut", Out_No);
         public int SpelEnableRemoteIO() => Put("RemoteIO", true);
@@ -389,6 +432,22 @@ namespace WBPROXYLib
         // ---- maintenance data ----
         public int SpelGetHealthRBInfoAll(int MnpNo, ref object Setting) => GetObj("HealthRBAll" + MnpNo, out Setting);
         public int SpelSetHealthRBInfo(int MnpNo, int RobotPartType, int AxisNo, object InstallationDate) => Put($"HealthRB{MnpNo},{RobotPartType},{AxisNo}", InstallationDate);
+        /// <summary>A record for each controller part type, 1 to the highest given a date: Int32 enabled and status (1 when it has an
+        /// installation date, else 0), warning state 0, Int64 installation date (UTC FILETIME), single consumption rate and months
+        /// remaining, both 0: the virtual controller keeps no part lifetimes, so no part wears or warns.</summary>
+        public int SpelGetHealthCtrlInfoAll(out object Setting)
+        {
+            int last; lock (V.Sync) last = V.Settings.Keys.Where(k => k.StartsWith("HealthCtrl")).Select(k => int.Parse(k.Substring(10))).DefaultIfEmpty(1).Max();
+            var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+            for (int i = 1; i <= last; i++)
+            {
+                var d = Got("HealthCtrl" + i)?[0] as byte[];
+                int set = d != null && d.Length >= 8 ? 1 : 0;
+                w.Write(set); w.Write(set); w.Write(0); w.Write(set == 1 ? BitConverter.ToInt64(d, 0) : 0L); w.Write(0f); w.Write(0f);
+            }
+            Setting = ms.ToArray();
+            return 0;
+        }
         public int SpelSetHealthCtrlInfo(int ControllerPartType, object InstallationDate) => Put("HealthCtrl" + ControllerPartType, InstallationDate);
         public int SpelResetHealthCtrlWarning(int ControllerPartType) => 0;
         public int SpelResetHealthRBWarning(int MnpNo, int RobotPartType, int AxisNo) => 0;
