@@ -2706,8 +2706,6 @@ namespace jalmeTix
                     switch (vSeq[vSeq.Objects.Count].ObjectType)
                     {
                         case EObjectTypes.V_LINE:
-                        case EObjectTypes.V_LINE_ANGLE:
-                        case EObjectTypes.V_LINE_MINWIDTH:
                             whyNot = string.Format(CCaptions.GetCaption(ECaptions.CMN_ERR_CALMARK_NOTCIRCLE), vSeq.Name);
                             break;
                     }

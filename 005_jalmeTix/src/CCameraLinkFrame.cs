@@ -34,21 +34,21 @@ namespace jalmeTix
             // origin is still overwritten.
             switch (orientation)
             {
-                case CCalib.ECameraOrientation.MOBILE_J4:
+                case CCalib.ECameraOrientation.MobileJ4:
                     // Rotation relative to J4: the camera turns with that joint, so its angle is
                     // subtracted from u before scaling by Module1.eu.
                     this.Angle = (u - j4) * Module1.eu;
                     break;
-                case CCalib.ECameraOrientation.MOBILE_J5:
+                case CCalib.ECameraOrientation.MobileJ5:
                     // J5 and J2 mountings take u alone; j4 and j6 are ignored here, and z is never
                     // used in any case.
                     this.Angle = Module1.eu * u;
                     break;
-                case CCalib.ECameraOrientation.MOBILE_J6:
+                case CCalib.ECameraOrientation.MobileJ6:
                     // Same as J4 but relative to J6, e.g. u=90, j6=30 gives 60 times Module1.eu.
                     this.Angle = (u - j6) * Module1.eu;
                     break;
-                case CCalib.ECameraOrientation.MOBILE_J2:
+                case CCalib.ECameraOrientation.MobileJ2:
                     this.Angle = Module1.eu * u;
                     break;
             }

@@ -647,7 +647,7 @@ namespace jalmeTix
             int camera = Sequence.Camera;
             // Only network cameras are taught. For any other camera, num stays 0 and the model is
             // still marked as changed.
-            if (Vision.Cameras[camera].IsNetworkCamera)
+            if (Vision.get_Cameras(camera).IsNetworkCamera)
             {
                 string gmlObjectName = m_name;
                 num = Vision.NetworkCameras[camera].VTeach(Sequence.Name, gmlObjectName);

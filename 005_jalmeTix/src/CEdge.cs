@@ -342,11 +342,11 @@ internal class CEdge : CVisionObject
     double scale = Sequence.DrawIndicatorScale;
     switch (this.Mode)
     {
-      case EMode.Build:
+      case EMode.Design:
         doDrawLabel = !Vision.ForceLabelsOff;
         break;
 
-      case EMode.Setup:
+      case EMode.ActiveDesign:
 
         var vobs = m_graphics;
 
@@ -365,7 +365,7 @@ internal class CEdge : CVisionObject
         doDrawArrows = true;
         break;
 
-      case EMode.Hidden:
+      case EMode.NoPaint:
         return;
     }
 
@@ -854,7 +854,7 @@ internal class CEdge : CVisionObject
     switch (VO.m_objectType)
     {
       case EObjectTypes.V_BLOB:
-      case EObjectTypes.V_SMART_BLOB:
+      case EObjectTypes.V_CORR:
         if (VO.Mode == CVisionObject.EMode.Run)
         {
           var results = VO.m_results;
@@ -876,22 +876,22 @@ internal class CEdge : CVisionObject
           var VL = (CVLine)VO;
           switch (pointType)
           {
-            case ELinePointType.End:
+            case ELinePointType.EndPoint:
               pixelXOut = VL.m_searchWin.X2;
               pixelYOut = VL.m_searchWin.Y2;
               break;
 
-            case ELinePointType.Middle:
+            case ELinePointType.MidPoint:
               CVisWindow visWin = VL.m_searchWin;
               pixelXOut = ((visWin.X2 - visWin.X1) / 2) + visWin.X1;
               var VW = VL.m_searchWin;
               pixelYOut = ((VW.Y2 - VW.Y1) / 2) + VW.Y1;
               break;
 
-            case ELinePointType.IntersectAuto_LEGACY:
-            case ELinePointType.IntersectMiddle:
-            case ELinePointType.IntersectStart:
-            case ELinePointType.IntersectEnd:
+            case ELinePointType.PerpToLine:
+            case ELinePointType.PerpToMid:
+            case ELinePointType.PerpToStart:
+            case ELinePointType.PerpToEnd:
               // get the intersection point
               MakePerpendicular(m_searchWin, VO.m_searchWin, srcType, pointType);
               if (srcType == ELineEndType.End)
@@ -906,7 +906,7 @@ internal class CEdge : CVisionObject
               }
               break;
 
-            case ELinePointType.Start:
+            case ELinePointType.StartPoint:
               pixelXOut = VL.m_searchWin.X1;
               pixelYOut = VL.m_searchWin.Y1;
 

@@ -264,6 +264,14 @@ namespace jalmeTix
                 persistent, style, CGUIProperty.EEditStyle.AlphaNumeric, 0, "");
         }
 
+        public CGUIProperty Create(TeltaVikProps propCode, string propName, TeltaVikHelpIDs helpID, object propValue,
+            string valueText, object defaultValue, [MarshalAs(UnmanagedType.U1)] bool persistent,
+            CGUIProperty.EStyle style, CGUIProperty.EEditStyle editStyle)
+        {
+            return Create(propCode, propName, helpID, propValue, valueText, defaultValue,
+                persistent, style, editStyle, 0, "");
+        }
+
 
         /// <summary>
         /// Empties the list, so the next created setting starts again at Index 0.

@@ -482,6 +482,21 @@ namespace jalmeTix {
 			DrawEdges(win.Left + x, win.Top + y, x, y, 0, 1);
 		}
 
+		// Draws the model's edge chains with the model origin (orgX, orgY) placed at (x, y), turned by
+		// angle (radians) and scaled; consecutive pixels of one chain are joined by lines.
+		public void DrawEdges(double x, double y, double orgX, double orgY, double angle, double scale) {
+			if (m_chainIndices == null)
+				return;
+			double c = Math.Cos(angle) * scale, s = Math.Sin(angle) * scale;
+			for (int i = 1; i < m_chainIndices.Length; i++) {
+				if (m_chainIndices[i] != m_chainIndices[i - 1])
+					continue;
+				double dx1 = m_chainX[i - 1] - orgX, dy1 = m_chainY[i - 1] - orgY;
+				double dx2 = m_chainX[i] - orgX, dy2 = m_chainY[i] - orgY;
+				Vision.GDI.DrawLine(x + c * dx1 + s * dy1, y - s * dx1 + c * dy1, x + c * dx2 + s * dy2, y - s * dx2 + c * dy2);
+			}
+		}
+
 		public void GetEdgePixels() {
 			CVisionSequence seq = Sequence;
 			string tool = m_name;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using Microsoft.Win32;
 
-using ecUtilSh;
 
 using PropGridLibSh;
 using AxPropGridLibSh;

@@ -225,7 +225,7 @@ namespace jalmeTix
             }
             switch (Mode)
             {
-                case EMode.Search:
+                case EMode.Design:
                     drawCenter = false;
                     drawLabel = !Vision.ForceLabelsOff;
                     drawRegion = true;
@@ -243,12 +243,12 @@ namespace jalmeTix
                         (g != EGraphics.None || Vision.ForceGraphicsOn);
                     drawRegion = g != EGraphics.None || Vision.ForceGraphicsOn;
                     break;
-                case EMode.Calibrate:
+                case EMode.Move:
                     drawCenter = true;
                     drawLabel = true;
                     drawRegion = true;
                     break;
-                case EMode.Teach:
+                case EMode.ActiveDesign:
                     drawCenter = m_modelStep == 0;
                     drawLabel = true;
                     drawRegion = true;
@@ -263,7 +263,7 @@ namespace jalmeTix
                     drawLabel = !Vision.ForceLabelsOff;
                     drawRegion = true;
                     break;
-                case EMode.Results:
+                case EMode.ShowModel:
                     drawCenter = false;
                     drawLabel = false;
                     drawRegion = true;
@@ -728,25 +728,25 @@ namespace jalmeTix
                 {
                     CVisWindow cvisWindow;
                     // The fallback anchor depends on the source type: the model origin for points
-                    // and calculators, the search window center for calipers, polars and blobs,
-                    // and the window corner for grid points. Other types leave the copied window
+                    // and correlations, the search window center for edges, polars and blobs,
+                    // and the window corner for geometric objects. Other types leave the copied window
                     // where it was.
                     switch (srcObj.m_objectType)
                     {
                         case EObjectTypes.V_POINT:
-                        case EObjectTypes.V_CALCULATOR:
+                        case EObjectTypes.V_CORR:
                             cvisWindow = srcObj.m_modelWin;
                             tmpWin.Left = srcObj.m_modelOrgX - tmpWin.Width / 2 + cvisWindow.Left + m_centerOffsetX;
                             tmpWin.Top = srcObj.m_modelOrgY - tmpWin.Height / 2 + cvisWindow.Top + m_centerOffsetY;
                             break;
-                        case EObjectTypes.V_CALIPER:
+                        case EObjectTypes.V_EDGE:
                         case EObjectTypes.V_POLAR:
                         case EObjectTypes.V_BLOB:
                             cvisWindow = srcObj.m_searchWin;
                             tmpWin.Left = cvisWindow.CenterX - tmpWin.Width / 2 + m_centerOffsetX;
                             tmpWin.Top = cvisWindow.CenterY - tmpWin.Height / 2 + m_centerOffsetY;
                             break;
-                        case EObjectTypes.V_GRIDPOINT:
+                        case EObjectTypes.V_GEO:
                             cvisWindow = srcObj.m_searchWin;
                             tmpWin.Left = cvisWindow.X1 - tmpWin.Width / 2 + m_centerOffsetX;
                             tmpWin.Top = cvisWindow.Y1 - tmpWin.Height / 2 + m_centerOffsetY;

@@ -49,6 +49,54 @@ namespace jalmeTix
             ((Socket) ar.AsyncState).EndConnect(ar);
         }
 
+        /// <summary>
+        /// Opens the connection to server:port, directly or through the controller's sockets, waiting
+        /// at most CommTimeout ms. Returns 0 when connected, else an error code.
+        /// </summary>
+        public int Connect(string server, int port)
+        {
+            this.m_server = server;
+            this.m_port = port;
+            this.m_recvCount = 0;
+            if (this.m_useSpelSockets)
+            {
+                int error = this.m_rcif.SocketCreate(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp, ref this.m_spelSocket);
+                if (error == 0)
+                {
+                    error = this.m_rcif.SocketConnect(this.m_spelSocket, server, port);
+                }
+                if (error == 0)
+                {
+                    this.m_rcif.SocketSetRecvTimeout(this.m_spelSocket, this.m_commTimeout);
+                    this.m_rcif.SocketSetSendTimeout(this.m_spelSocket, this.m_commTimeout);
+                }
+                return error;
+            }
+            this.m_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            this.m_socket.ReceiveBufferSize = this.m_maxRecvBufSize;
+            this.m_socket.SendBufferSize = this.m_maxSendBufSize;
+            try
+            {
+                IAsyncResult ar = this.m_socket.BeginConnect(server, port, null, null);
+                if (ar.AsyncWaitHandle.WaitOne(this.m_commTimeout))
+                {
+                    this.m_socket.EndConnect(ar);
+                }
+            }
+            catch (SocketException)
+            {
+            }
+            if (!this.m_socket.Connected)
+            {
+                this.m_socket.Close();
+                this.m_socket = null;
+                return 7518;
+            }
+            this.m_socket.ReceiveTimeout = this.m_commTimeout;
+            this.m_socket.SendTimeout = this.m_commTimeout;
+            return 0;
+        }
+
         public int Close()
         {
             // Which handle gets closed depends on the current UseSpelSockets value. If that value

@@ -311,7 +311,7 @@ namespace jalmeTix
             switch (Mode)
             {
                 case EMode.Step:
-                case EMode.Teach:
+                case EMode.Design:
                     Vision.GDI.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
                     bDrawLabels = (!Vision.ForceLabelsOff);
                     break;
@@ -324,12 +324,12 @@ namespace jalmeTix
                     bDrawLabels = ((m_graphics == EGraphics.All) || Vision.ForceGraphicsOn) && (!Vision.ForceLabelsOff);
                     bDrawGraphics = (m_graphics != EGraphics.None) || Vision.ForceGraphicsOn;
                     break;
-                case EMode.Found:
-                case EMode.NotFound:
+                case EMode.ActiveDesign:
+                case EMode.Move:
                     // Found and NotFound draw the label even when labels are forced off.
                     bDrawLabels = true;
                     break;
-                case EMode.Disabled:
+                case EMode.NoPaint:
                     // nothing is drawn
                     return;
                 default:

@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using ecDrawing;
 using jalmeTix;
-using ecErrorMgr;
 using beldaNor;
-using RCSVideoLib;	
-using PropGridLib;  
 using UPNPLib;
 
 namespace jalmeTix
@@ -524,8 +520,8 @@ namespace jalmeTix
 						{
 							case EObjectTypes.V_CORR:
 							case EObjectTypes.V_BLOB:
-							case EObjectTypes.V_PATTERN:
-							case EObjectTypes.V_IRC:
+							case EObjectTypes.V_IMAGEOP:
+							case EObjectTypes.V_CODE:
 							case EObjectTypes.V_OCR:
 							case EObjectTypes.V_GEO:
 								bool simpleHitTest = m_showModel;
@@ -737,8 +733,8 @@ namespace jalmeTix
 									return;
 								}
 								break;
-							case EObjectTypes.V_CALIPER:
-								// A caliper is hit-tested as two arms from its top-left corner,
+							case EObjectTypes.V_FRAME:
+								// A frame is hit-tested as two arms from its top-left corner,
 								// each as long as its screen height.
 								int dx = bot - top;
 								double radius = dx;
@@ -815,7 +811,7 @@ namespace jalmeTix
 					}
 					m_movingStep = 0;
 				}
-				else if (newObjectType != EObjectTypes.V_INVALID)
+				else if (newObjectType != EObjectTypes.None)
 				{
 					CVision vision = m_vision;
 
@@ -942,14 +938,14 @@ namespace jalmeTix
 							((CPolar)(obj)).Thickness = multiplier * 5;
 							break;
 						case EObjectTypes.V_POINT:
-							// Points and calipers collapse the window onto its centre: a point
-							// becomes one corner at the centre, and a caliper becomes a vertical
+							// Points and frames collapse the window onto its centre: a point
+							// becomes one corner at the centre, and a frame becomes a vertical
 							// line.
 							obj.SearchWin.X1 = obj.SearchWin.CenterX;
 							obj.SearchWin.Y1 = obj.SearchWin.CenterY;
 							obj.UpdateSearchWin(obj.SearchWin);
 							break;
-						case EObjectTypes.V_CALIPER:
+						case EObjectTypes.V_FRAME:
 							obj.SearchWin.X1 = obj.SearchWin.CenterX;
 							obj.SearchWin.X2 = obj.SearchWin.X1;
 							obj.UpdateSearchWin(obj.SearchWin);
@@ -1012,7 +1008,7 @@ namespace jalmeTix
 						break;
 					case EObjectTypes.V_POINT:
 						break;
-					case EObjectTypes.V_CALIPER:
+					case EObjectTypes.V_FRAME:
 						break;
 					default:
 						SetSizeHandle(0, Cursors.SizeNWSE, win.X1, win.Y1, 4);

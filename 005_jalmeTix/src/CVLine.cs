@@ -332,7 +332,7 @@ namespace jalmeTix
 			// comes from the edited search window. Done draws nothing at all.
 			switch (Mode)
 			{
-				case EMode.Edit:
+				case EMode.Design:
 					drawLabels = !Vision.ForceLabelsOff;
 					break;
 
@@ -349,12 +349,12 @@ namespace jalmeTix
 					graphicsOn = (m_graphics != EGraphics.None) || vision.ForceGraphicsOn;
 					break;
 
-				case EMode.Test:
-				case EMode.RunEdit:
+				case EMode.ActiveDesign:
+				case EMode.Move:
 					drawLabels = true;
 					break;
 
-				case EMode.Done:
+				case EMode.NoPaint:
 					return;
 
 				case EMode.Step:
@@ -1008,8 +1008,8 @@ namespace jalmeTix
 
 			switch (srcStep.m_objectType)
 			{
-				case EObjectTypes.V_CORRELATION:
-				case EObjectTypes.V_GEOMETRIC:
+				case EObjectTypes.V_CORR:
+				case EObjectTypes.V_GEO:
 					// sampleNum is 1-based and indexes m_results at sampleNum - 1, so a result
 					// number of 0 would read index -1.
 					if ((srcStep.Mode == EMode.Run) && srcStep.m_results[sampleNum - 1].Found)
@@ -1035,15 +1035,15 @@ namespace jalmeTix
 					theLine = (CVLine)srcStep;
 					switch (pointType)
 					{
-						case ELinePointType.End1:
+						case ELinePointType.EndPoint:
 							pixelXOut = theLine.m_searchWin.X2;
 							pixelYOut = theLine.m_searchWin.Y2;
 							break;
-						case ELinePointType.End2:
+						case ELinePointType.StartPoint:
 							pixelXOut = theLine.m_searchWin.X1;
 							pixelYOut = theLine.m_searchWin.Y1;
 							break;
-						case ELinePointType.Midpoint:
+						case ELinePointType.MidPoint:
 						{
 							int x1, x2, y1, y2;
 							{
@@ -1058,10 +1058,10 @@ namespace jalmeTix
 							pixelYOut = (y2 - y1) / 2 + y1;
 							break;
 						}
-						case ELinePointType.Perpendicular:
-						case ELinePointType.PerpendicularEnd1:
-						case ELinePointType.PerpendicularMidpoint:
-						case ELinePointType.PerpendicularEnd2:
+						case ELinePointType.PerpToLine:
+						case ELinePointType.PerpToEnd:
+						case ELinePointType.PerpToMid:
+						case ELinePointType.PerpToStart:
 							// This rewrites this line's own search window to make it perpendicular
 							// to the source line. It then reads back whichever end is being
 							// resolved, so it changes both ends of m_searchWin and not only the

@@ -274,8 +274,8 @@ namespace jalmeTix
 
 			switch( Mode )
 			{
-				case CVisionObject.EMode.Setup:
-				case CVisionObject.EMode.Teach:
+				case CVisionObject.EMode.ActiveDesign:
+				case CVisionObject.EMode.Move:
 					Vision.GDI.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
 					drawLabel = !Vision.ForceLabelsOff;
 					drawSymbols = true;
@@ -317,7 +317,7 @@ namespace jalmeTix
 					drawSymbols = true;
 					break;
 
-				case CVisionObject.EMode.Hidden:
+				case CVisionObject.EMode.NoPaint:
 					return;
 			}
 

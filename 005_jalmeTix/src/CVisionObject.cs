@@ -220,29 +220,29 @@ protected bool  m_modelOK = false;
 // Center model auto
 protected bool	m_modelOrgAutoCenter;
 // X center of model
-protected int	m_modelOrgX;
+protected internal int	m_modelOrgX;
 // Y center of model
-protected int	m_modelOrgY;
+protected internal int	m_modelOrgY;
 // Step number of an object with this item's model (0 == self)
 protected int	m_modelStep = 0;
 // Model's search window
-protected CVisWindow m_modelWin = null;
+protected internal CVisWindow m_modelWin = null;
 // Item name
-protected string m_name = null;
+protected internal string m_name = null;
 // How many items found
 protected int	m_numberFound;
 // How many items to find
 protected int	m_numberToFind = 1;
 // Type of item
-protected EObjectTypes	m_objectType;
+protected internal EObjectTypes	m_objectType;
 // True if an item that encroaches upon a frame is rejected
 protected bool	m_rejectOnEdge;
 // Results array
-protected SResults[] m_results = new SResults[1];
+protected internal SResults[] m_results = new SResults[1];
 // True if item has a model and results so it can be run
 protected bool	m_runable = false;
 // Item's search window
-protected CVisWindow	m_searchWin = new CVisWindow(1, 1, 100, 100);
+protected internal CVisWindow	m_searchWin = new CVisWindow(1, 1, 100, 100);
 // Show the item's model (when selecting a different from the Model combo box)
 protected CVisWindow	m_showModelWin = null;
 // Sorting rule when multiple items are found
@@ -264,7 +264,7 @@ protected int	m_thresholdHigh;
 // Low threshold value
 protected int	m_thresholdLow;
 // Step number when using in a sequence
-protected int	m_stepNumber;
+protected internal int	m_stepNumber;
 
 // CVisionObject constructor
 public CVisionObject() {
@@ -1344,7 +1344,7 @@ switch(m_objectType) {
     case EObjectTypes.V_LINE: return "Line";
     case EObjectTypes.V_POINT: return "Point";
     case EObjectTypes.V_FRAME: return "Frame";
-    case EObjectTypes.V_FULL: return "ImageOp";
+    case EObjectTypes.V_IMAGEOP: return "ImageOp";
     case EObjectTypes.V_GEO: return "Geometric";
     default: return "Unknown";
 }
@@ -1576,7 +1576,6 @@ public virtual int Run(bool updateRobotCoords, bool showProcessing) {
 		case EObjectTypes.V_CORR:
 		case EObjectTypes.V_BLOB:
 		case EObjectTypes.V_POLAR:
-		case EObjectTypes.V_NGPAT:
 		case EObjectTypes.V_GEO: {
 			// A center-point step takes precedence. The frame step runs only when no center step
 			// is set.
@@ -1797,12 +1796,12 @@ else {
 	else { CCalib.ECameraOrientation or = calibResults.CameraOrientation;
 	    // Robot units are shown only for these orientations. Any other orientation still allows
 	    // camera units.
-	    if (or == CCalib.ECameraOrientation.FixedStationary
-		|| or == CCalib.ECameraOrientation.FixedFloating
-		|| or == CCalib.ECameraOrientation.RobotStationary
-		|| or == CCalib.ECameraOrientation.RobotFloating
-		|| or == CCalib.ECameraOrientation.StationaryBiDirection
-		|| or == CCalib.ECameraOrientation.FloatingBiDirection)
+	    if (or == CCalib.ECameraOrientation.FixedDownward
+		|| or == CCalib.ECameraOrientation.FixedUpward
+		|| or == CCalib.ECameraOrientation.MobileJ2
+		|| or == CCalib.ECameraOrientation.MobileJ4
+		|| or == CCalib.ECameraOrientation.MobileJ5
+		|| or == CCalib.ECameraOrientation.MobileJ6)
 	    {
 		calComplete = true;
 	    }

@@ -136,7 +136,7 @@ namespace jalmeTix
 					if (string.Compare(value, "None", StringComparison.OrdinalIgnoreCase) == 0)
 						m_calIndex = 0;
 					else
-						m_calIndex = Vision.Calibs[value].CalibNumber;
+						m_calIndex = Vision.get_Calibs(value).CalibNumber;
 					m_changed = true;
 					Vision.Changed = true;
 				}
@@ -827,7 +827,7 @@ namespace jalmeTix
 			newObject.Initialize();
 			// The object is created in the camera only when online and the camera is networked.
 			// Offline edits stay local.
-			if (!Vision.OffLineMode && Vision.Cameras[m_camera].IsNetworkCamera)
+			if (!Vision.OffLineMode && Vision.get_Cameras(m_camera).IsNetworkCamera)
 			{
 				Vision.NetworkCameras[m_camera].CreateObject(
 									m_name,
@@ -889,7 +889,7 @@ namespace jalmeTix
 				}
 			}
 			// Delete the object in the camera.
-			if (!Vision.OffLineMode && Vision.Cameras[m_camera].IsNetworkCamera)
+			if (!Vision.OffLineMode && Vision.get_Cameras(m_camera).IsNetworkCamera)
 				Vision.NetworkCameras[m_camera].DeleteObject(m_name, oldName);
 			// Set project changed.
 			Vision.RCIF.ForceRecompile();

@@ -454,10 +454,10 @@ private void UpdateCalTeachPrompt()
 						m_calTeachCurrStep = 3;
 						caption = 1110;
 						break;
-					case CCalib.ECameraOrientation.RobotMountedUpward:
-					case CCalib.ECameraOrientation.RobotMountedDownward:
-					case CCalib.ECameraOrientation.RobotMounted:
-					case CCalib.ECameraOrientation.RobotMountedFixedFocus:
+					case CCalib.ECameraOrientation.MobileJ2:
+					case CCalib.ECameraOrientation.MobileJ4:
+					case CCalib.ECameraOrientation.MobileJ5:
+					case CCalib.ECameraOrientation.MobileJ6:
 						if (cal.ReferenceType == CCalib.EReferenceType.TaughtPoint)
 						{
 							m_calTeachPointIndex = 0;

@@ -183,13 +183,12 @@ namespace jalmeTix
 			{
 				tbarMgrVision.Toolbars[0].Visible = true;
 			}
-			m_helpID = TeltaVikHelpIDs.VisionGuide;
+			m_helpID = TeltaVikHelpIDs.None;
 			CCaptions.LoadCaptions(Controls);
 
-			// LangID is reduced by one before being compared with the Lang values, while the
-			// French zoom width check further down compares LangID without the offset. Keep both
-			// in step if the numbering changes.
-			switch (Vision.LangID - 1)
+			// LangID is compared with the Lang values as it is, here and in the French zoom width
+			// check further down.
+			switch (Vision.LangID)
 			{
 				case Lang.USA:
 					btnChangeOrder.Width = 124;
@@ -232,7 +231,6 @@ namespace jalmeTix
 					cmbJogMode.Left = 52;
 					lblSpeed.Left = 120;
 					break;
-				case Lang.Portuguese:
 				case Lang.Italian:
 					cmbJogMode.Left = 66;
 					cmbJogMode.Width = 46;

@@ -280,7 +280,7 @@ namespace jalmeTix
 			{
 				for (i = 0; i < m_objProps.Count; i++)
 				{
-					dgObjProps.set_ValueStyle(i, m_objProps[i].Style);
+					dgObjProps.set_ValueStyle(i, (PropGridLibSh.pgValueStyle)m_objProps[i].Style);
 
 					dgObjProps.set_NameForeColor(i, (uint) ColorTranslator.ToOle(Color.Black));
 					dgObjProps.set_ValueForeColor(i, (uint) (ColorTranslator.ToOle(Color.DarkBlue)));

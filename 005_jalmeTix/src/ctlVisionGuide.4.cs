@@ -79,9 +79,8 @@ namespace jalmeTix
                     case EObjectTypes.V_EDGE:
                     case EObjectTypes.V_POLAR:
                     case EObjectTypes.V_LINE:
-                    case EObjectTypes.V_PNT:
+                    case EObjectTypes.V_POINT:
                     case EObjectTypes.V_IMAGEOP:
-                    case EObjectTypes.V_MEASURE:
                     case EObjectTypes.V_GEO:
                         // Only FrameStep values above num are shifted here. Objects that used the
                         // deleted frame were handled in the loop above.
@@ -110,7 +109,6 @@ namespace jalmeTix
                     case EObjectTypes.V_CORR:
                     case EObjectTypes.V_BLOB:
                     case EObjectTypes.V_POLAR:
-                    case EObjectTypes.V_MEASURE:
                     case EObjectTypes.V_GEO:
                         if (obj4.CenterPointStep == num)
                         {
@@ -254,7 +252,7 @@ namespace jalmeTix
                         }
                         break;
 
-                    case EObjectTypes.V_PNT:
+                    case EObjectTypes.V_POINT:
                         {
                             CVPoint point = (CVPoint)obj4;
                             // A point built from two lines loses its line link and becomes a
@@ -456,10 +454,10 @@ namespace jalmeTix
                 // For a closed-chain robot, joint distance fields 5 and 6 follow the controller's
                 // enabled-joint flags (indices 4 and 5). The V/W jog buttons stay off.
                 case beldaNor.ERobotType.EROBOT_RT_CLOSED_CHAIN_LINK:
-                    this.lblJogDist5.Enabled = this.Vision.RCIF.get_EnabledJoints(4);
-                    this.lblJogDist6.Enabled = this.Vision.RCIF.get_EnabledJoints(5);
-                    this.txtJogDist5.Enabled = this.Vision.RCIF.get_EnabledJoints(4);
-                    this.txtJogDist6.Enabled = this.Vision.RCIF.get_EnabledJoints(5);
+                    this.lblJogDist5.Enabled = this.Vision.RCIF[4];
+                    this.lblJogDist6.Enabled = this.Vision.RCIF[5];
+                    this.txtJogDist5.Enabled = this.Vision.RCIF[4];
+                    this.txtJogDist6.Enabled = this.Vision.RCIF[5];
                     this.btnJogVPlus.Enabled = false;
                     this.btnJogVMinus.Enabled = false;
                     this.btnJogWPlus.Enabled = false;
@@ -539,8 +537,8 @@ namespace jalmeTix
             int num5 = num4;
             while (num5 <= num2)
             {
-                this.dgObjProps.AddProperty(this.m_objProps[num5].PropName, this.m_objProps[num5].ValueText, this.m_objProps[num5].Style);
-                this.dgObjProps.set_ValueEditStyle(num5, this.m_objProps[num5].EditStyle);
+                this.dgObjProps.AddProperty(this.m_objProps[num5].PropName, this.m_objProps[num5].ValueText, (PropGridLibSh.pgValueStyle)this.m_objProps[num5].Style);
+                this.dgObjProps.set_ValueEditStyle(num5, (PropGridLibSh.pgEditStyle)this.m_objProps[num5].EditStyle);
                 this.dgObjProps.set_ValueMaxChars(num5, this.m_objProps[num5].MaxChars);
                 this.dgObjProps.set_ValueSpecialChars(num5, this.m_objProps[num5].SpecialChars);
                 Color darkBlue = Color.DarkBlue;
@@ -573,7 +571,7 @@ namespace jalmeTix
             num5 = num4;
             while (num5 <= num9)
             {
-                this.dgObjResults.AddProperty(this.m_objResults[num5].ResultName, this.m_objResults[num5].ValueText, this.m_objResults[num5].Style);
+                this.dgObjResults.AddProperty(this.m_objResults[num5].ResultName, this.m_objResults[num5].ValueText, (PropGridLibSh.pgValueStyle)this.m_objResults[num5].Style);
                 Color color2 = Color.DarkBlue;
                 this.dgObjResults.set_ValueForeColor(num5, (uint)ColorTranslator.ToOle(color2));
                 if ((resultName != null) && (this.m_objResults[num5].ResultName == resultName))

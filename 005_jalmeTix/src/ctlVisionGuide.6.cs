@@ -295,8 +295,8 @@ namespace jalmeTix
                 dgSeqProps.RemoveAllProps();
                 for (i = 0; (i < m_seqProps.Count); i++)
                 {
-                    dgSeqProps.AddProperty(m_seqProps[i].PropName, m_seqProps[i].ValueText, m_seqProps[i].Style);
-                    dgSeqProps.set_ValueEditStyle(i, m_seqProps[i].EditStyle);
+                    dgSeqProps.AddProperty(m_seqProps[i].PropName, m_seqProps[i].ValueText, (PropGridLibSh.pgValueStyle)m_seqProps[i].Style);
+                    dgSeqProps.set_ValueEditStyle(i, (PropGridLibSh.pgEditStyle)m_seqProps[i].EditStyle);
                     dgSeqProps.set_ValueMaxChars(i, m_seqProps[i].MaxChars);
                     dgSeqProps.set_ValueSpecialChars(i, m_seqProps[i].SpecialChars);
                     Color c = Color.DarkBlue;
@@ -314,7 +314,7 @@ namespace jalmeTix
                 dgSeqResults.RemoveAllProps();
                 for (nUi = 0; (nUi < m_seqResults.Count); nUi++)
                 {
-                    dgSeqResults.AddProperty(m_seqResults[nUi].ResultName, "", m_seqResults[nUi].Style);
+                    dgSeqResults.AddProperty(m_seqResults[nUi].ResultName, "", (PropGridLibSh.pgValueStyle)m_seqResults[nUi].Style);
                     Color c = Color.DarkBlue;
                     dgSeqResults.set_ValueForeColor(nUi, (uint)(ColorTranslator.ToOle(c)));
                 }

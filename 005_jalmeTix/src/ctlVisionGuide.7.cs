@@ -722,10 +722,10 @@ namespace jalmeTix
 					cameraOrientation = Vision.CurrentCalib.CameraOrientation;
 					switch (cameraOrientation)
 					{
-						case CCalib.ECameraOrientation.StationaryCamera:
-						case CCalib.ECameraOrientation.MovingCamera:
-						case CCalib.ECameraOrientation.FloatingCamera:
-						case CCalib.ECameraOrientation.DualStationaryCamera:
+						case CCalib.ECameraOrientation.MobileJ2:
+						case CCalib.ECameraOrientation.MobileJ4:
+						case CCalib.ECameraOrientation.MobileJ5:
+						case CCalib.ECameraOrientation.MobileJ6:
 						{
 							choiceCount = 2;
 							break;
@@ -762,10 +762,10 @@ namespace jalmeTix
 					cameraOrientation = vision.CurrentCalib.CameraOrientation;
 					switch (cameraOrientation)
 					{
-						case CCalib.ECameraOrientation.StationaryCamera:
-						case CCalib.ECameraOrientation.MovingCamera:
-						case CCalib.ECameraOrientation.FloatingCamera:
-						case CCalib.ECameraOrientation.DualStationaryCamera:
+						case CCalib.ECameraOrientation.MobileJ2:
+						case CCalib.ECameraOrientation.MobileJ4:
+						case CCalib.ECameraOrientation.MobileJ5:
+						case CCalib.ECameraOrientation.MobileJ6:
 						{
 							choiceCount = vision.Sequences.Count + 1;
 							break;
@@ -825,10 +825,10 @@ namespace jalmeTix
 					cameraOrientation = Vision.CurrentCalib.CameraOrientation;
 					switch (cameraOrientation)
 					{
-						case CCalib.ECameraOrientation.StationaryCamera:
-						case CCalib.ECameraOrientation.MovingCamera:
-						case CCalib.ECameraOrientation.FloatingCamera:
-						case CCalib.ECameraOrientation.DualStationaryCamera:
+						case CCalib.ECameraOrientation.MobileJ2:
+						case CCalib.ECameraOrientation.MobileJ4:
+						case CCalib.ECameraOrientation.MobileJ5:
+						case CCalib.ECameraOrientation.MobileJ6:
 						{
 							if (e.choiceNum == 0)
 							{
@@ -944,8 +944,8 @@ namespace jalmeTix
 				index = 0;
 				while (index < m_calProps.Count)
 				{
-					dgCalProps.AddProperty(((CGUIProperty)m_calProps[index]).PropName, ((CGUIProperty)m_calProps[index]).ValueText, ((CGUIProperty)m_calProps[index]).Style);
-					dgCalProps.set_ValueEditStyle(index, ((CGUIProperty)m_calProps[index]).EditStyle);
+					dgCalProps.AddProperty(((CGUIProperty)m_calProps[index]).PropName, ((CGUIProperty)m_calProps[index]).ValueText, (PropGridLibSh.pgValueStyle)((CGUIProperty)m_calProps[index]).Style);
+					dgCalProps.set_ValueEditStyle(index, (PropGridLibSh.pgEditStyle)((CGUIProperty)m_calProps[index]).EditStyle);
 					dgCalProps.set_ValueMaxChars(index, ((CGUIProperty)m_calProps[index]).MaxChars);
 					dgCalProps.set_ValueSpecialChars(index, ((CGUIProperty)m_calProps[index]).SpecialChars);
 					fg = Color.DarkBlue;
@@ -957,7 +957,7 @@ namespace jalmeTix
 				index = 0;
 				while (index < m_calResults.Count)
 				{
-					dgCalResults.AddProperty(((CGUIResult)m_calResults[index]).ResultName, "", ((CGUIResult)m_calResults[index]).Style);
+					dgCalResults.AddProperty(((CGUIResult)m_calResults[index]).ResultName, "", (PropGridLibSh.pgValueStyle)((CGUIResult)m_calResults[index]).Style);
 					fg = Color.DarkBlue;
 					dgCalResults.set_ValueForeColor(index, (uint)ColorTranslator.ToOle(fg));
 					index += 1;

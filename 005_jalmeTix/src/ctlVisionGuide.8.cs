@@ -156,16 +156,16 @@ namespace jalmeTix
 			switch (e.Tab.Index)
 			{
 				case 0: // Sequence tab
-					m_helpID = TeltaVikHelpIDs.IDH_VISION_GUIDE_SEQUENCE;
+					m_helpID = TeltaVikHelpIDs.None;
 					break;
 				case 1: // Object tab
-					m_helpID = TeltaVikHelpIDs.IDH_VISION_GUIDE_OBJECTS;
+					m_helpID = TeltaVikHelpIDs.None;
 					break;
 				case 2: // Calibration tab
-					m_helpID = TeltaVikHelpIDs.IDH_VISION_GUIDE_CALIBRATION;
+					m_helpID = TeltaVikHelpIDs.None;
 					break;
 				case 3: // Jog robot tab
-					m_helpID = TeltaVikHelpIDs.IDH_VISION_GUIDE_JOG_ROBOT;
+					m_helpID = TeltaVikHelpIDs.None;
 					// The jog and robot tabs can refuse to open; the previous tab is then selected
 					// again.
 					if (!InitJogTab())
@@ -174,7 +174,7 @@ namespace jalmeTix
 					}
 					break;
 				case 4: // Robot tab
-					m_helpID = TeltaVikHelpIDs.IDH_VISION_GUIDE_REMOTE;
+					m_helpID = TeltaVikHelpIDs.None;
 					if (!InitRobotTab())
 					{
 						tabVision.SelectedTab = e.PreviousSelectedTab;
@@ -197,7 +197,7 @@ namespace jalmeTix
 
 		private void picVision_MouseDownEvent(System.Object sender, AxDorteZo._DRcsvideoEvents_MouseDownEvent e)
 		{
-			m_helpID = TeltaVikHelpIDs.IDH_VISION_GUIDE_BASIC_VIDEO;
+			m_helpID = TeltaVikHelpIDs.None;
 			if (Vision.CheckReadOnly())
 				return; // Ignore button presses if no write access.
 			// Mouse editing is ignored while tasks run or calibration points are being taught.
@@ -235,7 +235,7 @@ namespace jalmeTix
 				// Just drawing a new object.
 				if (m_newObjectType == EObjectTypes.None)
 				{
-					Vision.Mouse.PicturteltaVik_MouseDown(button, e.x, e.y, EObjectTypes.None);
+					Vision.Mouse.PicturteltaVik_MouseDown(button, e.x, e.y, (int)EObjectTypes.None);
 				}
 			}
 		}
@@ -565,19 +565,19 @@ namespace jalmeTix
 				btnJogZMinus.Enabled = true;
 
 				btnJogUPlus.Text = "+U";
-				btnJogUPlus.Enabled = Vision.RCIF.get_EnabledJoints(3);
+				btnJogUPlus.Enabled = Vision.RCIF[3];
 				btnJogUMinus.Text = "-U";
-				btnJogUMinus.Enabled = Vision.RCIF.get_EnabledJoints(3);
+				btnJogUMinus.Enabled = Vision.RCIF[3];
 
 				btnJogVPlus.Text = "+V";
-				btnJogVPlus.Enabled = Vision.RCIF.get_EnabledJoints(4);
+				btnJogVPlus.Enabled = Vision.RCIF[4];
 				btnJogVMinus.Text = "-V";
-				btnJogVMinus.Enabled = Vision.RCIF.get_EnabledJoints(4);
+				btnJogVMinus.Enabled = Vision.RCIF[4];
 
 				btnJogWPlus.Text = "+W";
-				btnJogWPlus.Enabled = Vision.RCIF.get_EnabledJoints(5);
+				btnJogWPlus.Enabled = Vision.RCIF[5];
 				btnJogWMinus.Text = "-W";
-				btnJogWMinus.Enabled = Vision.RCIF.get_EnabledJoints(5);
+				btnJogWMinus.Enabled = Vision.RCIF[5];
 
 				// Reset any changed distances to defaults.
 				UpdateJogPrefs();
@@ -617,7 +617,7 @@ namespace jalmeTix
 				// and V buttons, beside the Z buttons.
 				btnJogUp.Left = btnJogUPlus.Left;
 				btnJogUp.Top = btnJogZPlus.Top;
-				btnJogUp.Enabled = Vision.RCIF.get_EnabledJoints(0);
+				btnJogUp.Enabled = Vision.RCIF[0];
 
 				if (type == ERobotType.ROBOGUIDE)
 				{
@@ -631,7 +631,7 @@ namespace jalmeTix
 				}
 				btnJogLeft.Left = btnJogUPlus.Left;
 				btnJogLeft.Top = btnJogZMinus.Top;
-				btnJogLeft.Enabled = Vision.RCIF.get_EnabledJoints(0);
+				btnJogLeft.Enabled = Vision.RCIF[0];
 
 				if (type == ERobotType.ROBOGUIDE)
 				{
@@ -645,7 +645,7 @@ namespace jalmeTix
 				}
 				btnJogRight.Left = btnJogVPlus.Left;
 				btnJogRight.Top = btnJogZPlus.Top;
-				btnJogRight.Enabled = Vision.RCIF.get_EnabledJoints(1);
+				btnJogRight.Enabled = Vision.RCIF[1];
 
 				if (type == ERobotType.ROBOGUIDE)
 				{
@@ -659,7 +659,7 @@ namespace jalmeTix
 				}
 				btnJogDown.Left = btnJogVPlus.Left;
 				btnJogDown.Top = btnJogZMinus.Top;
-				btnJogDown.Enabled = Vision.RCIF.get_EnabledJoints(1);
+				btnJogDown.Enabled = Vision.RCIF[1];
 
 				switch (type)
 				{
@@ -677,23 +677,23 @@ namespace jalmeTix
 						btnJogZMinus.Text = "-J3";
 						break;
 				}
-				btnJogZPlus.Enabled = Vision.RCIF.get_EnabledJoints(2);
-				btnJogZMinus.Enabled = Vision.RCIF.get_EnabledJoints(2);
+				btnJogZPlus.Enabled = Vision.RCIF[2];
+				btnJogZMinus.Enabled = Vision.RCIF[2];
 
 				btnJogUPlus.Text = "+J4";
-				btnJogUPlus.Enabled = Vision.RCIF.get_EnabledJoints(3);
+				btnJogUPlus.Enabled = Vision.RCIF[3];
 				btnJogUMinus.Text = "-J4";
-				btnJogUMinus.Enabled = Vision.RCIF.get_EnabledJoints(3);
+				btnJogUMinus.Enabled = Vision.RCIF[3];
 
 				btnJogVPlus.Text = "+J5";
-				btnJogVPlus.Enabled = Vision.RCIF.get_EnabledJoints(4);
+				btnJogVPlus.Enabled = Vision.RCIF[4];
 				btnJogVMinus.Text = "-J5";
-				btnJogVMinus.Enabled = Vision.RCIF.get_EnabledJoints(4);
+				btnJogVMinus.Enabled = Vision.RCIF[4];
 
 				btnJogWPlus.Text = "+J6";
-				btnJogWPlus.Enabled = Vision.RCIF.get_EnabledJoints(5);
+				btnJogWPlus.Enabled = Vision.RCIF[5];
 				btnJogWMinus.Text = "-J6";
-				btnJogWMinus.Enabled = Vision.RCIF.get_EnabledJoints(5);
+				btnJogWMinus.Enabled = Vision.RCIF[5];
 			}
 
 			// Show the current jog distances.

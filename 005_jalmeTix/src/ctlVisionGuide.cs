@@ -1,16 +1,10 @@
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
 using PropGridLibSh;
-using ecApplication;
 using beldaNor;
-using ecUtilities;
-using ecGlobals;
-using ecEditControls;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ecRobot;
-using ecGeometry;
 
 namespace jalmeTix {
 public partial class ctlVisionGuide : UserControl {

@@ -377,7 +377,7 @@ namespace jalmeTix
 
 				switch (obj.ObjectType)
 				{
-					case EObjectTypes.V_CENTER:
+					case EObjectTypes.V_BLOB:
 						{
 							//CCenterObject
 							startObj = TranStep(i, newStepNums[obj.CenterPointStep]);
@@ -394,7 +394,7 @@ namespace jalmeTix
 
 							break;
 						}
-					case EObjectTypes.V_PARALLELLINE:
+					case EObjectTypes.V_EDGE:
 						{
 							//CLineObject
 							obj.StartStep = TranStep(i, newStepNums[obj.StartStep]);
@@ -444,16 +444,16 @@ namespace jalmeTix
 							}
 							break;
 						}
-					case EObjectTypes.V_ALIGN:
+					case EObjectTypes.V_IMAGEOP:
 						{
 							//CImageOp
 							img = (CImageOp) obj;
 							img.AngleStep = TranStep(i, newStepNums[img.AngleStep]);
 							break;
 						}
-					case EObjectTypes.V_LINE:
-					case EObjectTypes.V_PATTERN:
-					case EObjectTypes.V_CIRCLE:
+					case EObjectTypes.V_GEO:
+					case EObjectTypes.V_CORR:
+					case EObjectTypes.V_POLAR:
 						{
 							//CImageOp
 							obj.ModelStep = TranStep(i, newStepNums[obj.ModelStep]);
@@ -470,7 +470,7 @@ namespace jalmeTix
 
 							break;
 						}
-					case EObjectTypes.V_DISTANCE:
+					case EObjectTypes.V_LINE:
 
 						{
 							//CDisplayCoordinateObject||CLinearScaleObject||CPointToLineObject

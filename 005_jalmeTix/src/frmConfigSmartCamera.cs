@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;   // For Keys
 
 using beldaNor;
-using ecUtilities;
 
 
 namespace jalmeTix

@@ -308,7 +308,7 @@ namespace jalmeTix
             int[] histogramData = null;
             // The histogram is fetched from the camera by sequence and step name. The row is only
             // updated when the call returns 0; otherwise the previous values stay shown.
-            if (obj2.Vision.NetworkCameras[camera].GetHistogram(str2, name, out histogramData) == 0)
+            if (obj2.Vision.NetworkCameras[camera].GetHistogram(str2, name, ref histogramData) == 0)
             {
                 DataRow row = this.m_dataTable.Rows[0];
                 int index = 0;

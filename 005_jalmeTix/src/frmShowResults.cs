@@ -282,7 +282,7 @@ namespace jalmeTix
 				// These checks must stay in this order so Found[i] is read only when results exist
 				// and i is within NumOfResults. Rows that fail leave every column after Found
 				// empty (DBNull).
-				if (visionObject.HasResults && i <= visionObject.NumOfResults && (visionObject.Found[i])) 
+				if (visionObject.HasResults && i <= visionObject.NumOfResults && (visionObject.get_Found(i))) 
 				{
 					dr["Found"] = "True";
 					visionObject = m_visionObject;
@@ -290,20 +290,20 @@ namespace jalmeTix
 					{
                         // "0.0##" keeps one to three decimals, so 3.14159 shows as "3.142" and 2
                         // shows as "2.0". The cast relies on the V_BLOB check above.
-                        dr["Score"] = ((CBlob)visionObject).Area[i].ToString("0.0##");
+                        dr["Score"] = ((CBlob)visionObject).get_Area(i).ToString("0.0##");
 					} 
 					else 
 					{
 						dr["Score"] = visionObject[i];
 					}
-					dr["PixelX"] = m_visionObject.PixelX[i].ToString("0.0##");
-					dr["PixelY"] = m_visionObject.PixelY[i].ToString("0.0##");
-					dr["Angle"] = m_visionObject.Angle[i].ToString("0.0##");
+					dr["PixelX"] = m_visionObject.get_PixelX(i).ToString("0.0##");
+					dr["PixelY"] = m_visionObject.get_PixelY(i).ToString("0.0##");
+					dr["Angle"] = m_visionObject.get_Angle(i).ToString("0.0##");
 					if (isRobotCal) 
 					{
-						dr["RobotX"] = m_visionObject.RobotX[i].ToString("0.0##");
-						dr["RobotY"] = m_visionObject.RobotY[i].ToString("0.0##");
-						dr["RobotU"] = m_visionObject.RobotU[i].ToString("0.0##");
+						dr["RobotX"] = m_visionObject.get_RobotX(i).ToString("0.0##");
+						dr["RobotY"] = m_visionObject.get_RobotY(i).ToString("0.0##");
+						dr["RobotU"] = m_visionObject.get_RobotU(i).ToString("0.0##");
 					} 
 					else 
 					{
@@ -313,8 +313,8 @@ namespace jalmeTix
 					}
 					if (isCal) 
 					{
-						dr["CameraX"] = m_visionObject.CameraX[i].ToString("0.0##");
-						dr["CameraY"] = m_visionObject.CameraY[i].ToString("0.0##");
+						dr["CameraX"] = m_visionObject.get_CameraX(i).ToString("0.0##");
+						dr["CameraY"] = m_visionObject.get_CameraY(i).ToString("0.0##");
 					} 
 					else 
 					{

@@ -575,25 +575,19 @@ namespace jalmeTix
 							vObject.VGet(TeltaVikProps.VP_TIMESTDDEV, ref fStdDev);
 						}
 						break;
-					// Row 12 depends on the object type. Score is shown for script, angle, pattern
-					// match and edge objects, and Area for blobs. Every other type leaves the row
+					// Row 12 depends on the object type. Score is shown for geometric, polar,
+					// correlation and edge objects, and Area for blobs. Every other type leaves the row
 					// blank.
 					case 12:
                         switch (vObject.ObjectType)
                         {
                             case EObjectTypes.V_FRAME:
-                            case EObjectTypes.V_LAST:
-                            case EObjectTypes.V_IO:
-                            case EObjectTypes.V_DISTANCE:
-                            case EObjectTypes.V_MARK:
-                            case EObjectTypes.V_REGION:
                             case EObjectTypes.V_LINE:
-                            case EObjectTypes.V_BARCODE:
                                 bNoStats = true;
                                 break;
-                            case EObjectTypes.V_SCRIPT:
-                            case EObjectTypes.V_ANGLE:
-                            case EObjectTypes.V_PMATCH:
+                            case EObjectTypes.V_GEO:
+                            case EObjectTypes.V_POLAR:
+                            case EObjectTypes.V_CORR:
                             case EObjectTypes.V_EDGE:
                                 strColName = "Score";
                                 strUnits = "";

@@ -319,7 +319,7 @@ namespace jalmeTix
             if (e) {                
                 // base.Dispose(true) runs even if the call before it throws.
                 try {
-                    acq();
+                    DisposeManaged();
                 }
                 finally {
                     base.Dispose(true);

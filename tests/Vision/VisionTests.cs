@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
+using System.Windows.Forms;
+using beldaNor;
+using jalmeTix;
+using Xunit;
+
+namespace VisionTests
+{
+	// The host side the vision guide calls back into: version 7.0.0.0, no controller sockets, defaults elsewhere.
+	class Host : RealProxy
+	{
+		public Host() : base(typeof(IRCIF3)) { }
+
+		public override IMessage Invoke(IMessage msg)
+		{
+			var call = (IMethodCallMessage)msg;
+			Type type = ((MethodInfo)call.MethodBase).ReturnType;
+			object value = call.MethodName == "get_Version" ? "7.0.0.0" : type.IsValueType && type != typeof(void) ? Activator.CreateInstance(type) : null;
+			return new ReturnMessage(value, null, 0, call.LogicalCallContext, call);
+		}
+	}
+
+	public class VisionTests : IDisposable
+	{
+		readonly string m_dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName + "/";
+
+		public VisionTests()
+		{
+			// A caption file with one empty caption: every caption reads "ID=n".
+			File.WriteAllBytes(m_dir + "captions.dat", new byte[2]);
+			CCaptions.File = m_dir + "captions";
+			CCaptions.Initialize();
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(m_dir, true);
+		}
+
+		CVision NewVision(bool offline)
+		{
+			CVision vision = new CVision { RCIF = (IRCIF3)new Host().GetTransparentProxy(), ProjectDir = m_dir, ProjectName = "proj", ProjectGUID = "guid-1" };
+			vision.OffLineMode = offline;
+			if (!offline)
+				vision.NetworkCameras.Add(new CNetworkCamera(vision) { IPAddress = "127.0.0.1", ProjectGUID = vision.ProjectGUID });
+			return vision;
+		}
+
+		static CBlob AddBlob(CVision vision)
+		{
+			CVisionSequence seq = vision.CreateSequence("Seq1", "");
+			CBlob blob = (CBlob)seq.CreateObject(EObjectTypes.V_BLOB);
+			blob.ThresholdHigh = 200;
+			blob.UpdateSearchWin(new CVisWindow(10, 20, 100, 50));
+			return blob;
+		}
+
+		// A sequence with a blob is saved to the project's .vis and loads back the same.
+		[Fact]
+		public void SequenceSavedToVisLoadsBack()
+		{
+			CVision vision = NewVision(true);
+			AddBlob(vision);
+			Assert.True(vision.Save(m_dir + "proj.vis", false));
+
+			CVision back = NewVision(true);
+			Assert.True(back.Load());
+			CBlob blob = (CBlob)back["Seq1"][1];
+			Assert.Equal(new object[] { 1, "Blob01", 200, 10, 20, 100, 50 },
+				new object[] { back.Sequences.Count, blob.Name, blob.ThresholdHigh, blob.SearchWin.Left, blob.SearchWin.Top, blob.SearchWin.Width, blob.SearchWin.Height });
+		}
+
+		// Against the camera: a sequence with a blob is created, run, and the camera's result read.
+		[Fact]
+		public void SequenceRunsOnCamera()
+		{
+			using (var camera = new SmartCamera.Camera())
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				CBlob blob = AddBlob(vision);
+
+				Assert.Equal(0, vision.RunSequence(1, "Seq1"));
+				Assert.True(vision["Seq1"].AllFound);
+				Assert.Equal(new object[] { 1, 5000.0, 59.5, 44.5 }, new object[] { blob.NumberFound, blob.get_Area(1), blob.get_PixelX(1), blob.get_PixelY(1) });
+			}
+		}
+
+		// A camera that needs a newer host than this one is refused.
+		[Fact]
+		public void CameraNeedingNewerHostIsRefused()
+		{
+			using (var camera = new SmartCamera.Camera { MinGUIVersion = "8.0.0.0" })
+			using (var closer = new Timer { Interval = 200 })
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				// The refusal is told in a message box; it is closed when it shows.
+				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
+				closer.Start();
+				Assert.False(vision.NetworkCameras[1].Connect(true, false));
+				Assert.False(vision.NetworkCameras[1].Connected);
+			}
+		}
+	}
+}
