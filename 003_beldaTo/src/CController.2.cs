@@ -5,9 +5,6 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using beldaNor;
-using ecInterfaces.bce;
-using ecSimulator;
-using ecui.tp;
 using TalbeTo;
 using WBPROXYLib;
 
@@ -473,7 +470,7 @@ namespace beldaTo
 					// The connect choice is only asked when no tasks are running, the start mode
 					// is not Auto and the main form is visible. Otherwise the mode is left as the
 					// controller reports it.
-					if (error == 0 && !m_tasksRunning && AppMain.StartMode != CGuiCmdQue.EStartMode.Auto && AppMain.MainForm.Visible)
+					if (error == 0 && !m_tasksRunning && AppMain.StartMode != ecCore.EStartMode.Auto && AppMain.MainForm.Visible)
 					{
 						if (!inProgramMode && m_controlDevice != EControlDevice.ProgramSwitch)
 						{
@@ -625,7 +622,7 @@ namespace beldaTo
 							{
 								if (m_tasksRunning)
 								{
-                                    if (AppMain.StartMode == CGuiCmdQue.EStartMode.Monitor)
+                                    if (AppMain.StartMode == ecCore.EStartMode.Monitor)
                                     {
                                         result0 = ecCore.AskYesNo(CCaptions.GetCaption(3097));
 
@@ -741,7 +738,7 @@ namespace beldaTo
 						}
 					}
 					else if (error == 0 && AppMain.Project.IsOpen == false &&
-					         AppMain.StartMode == CGuiCmdQue.EStartMode.Monitor && m_tasksRunning)
+					         AppMain.StartMode == ecCore.EStartMode.Monitor && m_tasksRunning)
 					{
                         result0 = ecCore.AskYesNo(CCaptions.GetCaption(3108));
 

@@ -6,8 +6,6 @@ using System.IO;
 using System.Threading;
 using ProgEditLibSh;
 using AxProgEditLibSh;
-using ecUtility;
-using ecDeviceSettings;
 
 namespace beldaTo
 {

@@ -434,10 +434,10 @@ namespace beldaTo {
             System.IO.MemoryStream stream = null;
             object varInfo = null;
             address = new System.Net.IPAddress((long) 0);
-            // In simulation mode (any fieldbus type other than fbusNone) fixed values are returned
+            // In simulation mode (any fieldbus type other than None) fixed values are returned
             // and the controller is not queried. IP, host and domain fields are left as the caller
             // passed them.
-            if (this.m_simFbusType != CController.EFbusType.fbusNone)
+            if (this.m_simFbusType != CController.EFbusType.None)
             {
                 info.FbusInByteCount = 0x20;
                 info.FbusOutByteCount = 0x20;

@@ -5,12 +5,8 @@ using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using WBPROXYLib;
-using erCommonConstants;
-using ecDictionaries;
 using beldaNor;
 using SPELPARSERMODLib;
-using ERSimulatorGuiLib;
-using LogFileHelper;
 
 namespace beldaTo {
   #region CController

@@ -47,7 +47,12 @@ namespace beldaTo
             RemoteIO = 1,
             OP = 2,
             RemoteEthernet = 3,
-            RemoteRS232 = 4
+            RemoteRS232 = 4,
+            // Other names of the same devices, and two that the controller does not report.
+            Self = PC, cdPC = PC, Local = PC, Rcs = PC,
+            cdRemote = RemoteIO,
+            cdSimulator = 5,
+            ProgramSwitch = 6
         }
 
         /// <summary>
@@ -61,6 +66,7 @@ namespace beldaTo
             OPDisabled = 43,
             RemoteDisabled = 42,
             SystemWarning = 41,
+            WarningOccurred = SystemWarning,
             TaskError = 40,
             TaskAborted = 39,
             TaskFinished = 38,
@@ -192,7 +198,8 @@ namespace beldaTo
         {
             Warning = 2,
             Reserved = 1,
-            NotSet = 0
+            NotSet = 0,
+            Unknown = NotSet
         }
 
         public enum EHealthWarningState
@@ -213,7 +220,8 @@ namespace beldaTo
         {
             None = 0,
             WristSingularity = 2,
-            ShoulderSingularity = 1
+            ShoulderSingularity = 1,
+            PTPPathMove = 3
         }
 
         public enum ELangID
@@ -753,6 +761,48 @@ namespace beldaTo
                 get
                 {
                     return this.m_que.Count;
+                }
+            }
+
+            public void AddCmdToQue(string command, CController.SSpelReplyData replyData, int timeout, bool allowPrintEvents)
+            {
+                SSpelQueCommand cmd = new SSpelQueCommand();
+                cmd.Command = command;
+                cmd.ReplyData = replyData;
+                cmd.Timeout = timeout;
+                cmd.AllowPrintEvents = allowPrintEvents;
+                try
+                {
+                    this.m_queMutex.WaitOne();
+                    this.m_que.Enqueue(cmd);
+                }
+                finally
+                {
+                    this.m_queMutex.ReleaseMutex();
+                }
+            }
+
+            /// <summary>
+            /// Hands back the oldest command; the arguments are left as they are when the queue is
+            /// empty.
+            /// </summary>
+            public void GetNextCmd(ref string command, ref CController.SSpelReplyData replyData, ref int timeout, ref bool allowPrintEvents)
+            {
+                try
+                {
+                    this.m_queMutex.WaitOne();
+                    if (this.m_que.Count > 0)
+                    {
+                        SSpelQueCommand cmd = (SSpelQueCommand)this.m_que.Dequeue();
+                        command = cmd.Command;
+                        replyData = cmd.ReplyData;
+                        timeout = cmd.Timeout;
+                        allowPrintEvents = cmd.AllowPrintEvents;
+                    }
+                }
+                finally
+                {
+                    this.m_queMutex.ReleaseMutex();
                 }
             }
         }

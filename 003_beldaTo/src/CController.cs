@@ -4,385 +4,27 @@ using System.Threading;
 using System.Net.NetworkInformation;
 using System.Runtime.CompilerServices;
 
-using ecCore;
 using beldaNor;
 using Microsoft.VisualBasic;
 
 using WBPROXYLib;
-using ecPropGridControl;
 
 namespace beldaTo
 {
 	public partial class CController
 	{
-		public struct SBaseVersions
-		{
-			public string Operating;
-			public string SpelMain;
-			public string SpelMon;
-			public string SpelMCF;
-			public string SpelOp;
-			public string SpelESV;
-			public string SpelIO;
-			public string SpelTP;
-			public string SpelPCS;
-			public string SpelBSCBoard;
-			public string SpelVGB;
-			public string SpelOSB2Board;
-			public string SpelOCB1Board;
-			public string SpelOSB3Board;
-			public string BootCode;
-			public string RSI;
-			public string RportF;
-			public string RportF1u0;
-			public string RportF2u2;
-			public string RCAPI;
-			public string MapTable;
-			public string Loader;
-			public string Gateway;
-			public string EccU32;
-			public string Ats1;
-			public string Ats1u1;
-			public string Ats1u2;
-			public string Ats1u2fx;
-			public string Ats1ver1;
-			public string Ats1ver1u1;
-			public string Ats1ver1u2;
-			public string Ats1ver2;
-			public string Ats1ver2u1;
-			public string Ats2;
-			public string Ats2u1;
-			public string Ats2u2;
-			public string Rc400;
-			public string G2007Abx;
-			public string G2007Abx1;
-			public string G2007Wba;
-			public string G2007Wba1;
-			public string IO2010Abx;
-			public string IO2010Acd;
-			public string ECR1;
-			public string Ecr1u1;
-			public string PPU1010Abx;
-			public string PP2020Abx;
-			public string PP2020Acf;
-			public string PPU1010Dir;
-			public string LMIOMain;
-			public string LMIOuMain;
-			public string LMMMain;
-			public string LMMuMain;
-			public string LMLMain;
-			public string LMLuMain;
-			public string LMIODir;
-			public string LMIOuDir;
-			public string LMMDir;
-			public string LMMuDir;
-			public string LMLDir;
-			public string LMLuDir;
-			public string EtherCAT;
-			public string FLCPU;
-			public string LCC;
-			public string Uart;
-		}
-
-		public struct SSupportVersions
-		{
-			public string SpelMCF;
-			public string SpelOp;
-			public string SpelIO;
-			public string SpelTP;
-			public string SpelBSCBoard;
-			public string SpelVGB;
-			public string SpelOSB2Board;
-			public string SpelOCB1Board;
-			public string SpelOSB3Board;
-			public string BootCode;
-			public string LMIOMain;
-			public string LMIOuMain;
-			public string LMMMain;
-			public string LMMuMain;
-			public string LMLMain;
-			public string LMLuMain;
-		}
-
-		public enum EConnectType
-		{
-			ConnectTypeNone = 0,
-			ConnectTypeNormal = 1,
-			ConnectTypeVirtual = 2,
-			ConnectTypeUSB = 3,
-		};
-
-		public enum EControlDevice
-		{
-			ControlDeviceRobotController = 1,
-			ControlDeviceJogPendant = 2,
-			ControlDeviceController2 = 3,
-			ControlDeviceSPELProgram = 4,
-			ControlDeviceRemoteIO = 8,
-			ControlDeviceRemoteOutput = 9,
-			ControlDeviceOperationPanel = 10,
-			ControlDeviceEmergency = 11,
-			ControlDeviceInteractivePanel = 12,
-			ControlDeviceRS232Controller = 13,
-		};
-
-		/// <summary>
-		/// -1 is a third state alongside off (0) and on (1). EControllerMotorStatus uses the same
-		/// scheme.
-		/// </summary>
-		public enum EControllerBrakeStatus
-		{
-			ControllerBrakeEnabled = -1,
-			ControllerBrakeOff = 0,
-			ControllerBrakeOn = 1,
-		};
-
-		public enum EControllerMotorStatus
-		{
-			ControllerMotorEnabled = -1,
-			ControllerMotorOff = 0,
-			ControllerMotorOn = 1,
-		};
-
-		/// <summary>
-		/// Several types share one StringValue, so the string does not identify a single enum
-		/// member.
-		/// </summary>
-		public enum EControllerType
-		{
-			[StringValue("")]
-			ControllerTypeUnknown = -1,
-			[StringValue("RC170")]
-			ControllerTypeRC180 = 68,
-            [StringValue("RC170")]
-            ControllerTypeRC170 = 69,
-			[StringValue("RC900")]
-			ControllerTypeRC800 = 71,
-			[StringValue("RC900")]
-			ControllerTypeRC900 = 72,
-			[StringValue("RC90")]
-			RC90 = 119,        // 'w'
-			[StringValue("RC90")]
-			ControllerTypeRC90FG = 120        // 'x'
-		};
-
-		public enum EFbusType
-		{
-			FbusTypeNone = 0,
-			FbusTypeProfibusSlave = 1,
-			FbusTypeDevicenetSlave = 2,
-			FbusTypeCanOpenSlave = 3,
-			FbusTypeADIOSlave = 4,
-			FbusTypeCCLinkSlave = 5,
-			FbusTypeEtherCATSlave = 6,
-			FbusTypeSLMP = 7
-		};
-
-		public struct SGUITaskData
-		{
-			public string taskName;
-			public int state;
-			public int subState;
-			public string currentCode;
-			public int safeguardMode;
-		};
-
-		public struct SOption
-		{
-			public int NumSources;
-			public int NumActive;
-			public string[] Name;
-			public string[] Value;
-			public bool Active;
-		};
-
-		public enum EOperationMode
-		{
-			OperationModeNone = -1,
-			OperationModeProgram,
-			OperationModeTeach,
-			OperationModeRemote,
-			OperationModeAny
-		};
-
-		// GUIB event queue handler class
-		public class CGUIBEventQue
-		{
-			private SpelCmd[] m_spelCmd;
-			private int m_head;
-			private int m_tail;
-			public int Count
-			{
-				get {return m_numItems;}
-			}
-			private int m_numItems;
-			public CGUIBEventQue(int size)
-			{
-				m_spelCmd = new SpelCmd[size];
-				// A head and tail of -1 mark the queue as empty; Enqueue and Dequeue both test the
-				// head for -1 rather than the count.
-				m_head = -1;
-				m_tail = -1;
-			}
-			public void Clear()
-			{
-				m_head = -1;
-				m_tail = -1;
-				m_numItems = 0;
-			}
-			public void Enqueue(SpelCmd spelCmd)
-			{
-				int newTail;
-
-				// The tail wraps from the last slot back to 0 to form a ring buffer.
-				if(m_tail == m_spelCmd.Length - 1) {
-					newTail = 0;
-				}else{
-					newTail = m_tail + 1;
-				}
-
-				// The slot after the tail equals the head only when every slot is filled, so a
-				// queue of size N holds at most N items before throwing.
-				if(newTail == m_head) {
-					throw new Exception("Buffer overflow");
-				}else{
-					m_spelCmd[newTail] = spelCmd;
-					m_tail = newTail;
-					m_numItems++;
-
-					// The first item after empty is always written at index 0, because a tail of
-					// -1 advances to 0, so the head starts there too.
-					if(m_head == -1) {
-						m_head = 0;
-					}
-				}
-			}
-			/// <summary>
-			/// Throws when empty, unlike CSpelCmdQue.Dequeue, which returns a placeholder command
-			/// instead.
-			/// </summary>
-			public SpelCmd Dequeue()
-			{
-				SpelCmd spelCmd = new SpelCmd();
-
-				if(m_head == -1) {
-					throw new Exception("Buffer is empty");
-				}else{
-					spelCmd = m_spelCmd[m_head];
-					
-					// When the head reaches the tail the last item has been taken, so both indexes
-					// go back to -1 to mark the queue empty again.
-					if(m_head == m_tail) {
-						m_head = -1;
-						m_tail = -1;
-					}else{
-						if(m_head == m_spelCmd.Length - 1) {
-							m_head = 0;
-						}else{
-							m_head++;
-						}
-					}
-
-					m_numItems--;
-
-					return spelCmd;
-				}
-			}
-		}
-
-		// Spel command handler class
-		public class CSpelCmdQue
-		{
-			private SpelCmd[] m_spelCmd;
-			private int m_head;
-			private int m_tail;
-			public int Count
-			{
-				get {return m_numItems;}
-			}
-			private int m_numItems;
-			public CSpelCmdQue(int size)
-			{
-				m_spelCmd = new SpelCmd[size];
-				m_head = -1;
-				m_tail = -1;
-			}
-			public void Clear()
-			{
-				m_head = -1;
-				m_tail = -1;
-				m_numItems = 0;
-			}
-			public void Enqueue(SpelCmd spelCmd)
-			{
-				int newTail;
-
-				if(m_tail == m_spelCmd.Length - 1) {
-					newTail = 0;
-				}else{
-					newTail = m_tail + 1;
-				}
-
-				if(newTail == m_head) {
-					throw new Exception("Buffer overflow");
-				}else{
-					m_spelCmd[newTail] = spelCmd;
-					m_tail = newTail;
-					m_numItems++;
-
-					if(m_head == -1) {
-						m_head = 0;
-					}
-				}
-			}
-
-			/// <summary>
-			/// Unlike CGUIBEventQue.Dequeue, an empty queue does not throw; it returns a command
-			/// with command and type set to -1, which callers can test for.
-			/// </summary>
-			public SpelCmd Dequeue()
-			{
-				SpelCmd spelCmd = new SpelCmd();
-
-				if(m_head == -1) {
-					spelCmd.command = -1;
-					spelCmd.argStr = "";
-					spelCmd.argNum = 0;
-					spelCmd.result = 0;
-					spelCmd.type = -1;
-				}else{
-					spelCmd = m_spelCmd[m_head];
-					
-					if(m_head == m_tail) {
-						m_head = -1;
-						m_tail = -1;
-					}else{
-						if(m_head == m_spelCmd.Length - 1) {
-							m_head = 0;
-						}else{
-							m_head++;
-						}
-					}
-
-					m_numItems--;
-				}
-
-				return spelCmd;
-			}
-		}
-
 		public ecCore AppMain;
 		public int CurrConnection;
 		public List<SConnection> Connections;
 		public List<string> FilesToUpdate;
-		public ValueType IOConfiguration;
+		public SIOConfiguration IOConfiguration;
 		public SOption[] Options;
 		public WBPControllerClass SpelIF;
-		public ValueType[] RemoteInputs;
-		public ValueType[] RemoteOutputs;
-		public ValueType[] RS232Ports;
+		public SRemoteSignal[] RemoteInputs;
+		public SRemoteSignal[] RemoteOutputs;
+		public SRS232Port[] RS232Ports;
 		public SSupportVersions SupportedVersions;
-		public ValueType[] TCPIPPorts;
+		public STCPIPPort[] TCPIPPorts;
 
 		private bool m_aborted;
 		private AutoResetEvent m_abortedEvent;
@@ -465,7 +107,7 @@ namespace beldaTo
 		private Mutex m_spelIFMutex;
 		private Mutex m_spelIFAsyncMutex;
 		private bool m_stopOnSGOpen;
-		private ValueType[] m_taskData;
+		private STaskData[] m_taskData;
 		private bool m_tasksRunning;
 		private bool m_teachMotorOff;
 		private int m_timeOut;
@@ -933,7 +575,7 @@ namespace beldaTo
 		}
 
 		[IndexerName("TaskData")]
-		public ValueType this[int taskID]
+		public STaskData this[int taskID]
 		{
 			// Task IDs up to 20 index m_taskData directly; IDs above 20 are remapped so that ID
 			// 257 lands on slot 17, 258 on 18, and so on. IDs from 21 to 256 therefore map below

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using StatusBarLib;
 using beldaNor;
 using System.Runtime.InteropServices;
 using Infragistics.Win.UltraWinDock;

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ERBridgeNS;
 using TalbeTo;
-using ercErrHandling;
-using ercUtil;
-using ercControls;
 using beldaNor;
 
 namespace beldaTo

@@ -1,12 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ERBridgeNS;
-using ercErrHandling;
-using ercEventLog;
-using ercGUI;
-using ercControls;
-using ercProject;
-using ercControllers;
 using beldaNor;
 
 namespace beldaTo

@@ -1,4 +1,3 @@
-using ecCore;
 using beldaNor;
 using Infragistics.Win;
 using System;
@@ -74,7 +73,7 @@ namespace beldaTo
             fileRenameForm.lblNewName.Text = CCaptions.GetCaption((int)Cap.Cap_NewName);
             fileRenameForm.lblExistingFiles.Text = CCaptions.GetCaption((int)Cap.Cap_ExistingINCFiles);
 
-            CCore.FillFileList(Project.ProjectDir, "*.inc", fileRenameForm.lstFiles);
+            ecCore.FillFileList(Project.ProjectDir, "*.inc", fileRenameForm.lstFiles);
             fileRenameForm.FileExt = ".inc";
             
             fileRenameForm.ShowDialog();
@@ -121,7 +120,7 @@ namespace beldaTo
                 if (m_frmEditors.Count > 0)
                 {
                     // Only the first open editor gets its caption refreshed.
-                    SetCaption((frmIncludeFile)m_frmEditors[0]);
+                    SetCaption(m_frmEditors[0]);
                 }
 				
                 // The parser's include list must be refreshed before the project is saved, since

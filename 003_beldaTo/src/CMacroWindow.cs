@@ -1,9 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using ecController;
-using ecEditor;
-using ecUtilities;
 using beldaNor;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;

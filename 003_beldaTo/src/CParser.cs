@@ -78,6 +78,26 @@ namespace beldaTo
 			return ret;
 		}
 
+		// A line with code on which no breakpoint can stand declares something.
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool IsDeclaration(string line)
+		{
+			return line.Trim() != "" && !IsBreakpointOK(line);
+		}
+
+		/// <summary>
+		/// The help topic of the keyword at the editor's caret; false when the word is no keyword.
+		/// </summary>
+		[return: MarshalAs(UnmanagedType.U1)]
+		public bool GetHelpID(AxProgEditLibSh.AxProgedit editor, ref EHelpID helpID)
+		{
+			int status, id, idFunction;
+			if (!SpelParser.IsKeyword(editor.GetWordAtCaret(), out status, out id, out idFunction) || id == 0)
+				return false;
+			helpID = (EHelpID)id;
+			return true;
+		}
+
 		public void Reset()
 		{
 			// The parser is not called while Windows is ending the session.
@@ -433,7 +453,7 @@ namespace beldaTo
 			if (string.IsNullOrEmpty(funcName))
 				return null;
 
-			SpelParser.GetFunctionNameInfo2(funcName, ref temp, ref s, ref temp1, ref count, ref v);
+			SpelParser.GetFunctionNameInfo2(funcName, out temp, out s, out temp1, out count, out v);
 
 			if (count > 0 && v != null)
 			{

@@ -177,7 +177,7 @@ namespace beldaTo
 
 				// For English the default font comes from caption strings 1646 and 1647;
 				// float.Parse throws if caption 1647 is not a number in the current culture.
-				if (ecCore.LangID == ecLanguages.Languages.English)
+				if (ecCore.LangID == ecCore.LangIDs.English)
 				{
 					DefaultFont.Name = beldaNor.CCaptions.GetCaption(1646);
                     DefaultFont.Size = float.Parse(beldaNor.CCaptions.GetCaption(1647));
@@ -332,6 +332,14 @@ namespace beldaTo
 				ecCore.SetUserRegistryValue("RobotManager", "EnableMotionCommands", EnableMotionCommands);
 				ecCore.SetUserRegistryValue("RobotManager", "JogButtonOrientation", JogButtonOrientation);
 			}
+
+			public void Load()
+			{
+				DisplayMode = ecCore.GetUserRegistryValue("RobotManager", "DisplayMode", 0);
+				ConfirmTeach = ecCore.GetUserRegistryValue("RobotManager", "ConfirmTeach", true);
+				EnableMotionCommands = ecCore.GetUserRegistryValue("RobotManager", "EnableMotionCommands", true);
+				JogButtonOrientation = ecCore.GetUserRegistryValue("RobotManager", "JogButtonOrientation", 0);
+			}
 		}
 
 		/// <summary>
@@ -427,6 +435,9 @@ namespace beldaTo
 			private string m_winLoginName;
 			private string m_winLoginPassword;
 			private string m_winLoginDomain;
+
+			private const string RunKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run";
+			private const string RunValueName = "EPSONRC50";
 
 			public CStartupPrefs()
 			{
@@ -554,7 +565,7 @@ namespace beldaTo
 				// when that entry is missing or empty the flag reads as false.
 				if (AutoStart)
 				{
-					string runString = (string)ecCore.GetRegistryValue(Registry.LocalMachine, "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", "EPSONRC50", "");
+					string runString = (string)ecCore.GetRegistryValue(Registry.LocalMachine, RunKey, RunValueName, "");
 					if (string.IsNullOrEmpty(runString))
 					{
 						AutoStart = false;
@@ -577,6 +588,36 @@ namespace beldaTo
 
 				m_autoStartChanged = false;
 				m_loginChanged = false;
+			}
+
+			/// <summary>
+			/// Auto start is the machine's Run entry: the program with CommandLine, or empty when
+			/// off. Returns false when a value cannot be written.
+			/// </summary>
+			public bool Save()
+			{
+				try
+				{
+					ecCore.SetUserRegistryValue("Startup", "StartMode", StartMode);
+					ecCore.SetUserRegistryValue("Startup", "AutoStart", AutoStart);
+					ecCore.SetUserRegistryValue("Startup", "CommandLine", CommandLine);
+					ecCore.SetUserRegistryValue("Startup", "Password", Password);
+					ecCore.SetUserRegistryValue("Startup", "EnableWindowsLogin", EnableWindowsLogin);
+					ecCore.SetUserRegistryValue("Startup", "WinLoginName", WinLoginName);
+					ecCore.SetUserRegistryValue("Startup", "WinLoginPassword", WinLoginPassword);
+					ecCore.SetUserRegistryValue("Startup", "WinLoginDomain", WinLoginDomain);
+					if (m_autoStartChanged)
+						ecCore.SetRegistryValue(Registry.LocalMachine, RunKey, RunValueName,
+							AutoStart ? "\"" + System.Windows.Forms.Application.ExecutablePath + "\" " + CommandLine : "");
+				}
+				catch (System.Exception)
+				{
+					return false;
+				}
+				m_autoStartChanged = false;
+				m_loginChanged = false;
+				m_prevEnableLogin = EnableWindowsLogin;
+				return true;
 			}
 		}
 

@@ -2,7 +2,6 @@ using System;
 using Microsoft.VisualBasic;
 using System.IO;
 using beldaNor;
-using ecUtil;
 
 namespace beldaTo
 {

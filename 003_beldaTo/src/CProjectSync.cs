@@ -1,12 +1,9 @@
 using System;
-using ecController;
-using SpelLanguage;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.VisualBasic;
 using System.IO;
 using beldaNor;
-using Mivolix.ESCvCmds.Services;
 using System.ServiceModel;
 
 namespace beldaTo

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using ProgEditDLL;
 using beldaNor;
-using ProgEditLib;
 
 namespace beldaTo
 {
@@ -33,6 +31,7 @@ namespace beldaTo
 
 		public string HelpFile{get{return ecCore.AppHelpFile;}}
 		public bool IsFirstSession{get{return AppMain.FirstSession;}}
+		public ERobotType RobotType{get{return AppMain.Robot.Type;}}
 		public int JogButtonOrientation{get{return AppMain.Preferences.RobotMgr.JogButtonOrientation;}}
 		public int JogDistSelection
 		{
@@ -378,7 +377,7 @@ namespace beldaTo
 				{
 					// A failure is reported to the user only in Auto mode. In other modes only the
 					// error code reaches the caller.
-					if (AppMain.Controller.OperationMode == CController.EOperationModes.Auto)
+					if (AppMain.Controller.OperationMode == CController.EOperationMode.Auto)
 					{
 						MessageBox.Show(String.Format(CCaptions.GetCaption((int)MsgID.AppErrorOccurred),
 							function, errCode, AppMain.Controller.GetErrorMsg(errCode)),
@@ -1289,7 +1288,7 @@ namespace beldaTo
 		public bool TaskRunning(string taskName)
 		{
 			bool result;
-			CController.STaskData task = null;
+			CController.STaskData task = default(CController.STaskData);
 			int i;
 
 			// Controller task numbers are 1-based, up to MaxTasks inclusive. Only the first task

@@ -232,21 +232,21 @@ namespace beldaTo
 		}
 
 
-		public class CArch
+		public partial class CArch
 		{
 			public CRobot Robot;
-			public ValueType[] Data;
+			public SArchData[] Data;
 			public bool DataRcvdFromController;
 
 			public CArch(CRobot robot)
 			{
 				Robot = robot;
 				DataRcvdFromController = false;
-				Data = new ValueType[7];  // Index 0..6
+				Data = new SArchData[7];  // Index 0..6
 				for(int i=0; i<=6; i++)
 				{
 					ValueType valArray = new SArchData();
-					Data[i] = valArray;
+					Data[i] = (SArchData)valArray;
 				}
 			}
 
@@ -279,7 +279,7 @@ namespace beldaTo
 		{
 			public CRobot Robot;
 			public bool DataRcvdFromController;
-			public ValueType[] Data;
+			public SArmData[] Data;
 			public int CurrentArm;
 
 			[return: MarshalAs(UnmanagedType.U1)] public bool Write()
@@ -326,7 +326,7 @@ namespace beldaTo
 		{
 			public CRobot Robot;
 			public bool DataRcvdFromController;
-			public ValueType[] Data;
+			public SBoxData[] Data;
 
 			[return: MarshalAs(UnmanagedType.U1)] public bool Write()
 			{
@@ -393,7 +393,7 @@ namespace beldaTo
 		{
 			public CRobot Robot;
 			public bool DataRcvdFromController;
-			public ValueType[] Data;
+			public SEcpData[] Data;
 			public int CurrentEcp;
 
 			[return: MarshalAs(UnmanagedType.U1)] public bool Write()
@@ -694,7 +694,7 @@ namespace beldaTo
 		{
 			public CRobot Robot;
 			public bool DataRcvdFromController;
-			public ValueType[] Data;
+			public SLocalData[] Data;
 			public int CurrentLocal;
 
 			public beldaNor.CRobotPoint GetPoint(int localNumber)
@@ -758,7 +758,7 @@ namespace beldaTo
 		{
 			public CRobot Robot;
 			public bool DataRcvdFromController;
-			public ValueType[] Data;
+			public SPlaneData[] Data;
 
 			[return: MarshalAs(UnmanagedType.U1)] public bool Write()
 			{
@@ -796,21 +796,21 @@ namespace beldaTo
 			}
 		}
 
-		public class CRange
+		public partial class CRange
 		{
 			public CRobot Robot;
-			public ValueType[] Data;  // Index 0..5
+			public SRangeData[] Data;  // Index 0..5
 			public bool DataRcvdFromController;
 
 			public CRange(CRobot robot)
 			{
 				Robot = robot;
 				DataRcvdFromController = false;
-				Data = new ValueType[6];  // Index 0..5
+				Data = new SRangeData[6];  // Index 0..5
 				for(int i=0; i<=5; i++)
 				{
 					ValueType valarray = new SRangeData();
-					Data[i] = valarray;
+					Data[i] = (SRangeData)valarray;
 				}
 			}
 
@@ -902,7 +902,7 @@ namespace beldaTo
 		public partial class CTool
 		{
 			public CRobot Robot;
-			public ValueType[] Data;
+			public SToolData[] Data;
 			public bool DataRcvdFromController;
 			public int CurrentTool;
 

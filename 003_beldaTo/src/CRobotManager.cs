@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using ERBridgeNS;
-using ercErrHandling;
-using ercGUI;
-using ercControls;
 using beldaNor;
 
 namespace beldaTo

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using ERBridgeNS;
-using ercErrHandling;
-using ercControls;
 
 namespace beldaTo
 {

@@ -617,9 +617,9 @@ namespace beldaTo
                                         openFile = true;
                                     }
                                 }
-                                rcPt = csPointFile.PointEditor.get_Points(ptData.Number);
+                                rcPt = csPointFile.PointEditor[ptData.Number];
                                 rcPt.SimVisible = ptData.IsVisibleInSim;
-                                csPointFile.PointEditor.set_Points(ptData.Number, rcPt);
+                                csPointFile.PointEditor[ptData.Number] = rcPt;
                             }
                         }
                         if (openFile)
@@ -876,9 +876,9 @@ namespace beldaTo
                         {
                             if (csPointFile.IsOpen || csPointFile.IsOpenInRobotManager)
                             {
-                                ptRobot = csPointFile.PointEditor.get_Points(ptData.Number);
+                                ptRobot = csPointFile.PointEditor[ptData.Number];
                                 ptRobot.SimVisible = ptData.IsVisibleInSim;
-                                csPointFile.PointEditor.set_Points(ptData.Number, ptRobot);
+                                csPointFile.PointEditor[ptData.Number] = ptRobot;
                                 csPointFile.Changed = true;
                                 m_changedPointsFromSim.RemoveAt(i);
                             }

@@ -17,6 +17,7 @@ namespace beldaTo
     public System.DateTime TimeSavedInController;
     public SWindow Window = null;
     public int FileType = 0;    // 0 = task; 1 = manually added file; 2 = include file
+    public static class EFileType { public const int File_POINT = 3; }   // FileType of a point file
 
     public bool IsNew = false;
     public bool IsOpen = false;

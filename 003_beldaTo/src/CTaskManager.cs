@@ -140,6 +140,12 @@ namespace beldaTo
 
         }
 
+        // Shows the task data the controller reported.
+        private void InitUpdateStatus()
+        {
+            m_theForm.UpdateTaskRows();
+        }
+
         public void Update()
         {
             if (m_init == true) {

@@ -47,7 +47,7 @@ namespace beldaTo
 		public virtual int DocType  // property from IProjectDoc
 		{
 			get {
-				int retval = (int) ecDocType.DOC_ERROR;
+				int retval = (int) EDocument.eUserErrors;
 				return retval;
 			}
 		}

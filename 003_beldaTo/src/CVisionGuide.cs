@@ -521,6 +521,22 @@ namespace beldaTo
             m_vision.RuntimeGraphicsOnly = true;
         }
 
+        /// <summary>
+        /// Undoes SetDisplay for the window hwnd. The cameras stay connected while the vision guide
+        /// window is open.
+        /// </summary>
+        public void ReleaseDisplay(int hwnd)
+        {
+            if (m_vision.DisplayHwnd != hwnd)
+                return;
+
+            m_vision.SetDisplay(0, 0, 0);
+            m_vision.RuntimeGraphicsOnly = false;
+
+            if (!m_init)
+                m_vision.DisconnectNetworkCameras();
+        }
+
         public void SetRunMode(bool running)
         {
             m_vision.AllTasksStopped = !running;

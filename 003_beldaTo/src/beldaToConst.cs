@@ -1,5 +1,4 @@
 using beldaNor;
-using ecStd;
 
 namespace beldaTo
 {
@@ -138,7 +137,8 @@ namespace beldaTo
 		EditCut = 3105,
 		EditUndo = 3100,		
 		Main = 1,
-		Dummy = 1
+		Dummy = 1,
+		HELP_ID_SETUP_CONTOLLERS = SetupCtrlrGeneral
 	}
 
 	/// <summary>

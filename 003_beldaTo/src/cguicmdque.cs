@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinTabControl;
 
-using ecDrawAux;
 using beldaNor;
 using ProgEditLibSh;
 
@@ -325,7 +324,7 @@ namespace beldaTo
 						// killBtn is true only when a startup form number above 0 is set and that
 						// form exists.
 						if (AppMain.GUIBuilder.GUI.StartupForm > 0 &&
-							AppMain.GUIBuilder.GUI.get_Forms(AppMain.GUIBuilder.GUI.StartupForm) != null)
+							AppMain.GUIBuilder.GUI.Forms[AppMain.GUIBuilder.GUI.StartupForm] != null)
 							killBtn = true;
 						else
 							killBtn = false;

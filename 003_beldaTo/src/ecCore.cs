@@ -1706,13 +1706,13 @@ namespace beldaTo
 			// the operator window is shown.
 			if (Controller.ControlDevice == CController.EControlDevice.Self &&
 				GUIBuilder.GUI.StartupForm > 0 &&
-				GUIBuilder.GUI.get_Forms(GUIBuilder.GUI.StartupForm) != null)
+				GUIBuilder.GUI.Forms[GUIBuilder.GUI.StartupForm] != null)
 			{
 				if (GUIBuilder.CheckOKToRun())
 				{
 					RunningGUI = true;
 					RunningTestAutoMode = true;
-					GUIBuilder.GShowDialog(GUIBuilder.GUI.get_Forms(GUIBuilder.GUI.StartupForm).Name);
+					GUIBuilder.GShowDialog(GUIBuilder.GUI.Forms[GUIBuilder.GUI.StartupForm].Name);
 					// The form is shown non-modally, so this loop pumps messages and runs the
 					// update cycle every 10 ms until all dialogs are closed and no task is still
 					// running.

@@ -454,7 +454,7 @@ namespace beldaTo
 			{
 				// Set before Close so the caller sees program mode; closing by timeout leaves
 				// StartMode unchanged.
-				AppMain.StartMode = (int)ecCore.EStartOptions.ProgramMode;
+				AppMain.StartMode = (int)ecCore.EStartMode.Program;
 				this.Close();
 			}
 			else

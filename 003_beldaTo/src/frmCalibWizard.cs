@@ -701,6 +701,34 @@ namespace beldaTo
 		}
 		
 		/// <summary>
+		/// Starts at step 1 with the project's point files offered for the reference point. The jog
+		/// settings are kept so that FormClosed can put them back.
+		/// </summary>
+		private void frmCalibWizard_Load(object sender, System.EventArgs e)
+		{
+			m_step = 1;
+			m_stepsComplete = new bool[9];
+			m_pulses1 = new int[6];
+			m_pulses2 = new int[6];
+			m_refPulses = new int[6];
+			m_previousJogMode = AppMain.Robot.JogMode;
+			m_previousJogDisplay = AppMain.Robot.JogPosDisplay;
+			// The SCARA robots are the ones whose encoders are reset (see frmCalibWizard_Shown).
+			m_serialEncoders = (AppMain.Robot.Type == beldaNor.ERobotType.erSCARA);
+			m_dgPoints = new beldaNor.ecPointEditor();
+			foreach (CPointFile pointFile in AppMain.Project.PointFiles)
+			{
+				cmbPointFile.Items.Add(pointFile.FileName);
+			}
+
+			this.CancelButton = btnCancel;
+			beldaNor.CCaptions.LoadCaptions(this.Controls);
+			this.tabWizard.SelectedTab = this.tabWizard.Tabs[0];
+			InitStepData();
+			beldaNor.Utils.MyPerformScaling(this);
+		}
+
+		/// <summary>
 		/// Sets the instructions and the button states for the current step
 		/// </summary>
 		private void InitStepData()
@@ -759,7 +787,7 @@ namespace beldaTo
 					break;
 				
 				case 5:
-					pt = m_dgPoints.get_Points(((beldaNor.SListItem)cmbPoint.SelectedItem).Value);
+					pt = m_dgPoints[((beldaNor.SListItem)cmbPoint.SelectedItem).Value];
 					// This is a default. The user may edit it before btnJog runs it on step 5.
 					cmd = string.Format("Go P{0}", ((beldaNor.SListItem)cmbPoint.SelectedItem).Value);
 					this.txtMotionCmd.Text = cmd;
@@ -1205,7 +1233,7 @@ namespace beldaTo
 			// - name" with value 12.
 			for(index = 0; index < beldaNor.ecPointEditor.MAX_POINTS; index++)
 			{
-				pt = m_dgPoints.get_Points(index);
+				pt = m_dgPoints[index];
 				if(pt.Defined)
 				{
 					int number = index;

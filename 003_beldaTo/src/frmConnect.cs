@@ -24,6 +24,9 @@ namespace beldaTo
 		private System.ComponentModel.Container components = null;
 
 		public ecCore AppMain;
+		// The answers of GetConnectChoice: monitor (Local), stop the tasks (Download), and the
+		// question for a controller that is running under another control device (Remote).
+		public enum EConnectChoice { ConnectChoice1 = (int)CController.EConnectMode.Local, ConnectChoice2 = (int)CController.EConnectMode.Download, ConnectChoice3 = (int)CController.EConnectMode.Remote }
 		
 		public frmConnect()
 		{

@@ -332,6 +332,60 @@ namespace beldaTo
             dgSummary.DisplayLayout.Scrollbars = Scrollbars.Default;
         }
 
+        // Tree: Summary, Controller with its general page, Robot with its general page and a
+        // page for each joint. The node names are the keys treeAlarms_AfterSelect maps onto tabs.
+        private void InitTree()
+        {
+            TreeNode node;
+
+            treeAlarms.Nodes.Clear();
+            treeAlarms.Nodes.Add("Summary", tabAlarms.Tabs[TAB_SUMMARY].Text);
+            node = treeAlarms.Nodes.Add("Controller", CCaptions.GetCaption((int)CCaptionID.AlarmsController));
+            node.Nodes.Add("ControllerGeneral", tabAlarms.Tabs[TAB_CTRLR_GENERAL].Text);
+            node = treeAlarms.Nodes.Add("Robot", CCaptions.GetCaption((int)CCaptionID.AlarmsRobot));
+            node.Nodes.Add("RobotGeneral", tabAlarms.Tabs[TAB_ROBOT_GENERAL].Text);
+            for (int joint = 1; joint <= AppMain.Robot.NumOfJoints; joint++)
+            {
+                node.Nodes.Add("Joint" + joint, string.Format(CCaptions.GetCaption((int)CCaptionID.AlarmsRobotJoint), joint));
+            }
+            treeAlarms.ExpandAll();
+        }
+
+        // Summary: one row for each part in Warning status. Robot 0 is the controller, joint 0 the
+        // robot itself (see dgSummary_DoubleClickRow).
+        private void LoadSummary()
+        {
+            CController.SControllerHealthInfo[] ctrlInfo = null;
+            CController.SRobotJointHealthInfo[] info = null;
+            DataTable table = (DataTable)dgSummary.DataSource;
+
+            table.Rows.Clear();
+            if (AppMain.Controller.GetAllControllerHealthInfo(ref ctrlInfo) == 0 && ctrlInfo[0].Status == CController.EHealthStatus.Warning)
+            {
+                table.Rows.Add(CCaptions.GetCaption((int)CCaptionID.AlarmsBattery), ctrlInfo[0].Status.ToString(), 0, 0);
+            }
+            if (AppMain.Controller.GetAllRobotHealthInfo(ref info) == 0)
+            {
+                AddSummaryRow(table, info[0].Battery, CCaptionID.AlarmsBattery, 0);
+                for (int joint = 1; joint <= AppMain.Robot.NumOfJoints && joint <= info.Length; joint++)
+                {
+                    AddSummaryRow(table, info[joint - 1].Belt, CCaptionID.AlarmsBelt, joint);
+                    AddSummaryRow(table, info[joint - 1].Grease, CCaptionID.AlarmsGrease, joint);
+                    AddSummaryRow(table, info[joint - 1].Motor, CCaptionID.AlarmsMotor, joint);
+                    AddSummaryRow(table, info[joint - 1].Gear, CCaptionID.AlarmsGear, joint);
+                    AddSummaryRow(table, info[joint - 1].Ballspline, CCaptionID.AlarmsBallSpline, joint);
+                }
+            }
+        }
+
+        private static void AddSummaryRow(DataTable table, CController.SRobotHealthInfo part, CCaptionID caption, int joint)
+        {
+            if (part.Enabled && part.Status == CController.EHealthStatus.Warning)
+            {
+                table.Rows.Add(CCaptions.GetCaption((int)caption), part.Status.ToString(), 1, joint);
+            }
+        }
+
         // Load controller maintenance information into the grid
         private void LoadController()
         {

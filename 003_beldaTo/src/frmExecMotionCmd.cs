@@ -352,6 +352,45 @@ namespace beldaTo
         }
 
         /// <summary>
+        /// Sets slot paramNum (1-3): its type and visibility, the label caption, and what the slot
+        /// offers: the defined points, the ROT (and ECP) choices, or a text box with defaultText.
+        /// </summary>
+        private void ShowParam(int paramNum, [MarshalAs(UnmanagedType.U1)] bool paramVisible, int paramType, string caption, string defaultText)
+        {
+            int index = paramNum - 1;
+            SCmdParam param = (SCmdParam) this.m_params[index];
+            param.paramVisible = paramVisible;
+            param.paramType = paramType;
+            this.m_params[index] = param;
+            this.m_lblParams[index].Visible = paramVisible;
+            this.m_txtParams[index].Visible = paramVisible && (paramType == PARAM_TYPE_TEXT);
+            this.m_cmbParams[index].Visible = paramVisible && (paramType != PARAM_TYPE_TEXT);
+            if (!paramVisible)
+            {
+                return;
+            }
+            this.m_lblParams[index].Text = caption;
+            if (paramType == PARAM_TYPE_TEXT)
+            {
+                this.m_txtParams[index].Text = defaultText;
+            }
+            else if (paramType == PARAM_TYPE_POINT)
+            {
+                this.LoadCmbPoints(this.m_cmbParams[index]);
+            }
+            else
+            {
+                this.m_cmbParams[index].Items.Clear();
+                this.m_cmbParams[index].Items.Add("");
+                this.m_cmbParams[index].Items.Add("ROT");
+                if ((paramType == PARAM_TYPE_ROTECP) && this.AppMain.Controller.IsOptionEnabled(CController.EOptions.ECP))
+                {
+                    this.m_cmbParams[index].Items.Add("ECP");
+                }
+            }
+        }
+
+        /// <summary>
         /// Lists only defined points, as "P&lt;n&gt;" plus " - &lt;name&gt;" when named.
         /// PointEditor must be set before this runs.
         /// </summary>
@@ -367,7 +406,7 @@ namespace beldaTo
             itemIndex = -1;
             for (index = 0; index < ecPointEditor.MAX_POINTS; index += 1)
             {
-                point = this.PointEditor.get_Points(index);
+                point = this.PointEditor[index];
                 if (point.Defined)
                 {
                     str2 = "P" + Conversions.ToString(index);
@@ -610,7 +649,7 @@ namespace beldaTo
             this.chkUseLJM.Visible = this.AppMain.Controller.SupportedVersions.RC546;
             this.chkUseLJM.Checked = m_prevUseLJM;
             // Scaling is applied after manual layout, so the pixel values above are pre-scale.
-            Utils.MyPerformScaling(this);
+            beldaNor.Utils.MyPerformScaling(this);
             this.StartPosition = FormStartPosition.Manual;
             this.AppMain.CenterOnMainForm(this);
         }

@@ -14,6 +14,7 @@ namespace beldaTo
         public static int SEARCH_MODE_REPLACE = 2;
         public static int FIND_MODE_THISFILE = 1;
         public static int FIND_MODE_ALLFILES = 2;
+        public enum EFindModes { CurrentFile = 1 }
 
         // Public Attributes
         public ecCore AppMain = null;

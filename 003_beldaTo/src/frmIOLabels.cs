@@ -5,9 +5,7 @@ namespace beldaTo
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using ecCore;
 	using beldaNor;
-	using ecGUI;
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win.UltraWinToolbars;
 	using System.Collections.Generic;
@@ -15,7 +13,7 @@ namespace beldaTo
 	/// <summary>
 	/// I/O label editor window.
 	/// </summary>
-	internal class frmIOLabels : ecCore.CMyMdiChild
+	internal class frmIOLabels : CMyMdiChild
 	{
 		#region Fields
 
@@ -32,7 +30,7 @@ namespace beldaTo
 
 		#region Constructor
 
-		public frmIOLabels(CIOLabelEditor editor, ecCore.ecCore appMain)
+		public frmIOLabels(CIOLabelEditor editor, ecCore appMain)
 		{
             try
             {
@@ -297,7 +295,7 @@ namespace beldaTo
             string             caption = null;
 
             caption = CCaptions.GetCaption(649);
-            DialogResult result = ecCore.ecCore.AskYesNo(caption);
+            DialogResult result = ecCore.AskYesNo(caption);
 
             // Only an explicit No cancels. Any other answer reloads the saved labels and loses all
             // edits.
@@ -675,17 +673,17 @@ namespace beldaTo
         {
             if (this.AppMain.Controller.MonitorMode == true)
             {
-                ecCore.ecCore.MsgBox(CCaptions.GetCaption(3105));
+                ecCore.MsgBox(CCaptions.GetCaption(3105));
                 return false;
             }
             if (this.AppMain.Controller.TasksRunning == true)
             {
-                ecCore.ecCore.MsgBox(CCaptions.GetCaption(1804));
+                ecCore.MsgBox(CCaptions.GetCaption(1804));
                 return false;
             }
             if (this.AppMain.Project.ReadOnly == true)
             {
-                ecCore.ecCore.MsgBox(CCaptions.GetCaption(1952));
+                ecCore.MsgBox(CCaptions.GetCaption(1952));
                 return false;
             }
 
@@ -733,7 +731,7 @@ namespace beldaTo
             column.CellAppearance = indexCellApp;
 
             // The address column width depends on the UI language.
-            if (ecCore.ecCore.LangID == 2)
+            if (ecCore.LangID == 2)
             {
                 column.Width = Utils.ScaleX(86);
             }
@@ -1745,7 +1743,7 @@ namespace beldaTo
                 if (this.AppMain.Project.IOLabelsChanged == true)
                 {
                     caption = CCaptions.GetCaption(1033);
-                    DialogResult result = ecCore.ecCore.AskYesNoCancel(caption);
+                    DialogResult result = ecCore.AskYesNoCancel(caption);
                     switch (result)
                     {
                         case DialogResult.Cancel:
@@ -1869,7 +1867,7 @@ namespace beldaTo
                     // and the cell keeps its old value.
                     if ((index == 0 && Char.IsDigit(character)) || (Utils.IsAlphaNumeric(character) == false && character != '_'))
                     {
-                        ecCore.ecCore.MsgBox(CCaptions.GetCaption(3083));
+                        ecCore.MsgBox(CCaptions.GetCaption(3083));
                         e.Cancel = true;
                         break;
                     }

@@ -2578,6 +2578,60 @@ namespace beldaTo
       m_customChanged = true;
     }
 
+    /// <summary>
+    /// Stores the rows of the shown custom view in the project (I/O group and port) and saves the
+    /// project file.
+    /// </summary>
+    private void btnApply_Click(object sender, System.EventArgs e)
+    {
+      System.Int32 tableIndex = tabIOMon.SelectedTab.Index - 1;
+      System.Data.DataTable customTable = m_customTables[tableIndex];
+      beldaTo.CProject.SIOCustomView view = AppMain.Project.IOCustomViews[tableIndex];
+      m_customGrids[tableIndex].UpdateData();
+      view.Rows = new beldaTo.CProject.SIOCustomViewRow[customTable.Rows.Count];
+      for (System.Int32 index = 0; index < customTable.Rows.Count; ++index)
+      {
+        view.Rows[index] = new beldaTo.CProject.SIOCustomViewRow();
+        view.Rows[index].ioGroup = System.Convert.ToInt32(customTable.Rows[index][0]);
+        view.Rows[index].port = System.Convert.ToInt32(customTable.Rows[index]["Port"]);
+      }
+      AppMain.Project.SaveProjectFile();
+      btnApply.Enabled = false;
+      btnRestore.Enabled = false;
+      m_customChanged = false;
+    }
+
+    /// <summary>
+    /// The tab menu: rename the shown custom view, or show or hide a custom view.
+    /// </summary>
+    private void tbarMgr_ToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
+    {
+      System.Int32 viewIndex;
+      if (e.Tool.Key == "btnRename")
+      {
+        viewIndex = tabIOMon.SelectedTab.Index - 1;
+        frmRenameIOView dlg = new frmRenameIOView();
+        dlg.AppMain = AppMain;
+        dlg.txtNewName.Text = tabIOMon.SelectedTab.Text;
+        if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+        {
+          return;
+        }
+        AppMain.Project.IOCustomViews[viewIndex].Name = dlg.txtNewName.Text;
+      }
+      else if (e.Tool.Key.StartsWith("btnCustView"))
+      {
+        viewIndex = System.Int32.Parse(e.Tool.Key.Substring(11)) - 1;
+        AppMain.Project.IOCustomViews[viewIndex].Visible = ((Infragistics.Win.UltraWinToolbars.StateButtonTool)e.Tool).Checked;
+      }
+      else
+      {
+        return;
+      }
+      AppMain.Project.SaveProjectFile();
+      UpdateCustomViews();
+    }
+
     private void btnDeleteCustom_Click(object sender, System.EventArgs e)
     {      
       Infragistics.Win.UltraWinGrid.UltraGrid grid = null;

@@ -534,6 +534,20 @@ namespace beldaTo
 			}
 		}
 		
+		// Stores the shown macro in the project and saves the project file.
+		private void btnApply_Click(System.Object sender, System.EventArgs e)
+		{
+			SListItem cmb = (SListItem)this.cmbFunctionKey.SelectedItem;
+			
+			AppMain.Project.Macros[cmb.Value].Name = this.txtMacroName.Text;
+			AppMain.Project.Macros[cmb.Value].Code = this.txtMacro.Text;
+			AppMain.Project.SaveProjectFile();
+			m_dataChanged = false;
+			this.btnApply.Enabled = false;
+			this.btnRestore.Enabled = false;
+			this.btnExecute.Enabled = !(this.txtMacro.Text == "");
+		}
+		
 		private void btnRestore_Click(System.Object sender, System.EventArgs e)
 		{
 			SListItem cmb = null;

@@ -340,6 +340,20 @@ namespace beldaTo
             ecCore.MyDoEvents();
         }
 
+
+        public void StatusWindowMessage(string msg, Colors color, bool forceOpen, bool addTimePrefix)
+        {
+            if (!this.Visible) return;
+
+            if (forceOpen)
+                this.AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.StatusWindowOpen);
+
+            if (addTimePrefix)
+                msg = DateTime.Now.ToString("HH:mm:ss") + " " + msg;
+
+            this.txtStatus.AppendText(ecCore.SetProgEditTextColor(msg + "\r\n", color));
+            ecCore.MyDoEvents();
+        }
         #endregion
 
 

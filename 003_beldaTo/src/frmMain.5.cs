@@ -112,7 +112,7 @@ namespace beldaTo
 
         public void UpdateFonts()
         {
-            if (ecCore.LangID == ELangID.Japanese)
+            if (ecCore.LangID == (int)CController.ELangID.Japanese)
             {
                 txtStatus.FontName = CCaptions.GetCaption(1646);
                 // int.Parse throws FormatException if this caption is not an integer.
@@ -312,9 +312,9 @@ namespace beldaTo
             {
                 switch (ecCore.LangID)
                 {
-                    case ELangID.Japanese: dockMgrMain.DockAreas[1].Size = new Size(150, 100); break;
-                    case ELangID.German: dockMgrMain.DockAreas[1].Size = new Size(174, 100); break;
-                    case ELangID.English: dockMgrMain.DockAreas[1].Size = new Size(154, 100); break;
+                    case (int)CController.ELangID.Japanese: dockMgrMain.DockAreas[1].Size = new Size(150, 100); break;
+                    case (int)CController.ELangID.German: dockMgrMain.DockAreas[1].Size = new Size(174, 100); break;
+                    case (int)CController.ELangID.English: dockMgrMain.DockAreas[1].Size = new Size(154, 100); break;
                 }
             }
             dockMgrMain.ControlPanes[1].Pinned = ecCore.GetUserRegistryValue("Project Explorer", "Pinned", true);
@@ -350,7 +350,7 @@ namespace beldaTo
             // English.
             if (Utils.ScaleFactorX != 1.0)
             {
-                if (ecCore.LangID == ELangID.English)
+                if (ecCore.LangID == (int)CController.ELangID.English)
                     cmbConnection.SharedProps.Width = 220;
             }
 
@@ -657,7 +657,7 @@ namespace beldaTo
                         {
                             if (AppMain.GUIBuilder.CheckOKToRun())
                             {
-                                AppMain.GUIBuilder.GShowDialog(AppMain.GUIBuilder.GUI.get_Forms(AppMain.GUIBuilder.GUI.StartupForm).Name);
+                                AppMain.GUIBuilder.GShowDialog(AppMain.GUIBuilder.GUI.Forms[AppMain.GUIBuilder.GUI.StartupForm].Name);
                                 // Application.DoEvents keeps messages pumping while the GUI
                                 // Builder dialogs are open. The loop polls DialogsOpened every 10
                                 // ms and ends the application only once all of them have closed.

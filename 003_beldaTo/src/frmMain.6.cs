@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.IO;
-using ecSimulator;
 using beldaNor;
 
 
@@ -11,12 +10,8 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDock;
 
 using VB = Microsoft.VisualBasic;
-using erc50VG;
 
 using SPELPARSERMODLib;
-using ERobotUtilities.Logic;
-using ecCore.Logic;
-using UPnPDeviceConnection.Logic;
 using AxProgEditLibSh;
 using System.Collections.Generic;
 

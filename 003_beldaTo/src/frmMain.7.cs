@@ -1,9 +1,5 @@
 using System.Windows.Forms;
-using UPNPLib;
-using ecController;
-using ecEditor;
 using beldaNor;
-using ecUtilities;
 
 namespace beldaTo
 {
@@ -359,7 +355,7 @@ namespace beldaTo
 		}
 
 		/// <summary>
-		/// ReleaseResources sits in a try block so that base.Dispose(true) still runs if it throws.
+		/// DisposeComponents sits in a try block so that base.Dispose(true) still runs if it throws.
 		/// On the finalizer path (disposing false), only the base class cleanup runs.
 		/// </summary>
 		protected override void Dispose(bool disposing)
@@ -368,7 +364,7 @@ namespace beldaTo
 			{
                 try
                 {
-                    ReleaseResources();
+                    DisposeComponents();
                 }
                 finally
                 {

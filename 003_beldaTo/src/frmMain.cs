@@ -7,11 +7,9 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
 using Diagnostics = System.Diagnostics;
 
-using erc50;
 using ProgEditLibSh;
 using PropGridLibSh;
 using SimulatorLib;
-using ercUtilSh;
 
 namespace beldaTo
 {

@@ -41,6 +41,11 @@ namespace beldaTo
 			this.CenterToParent();
 		}
 
+		private void btnOK_Click(object sender, System.EventArgs e)
+		{
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
+		}
+
 		#endregion
 
 

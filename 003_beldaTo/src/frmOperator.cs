@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Diagnostics;
 using System.Windows.Forms;
-using ecConstants;
 using ProgEditLibSh;
 using AxProgEditLibSh;
 using beldaNor;
@@ -505,7 +504,7 @@ namespace beldaTo
                     cmbPrograms.Enabled = true;
                 }
                 txtRun.ReadOnly = true;
-                ecCore.SetCursor(Cursors.Default);
+                ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
                 break;
 
             case CController.EControllerEvent.AllTasksStopped:
@@ -716,7 +715,7 @@ namespace beldaTo
                 {
                     for (i = 1; i <= AppMain.VisionGuide.Vision.Sequences.Count; i++)
                     {
-                        if (AppMain.VisionGuide.Vision.get_Sequences(i).Camera == cam)
+                        if (AppMain.VisionGuide.Vision.Sequences[i].Camera == cam)
                         {
                             cmbCamera.Items.Add(new SListItem(cam.ToString(), cam));
 
@@ -1084,7 +1083,7 @@ namespace beldaTo
 				}
 			}
 
-			ecCore.SetCursor(Cursors.WaitCursor);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.WaitCursor);
 			btnStart.Enabled = false;
 			frmRobotManager = new frmRobotManager();
             frmRobotManager.AppMain = AppMain;
@@ -1180,7 +1179,7 @@ namespace beldaTo
 				}
 			}
 
-			ecCore.SetCursor(Cursors.WaitCursor);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.WaitCursor);
 			AppMain.Controller.ClearBreakpoints();
 			ClearText();
 			btnStart.Enabled = false;
@@ -1212,12 +1211,12 @@ namespace beldaTo
                 btnStart.Enabled = true;
                 btnRobotMgr.Enabled = true;
             }
-			ecCore.SetCursor(Cursors.Default);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
 		}
 
 		private void btnStop_Click(object sender, System.EventArgs e)
 		{
-			ecCore.SetCursor(Cursors.WaitCursor);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.WaitCursor);
 			// Stop is disabled at once so it cannot be pressed twice. Clearing m_processingInput
 			// keeps a pending prompt's Enter from being sent to a stopped task.
 			btnStop.Enabled = false;
@@ -1308,7 +1307,7 @@ namespace beldaTo
 				// closing operator window, otherwise tell the operator to stop the program
 				// so completion status is returned to remote client.
 				if (AppMain.Controller.ControlDevice != CController.EControlDevice.Local &&
-					AppMain.StartMode == CController.EStartMode.CaoSvr)
+					AppMain.StartMode == ecCore.EStartMode.CaoSvr)
 				{
 					result = ecCore.AskYesNo(CCaptions.GetCaption(2888));
 					if (result == DialogResult.No)
@@ -1408,7 +1407,7 @@ namespace beldaTo
 			// Called while form is visible--we run the remote input processing and
 			// refresh the camera display
 
-			ecCore.SetCursor(Cursors.Default);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
 			m_closing = false;
 			int delayCount = 0;
             m_connectNetWorkCamerasNow = false;

@@ -150,7 +150,7 @@ namespace beldaTo
 				this.dgPoints.ReadOnly = false;
 				this.dgPoints.RowScrollRegions = 2;
 				this.dgPoints.SaveDisplayMode = false;
-				this.dgPoints.ScrollBars = ScrollBars.Both;
+				this.dgPoints.ScrollBars = (int)ScrollBars.Both;
 				this.dgPoints.ShowCoordsOnly = false;
 				this.dgPoints.ShowDefinedOnly = true;
 				this.dgPoints.ShowR = false;
@@ -175,6 +175,15 @@ namespace beldaTo
 				base.Resize += new EventHandler(this.frmPoints_Resize);
 				base.ResumeLayout(false);
 			}
+		}
+
+		// The window joins the debugger's list, which sets its editing off while tasks run.
+		private void frmPoints_Load(object sender, EventArgs e)
+		{
+			this.m_helpID = EHelpID.PointsEditor;
+			Utils.MyPerformScaling(this);
+			this.dgPoints.ReadOnly = this.AppMain.Project.ReadOnly || this.AppMain.Controller.TasksRunning;
+			this.PointFile.Project.AppMain.Debugger.PointFileInstances.Add(this);
 		}
 
 		private void frmPoints_Activated(object sender, EventArgs e)
@@ -334,7 +343,7 @@ namespace beldaTo
 		{
 			CRobotPoint point = null;
 			// Takes the point from the active row, assuming the updated cell is in that row.
-			point = this.dgPoints.get_Points(this.dgPoints.ActiveRowIndex);
+			point = this.dgPoints[this.dgPoints.ActiveRowIndex];
 			this.PointFile.Project.AppMain.Simulator.RCPointChanged(1, this.PointFile.FileName, point);
 		}
 

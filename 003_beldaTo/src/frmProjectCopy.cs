@@ -8,9 +8,6 @@ using System.Runtime.InteropServices;
 using System.IO;
 
 using beldaNor;
-using ecUtil;
-using ecWin32;
-using ecor50;
 #endregion
 
 namespace beldaTo

@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using beldaNor;
-using ecUtil;
-using ecWin32;
-using ecor50;
 #endregion
 
 namespace beldaTo

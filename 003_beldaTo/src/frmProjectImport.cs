@@ -2724,6 +2724,79 @@ namespace beldaTo
 			}
 		}
 
+		/// <summary>
+		/// Imports into the folder shown on the last page. A project of the older formats is
+		/// converted; a current project, the controller's project or the project of a status
+		/// folder is copied: its project and workspace files under the new name, then every file or
+		/// only the files chosen (with the I/O labels and user errors when their boxes are checked).
+		/// The new project is opened when asked.
+		/// </summary>
+		private void btnImport_Click(object sender, System.EventArgs e)
+		{
+			string destPath = lblImportDest.Text;
+			string destName = txtProjectName.Text;
+			string srcPath = null;
+			string projectGUID = null;
+			string[] files = null;
+
+			ecCore.SetCursor(Cursors.WaitCursor);
+			try
+			{
+				if (optPC.Checked && m_srcProjectType == 2)
+				{
+					ImportMivolixRCProject(projectList.Path, m_srcProjectName, destPath, destName);
+				}
+				else if (optPC.Checked && m_srcProjectType == 3)
+				{
+					ImportSpelForWinProject(projectList.Path, m_srcProjectName, destPath, destName);
+				}
+				else
+				{
+					ecCore.CreatePath(destPath);
+					if (optController.Checked)
+					{
+						AppMain.Controller.GetProjectNameAndGUID(ref m_srcProjectName, ref projectGUID);
+						AppMain.Controller.GetEnumFiles("\\Mounted Volume\\Project\\", "*.*", ref files);
+					}
+					else
+					{
+						srcPath = (optPC.Checked ? projectList.Path : m_statusFolder + "\\Project") + "\\";
+						files = Directory.GetFiles(srcPath);
+					}
+					foreach (string file in files)
+					{
+						string name = Path.GetFileName(file);
+						bool projectFile = string.Compare(Path.GetFileNameWithoutExtension(name), m_srcProjectName, true) == 0
+							&& (string.Compare(Path.GetExtension(name), ".sprj", true) == 0 || string.Compare(Path.GetExtension(name), ".wsp", true) == 0);
+						if (projectFile || chkEntireProject.Checked || chkListFiles.CheckedItems.Contains(name)
+							|| (chkIOLabels.Checked && string.Compare(name, "IOLabels.dat", true) == 0)
+							|| (chkUserErrors.Checked && string.Compare(name, "UserErrors.dat", true) == 0))
+						{
+							string dest = destPath + "\\" + (projectFile ? destName + Path.GetExtension(name) : name);
+							if (optController.Checked)
+								AppMain.Controller.ExportFile(name, dest);
+							else
+								File.Copy(srcPath + name, dest, true);
+						}
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				ecCore.SetCursor(Cursors.Default);
+				ecCore.MsgBox(ex.Message);
+				return;
+			}
+			ecCore.SetCursor(Cursors.Default);
+
+			this.DialogResult = DialogResult.OK;
+			this.Close();
+			if (chkOpenAfter.Checked)
+			{
+				AppMain.Project.Open(destPath + "\\" + destName + ".sprj");
+			}
+		}
+
 		private void chkEntireProject_Click(object sender, System.EventArgs e)
 		{
 			bool b;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using beldaNor;
-using erc50VG;
 
 namespace beldaTo
 {
@@ -41,7 +40,7 @@ namespace beldaTo
 				return;
 			}
 			//	Build Path
-			if (projectList.SelectionType == FolderTreeView.SEL_FOLDER)
+			if (projectList.SelectionType == beldaNor.zalvoLix.SEL_FOLDER)
 				path = projectList.Path;
 			else
 				path = projectList.ParentPath;
@@ -142,12 +141,12 @@ namespace beldaTo
 
 
 
-				if (projectList.SelectionType == FolderTreeView.SEL_FOLDER)
-					iPos = FolderTreeView.SEL_FOLDER;
+				if (projectList.SelectionType == beldaNor.zalvoLix.SEL_FOLDER)
+					iPos = beldaNor.zalvoLix.SEL_FOLDER;
 				else
-					iPos = FolderTreeView.SEL_FILE;
+					iPos = beldaNor.zalvoLix.SEL_FILE;
 				// New Folder is enabled only while a folder is selected.
-				btnNewFolder.Enabled = iPos==FolderTreeView.SEL_FOLDER?true:false;
+				btnNewFolder.Enabled = iPos==beldaNor.zalvoLix.SEL_FOLDER?true:false;
 									
 				txtProjectName.MaxLength = 24;
 
@@ -203,7 +202,7 @@ namespace beldaTo
 
 		private void projectList_Click(object sender, System.EventArgs e)
 		{
-			if (projectList.SelectionType == FolderTreeView.SEL_FOLDER)
+			if (projectList.SelectionType == beldaNor.zalvoLix.SEL_FOLDER)
 				btnNewFolder.Enabled = true;
 			else
 			{

@@ -624,6 +624,74 @@ namespace beldaTo
             return fDataSuccessfullySaved;
         }
 
+        // The project's main programs, each with the box that offers it in the operator window.
+        private void InitOperatorProgramsGrid()
+        {
+            DataTable table = new DataTable("TablePrograms");
+
+            table.Columns.Add("Enabled", typeof(bool));
+            table.Columns.Add("Program", typeof(string));
+            foreach (CProject.SOprProgram program in AppMain.Project.OprWinSettings.Programs)
+            {
+                table.Rows.Add(program.Enabled, program.Name);
+            }
+            dgOperatorPrograms.DataSource = table;
+            dgOperatorPrograms.DisplayLayout.Bands[0].Columns[1].CellActivation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
+        }
+
+        private bool SaveOprWinControls()
+        {
+            DataTable table = (DataTable)dgOperatorPrograms.DataSource;
+
+            AppMain.Project.OprWinSettings.PauseContButtons = chkPauseContinue.Checked;
+            AppMain.Project.OprWinSettings.RobotMgrButton = chkRobotManager.Checked;
+            AppMain.Project.OprWinSettings.IOMonitorButton = chkIOMonitor.Checked;
+            AppMain.Project.OprWinSettings.SysHistButton = chkSystemHistory.Checked;
+            AppMain.Project.OprWinSettings.SimulatorButton = chkSimulator.Checked;
+            dgOperatorPrograms.UpdateData();
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                AppMain.Project.OprWinSettings.Programs[i].Enabled = (bool)table.Rows[i]["Enabled"];
+            }
+            return AppMain.Project.SaveProjectFile();
+        }
+
+        // The tree holds the pages in tab order, each with its options (see LoadRobotMgr).
+        private bool SaveRobotMgr()
+        {
+            CProject.SOprRobotMgr settings = AppMain.Project.OprRobotMgr;
+
+            foreach (System.Windows.Forms.TreeNode page in treeRobotMgr.Nodes)
+            {
+                settings.Tabs[page.Index] = page.Checked;
+                foreach (System.Windows.Forms.TreeNode option in page.Nodes)
+                {
+                    switch (option.Name)
+                    {
+                        case "AllowSFree": settings.AllowSFree = option.Checked; break;
+                        case "AllowHome": settings.AllowHome = option.Checked; break;
+                        case "AllowTeach": settings.AllowTeach = option.Checked; break;
+                        case "TeachDefinedOnly": settings.TeachDefinedOnly = option.Checked; break;
+                        case "PromptNewPointInfo": settings.PromptNewPointInfo = option.Checked; break;
+                        case "AllowMotionCmds": settings.AllowMotionCmds = option.Checked; break;
+                        case "AllowEditPoints": settings.AllowEditPoints = option.Checked; break;
+                        case "AllowDeletePoints": settings.AllowDeletePoints = option.Checked; break;
+                    }
+                }
+            }
+            return AppMain.Project.SaveProjectFile();
+        }
+
+        private bool SaveIOMonitor()
+        {
+            for (int i = 0; i < AppMain.Project.OprIOMonitor.Tabs.Length; i++)
+            {
+                AppMain.Project.OprIOMonitor.Tabs[i] = chkListIOMonitorTabs.GetItemChecked(i);
+            }
+            AppMain.Project.OprIOMonitor.AllowChangeOutputs = chkAllowChangeOutputs.Checked;
+            return AppMain.Project.SaveProjectFile();
+        }
+
         private bool SaveOprWinGeneral()
         {
             //Always save font

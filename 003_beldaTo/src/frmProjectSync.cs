@@ -637,11 +637,11 @@ namespace beldaTo
                                 // Widths before scaling: French 78, German 80, others 74.
                                 switch (withBlock)
                                 {
-                                        case (int)ecCore.ELangID.French:
+                                        case (int)CController.ELangID.French:
                                                 
                                             column.Width = beldaNor.Utils.ScaleX(COL_WIDTH+4);
                                                 break;
-                                        case (int)ecCore.ELangID.German:
+                                        case (int)CController.ELangID.German:
                                                 column.Width = beldaNor.Utils.ScaleX(COL_WIDTH+6);
                                                 break;
                                         default:
@@ -711,10 +711,10 @@ namespace beldaTo
                                 // otherwise.
                                 switch (withBlock2)
                                 {
-                                        case (int)ecCore.ELangID.French:
+                                        case (int)CController.ELangID.French:
                                                 width = 70;
                                                 break;
-                                        case (int)ecCore.ELangID.German:
+                                        case (int)CController.ELangID.German:
                                                 width = 70;
                                                 break;
                                         default:
@@ -800,17 +800,17 @@ namespace beldaTo
 
                         switch (ecCore.LangID)
                         {
-                                case (int)ecCore.ELangID.Japanese:
+                                case (int)CController.ELangID.Japanese:
                                         
                                         this.cmbSyncMethod.Left = 90;
                                         this.cmbSyncMethod.Width = 190;
                                         break;
                                 
-                                case (int)ecCore.ELangID.French:
+                                case (int)CController.ELangID.French:
                                         this.cmbSyncMethod.Left = 140;
                                         break;
                                 
-                                case (int)ecCore.ELangID.German:
+                                case (int)CController.ELangID.German:
                                         // The German combo offset depends on the scale factor: 160
                                         // at 1, 170 otherwise.
                                         int position = (beldaNor.Utils.ScaleFactorX == 1) ? 160 : 170;
@@ -925,6 +925,93 @@ namespace beldaTo
                         }
 
                         UpdateStartButton();
+                }
+
+                // Add a row for one project file: the PC's and the controller's copy with their
+                // times, and the transfer the sync method proposes. A file on neither side adds no row.
+                private void AddFileToGrid(int syncMethod, bool changedInController, string pcPath)
+                {
+                        string fileName = System.IO.Path.GetFileName(pcPath);
+                        System.IO.FileInfo pcFile = new System.IO.FileInfo(pcPath);
+                        CController.SSpelFileInfo controllerFile = new CController.SSpelFileInfo();
+                        int transfer;
+                        bool same;
+                        DataRow dataRow;
+
+                        AppMain.Controller.GetFileInfo(fileName, ref controllerFile);
+                        if (!pcFile.Exists && !controllerFile.exists)
+                                return;
+
+                        same = pcFile.Exists && controllerFile.exists
+                                && GetTransferMethod(Seconds(pcFile.LastWriteTime), Seconds(controllerFile.lastWrite)) == TRANSFER_NONE;
+                        if (syncMethod == SYNC_PC_TO_CTRLR)
+                                transfer = pcFile.Exists && !same ? TRANSFER_PC_TO_CTRLR : TRANSFER_NONE;
+                        else if (syncMethod == SYNC_CTRLR_TO_PC)
+                                transfer = controllerFile.exists && !same ? TRANSFER_CTRLR_TO_PC : TRANSFER_NONE;
+                        else if (!controllerFile.exists)
+                                transfer = TRANSFER_PC_TO_CTRLR;
+                        else if (!pcFile.Exists)
+                                transfer = TRANSFER_CTRLR_TO_PC;
+                        else if (changedInController && !same)
+                                transfer = TRANSFER_SELECT;
+                        else
+                                transfer = GetTransferMethod(Seconds(pcFile.LastWriteTime), Seconds(controllerFile.lastWrite));
+
+                        dataRow = m_dataTable.NewRow();
+                        dataRow["PCFileName"] = pcFile.Exists ? fileName : "";
+                        dataRow["PCFileTime"] = pcFile.Exists ? pcFile.LastWriteTime.ToString("G") : "";
+                        dataRow["Transfer"] = transfer;
+                        dataRow["ControllerFileName"] = controllerFile.exists ? fileName : "";
+                        dataRow["ControllerFileTime"] = controllerFile.exists ? controllerFile.lastWrite.ToString("G") : "";
+                        dataRow["Status"] = transfer != TRANSFER_NONE ? beldaNor.CCaptions.GetCaption(1399) : (same ? beldaNor.CCaptions.GetCaption(1400) : "");
+                        dataRow["FilesAreSame"] = same;
+                        m_dataTable.Rows.Add(dataRow);
+
+                        dgSync.DisplayLayout.Bands[0].Columns[2].ValueList = dgSync.DisplayLayout.ValueLists[
+                                syncMethod == SYNC_PC_TO_CTRLR ? "TransferPC" : syncMethod == SYNC_CTRLR_TO_PC ? "TransferController" : "TransferAll"];
+                }
+
+                private static DateTime Seconds(DateTime time)
+                {
+                        return new DateTime(time.Ticks - time.Ticks % TimeSpan.TicksPerSecond);
+                }
+
+                // Carry out the transfers of the grid, with the controller project closed, then show
+                // the new state.
+                private void btnStart_Click(object sender, System.EventArgs e)
+                {
+                        int status;
+                        string fileName;
+
+                        dgSync.UpdateData();
+                        ecCore.SetCursor(Cursors.WaitCursor);
+                        status = AppMain.Controller.CloseProject();
+                        foreach (DataRow dataRow in m_dataTable.Rows)
+                        {
+                                if (status != 0)
+                                        break;
+                                if ((int)dataRow["Transfer"] == TRANSFER_PC_TO_CTRLR)
+                                {
+                                        fileName = (string)dataRow["PCFileName"];
+                                        status = AppMain.ProjectSync.SendFileToController(fileName,
+                                                AppMain.Project.ProjectDir + fileName, "\\Mounted Volume\\Project\\" + fileName);
+                                }
+                                else if ((int)dataRow["Transfer"] == TRANSFER_CTRLR_TO_PC)
+                                {
+                                        fileName = (string)dataRow["ControllerFileName"];
+                                        status = AppMain.ProjectSync.SendFileFromController(fileName, AppMain.Project.ProjectDir + fileName);
+                                        if (status == 0)
+                                                AppMain.Project.ReloadDisplayedFile(fileName);
+                                }
+                        }
+                        if (status == 0)
+                                status = AppMain.Controller.OpenProject();
+                        ecCore.SetCursor(Cursors.Default);
+                        if (status != 0)
+                                ecCore.MsgBox(AppMain.Controller.GetErrorMsg(status), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+
+                        AppMain.ProjectSync.GetProjectSync();
+                        FillSyncGrid();
                 }
 
                 private void dgSync_AfterRowActivate(object sender, System.EventArgs e)

@@ -3,9 +3,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using beldaNor;
-using ecDrawLib;
-using ecCRobotLib;
-using ecRCSVideoLib;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinToolbars;
@@ -255,7 +252,7 @@ namespace beldaTo
             if (cmbTeachPoints.Items.Count > 0)
             {
                 item = (SListItem)cmbTeachPoints.SelectedItem;
-                if (dgPoints.get_Points(item.Value).Defined)
+                if (dgPoints[item.Value].Defined)
                 {
                     frm.PointNumber = item.Value;
                 }
@@ -982,7 +979,7 @@ namespace beldaTo
             // The local number is read from the combo text; text that is not an integer makes
             // int.Parse throw.
             local = int.Parse(cmbLocal.Text);
-            pnt = dgPoints.get_Points(pointNumber);
+            pnt = dgPoints[pointNumber];
             // Read-only projects stop here, before any confirmation dialog or contact with the
             // controller.
             if (AppMain.Project.IsOpen && AppMain.Project.ReadOnly)
@@ -1061,7 +1058,7 @@ namespace beldaTo
             retVal = SetPoint(pnt);
             if (retVal == 0)
             {
-                dgPoints.set_Points(pointNumber, pnt);
+                dgPoints[pointNumber] = pnt;
                 if (Mode == 1)
                 {
                     btnExecuteMotion.Enabled = AppMain.Project.OprRobotMgr.AllowMotionCmds;

@@ -367,7 +367,7 @@ namespace beldaTo
 			n= 0;
 			for(i = 0;i < (ecPointEditor.MAX_POINTS);i++)
 			{
-				rp = dgPoints.get_Points(i);
+				rp = dgPoints[i];
 				// In mode 1 with the teach-defined-only setting, undefined points are left out, so
 				// list index n can differ from point number i.
 				if(Mode == 1 &&
@@ -492,7 +492,7 @@ namespace beldaTo
 
 			rp = new CRobotPoint();
 			rp.ClearData();
-			dgECPs.set_Points(n, rp);
+			dgECPs[n] = rp;
 
 			btnClear.Enabled = false;
 
@@ -528,7 +528,7 @@ namespace beldaTo
 
 			rp = new CRobotPoint();
 			rp.ClearData();
-			dgLocals.set_Points(n, rp);
+			dgLocals[n] = rp;
 
 			btnClear.Enabled = false;
 
@@ -544,7 +544,7 @@ namespace beldaTo
 
 			rp = new CRobotPoint();
 			rp.ClearData();
-			dgPlanes.set_Points(n, rp);
+			dgPlanes[n] = rp;
 
 			btnClear.Enabled = false;
 
@@ -560,7 +560,7 @@ namespace beldaTo
 
 			rp = new CRobotPoint();
 			rp.ClearData();
-			dgTools.set_Points(n, rp);
+			dgTools[n] = rp;
 
 			btnClear.Enabled = false;
 

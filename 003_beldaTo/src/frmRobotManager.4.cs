@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using ecCore;
 using beldaNor;
-using SharedMemory;
 
 namespace beldaTo 
 {
@@ -460,12 +458,12 @@ namespace beldaTo
 					point.V = Robot.Local.Data[i].v;
 					point.W = Robot.Local.Data[i].w;
 				}
-				dgLocals.set_Points(i - 1, point);
+				dgLocals[i - 1] = point;
 			}
 
 			if(dgLocals.ActiveRowIndex >= 0) 
 			{
-				point = dgLocals.get_Points(dgLocals.ActiveRowIndex);
+				point = dgLocals[dgLocals.ActiveRowIndex];
 				// Clear is enabled only when the active local is defined and the Locals tab (index
 				// 4) is the one selected.
 				ret = (byte)(point.Defined && (tabRobotManager.SelectedTab.Index == 4) ? 1 : 0);
@@ -575,13 +573,13 @@ namespace beldaTo
 						point.V = Robot.Ecp.Data[i].v;
 						point.W = Robot.Ecp.Data[i].w;
 					}
-					dgECPs.set_Points(i - 1, point);
+					dgECPs[i - 1] = point;
 				}
 			}
 
 			if(dgECPs.ActiveRowIndex >= 0) 
 			{
-				point = dgECPs.get_Points(dgECPs.ActiveRowIndex);
+				point = dgECPs[dgECPs.ActiveRowIndex];
 				btnClear.Enabled = point.Defined && (tabRobotManager.SelectedTab.Index == 7) ? true : false;
 			}
 		}
@@ -619,12 +617,12 @@ namespace beldaTo
 					point.V = Robot.Plane.Data[i].v;
 					point.W = Robot.Plane.Data[i].w;
 				}
-				dgPlanes.set_Points(i - 1, point);
+				dgPlanes[i - 1] = point;
 			}
 
 			if(dgPlanes.ActiveRowIndex >= 0) 
 			{
-				point = dgPlanes.get_Points(dgPlanes.ActiveRowIndex);
+				point = dgPlanes[dgPlanes.ActiveRowIndex];
 				// Clear is enabled only for a defined plane while tab index 9 is selected.
 				byte ret = (byte)(point.Defined && (tabRobotManager.SelectedTab.Index == 9) ? 1 : 0);
 				btnClear.Enabled = ret != 0;

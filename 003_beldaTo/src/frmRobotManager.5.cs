@@ -10,8 +10,6 @@ using Infragistics.Win.UltraWinTabs;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using beldaNor;
-using beldaTo.Forms.MotionKeyPad;
-using beldaTo.Forms;
 
 namespace beldaTo
 {

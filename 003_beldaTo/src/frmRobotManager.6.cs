@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
 
-using ecCollections;
 using beldaNor;
-using ecCPWMan;
-using ecSysCfg;
-using ecUtilityRS;
 using ProgEditLibSh;
 using TalbeTo;
 
@@ -283,14 +279,14 @@ namespace beldaTo
 					pnt.V = Robot.Tool.Data[tool].v;
 					pnt.W = Robot.Tool.Data[tool].w;
 				}
-				dgTools.set_Points(tool-1, pnt);
+				dgTools[tool-1] = pnt;
 			}
 
 			if (dgTools.ActiveRowIndex >= 0)
 			{
 				// Clear is enabled only when the selected tool is defined and the Tools tab is
 				// shown.
-				pnt = dgTools.get_Points(dgTools.ActiveRowIndex);
+				pnt = dgTools[dgTools.ActiveRowIndex];
 				// clear button is enabled only if the selected row IS defined
 				btnClear.Enabled = pnt.Defined && (tabRobotManager.SelectedTab.Index == (int) CRobot.TArmMgrTabs.Tools);
 			}

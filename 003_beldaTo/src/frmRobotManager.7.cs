@@ -6,10 +6,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using beldaNor;
-using IF2022_Window_of_Interest_Tool;
-using beldaNor.ecPointEditor;
-using erc50main.Properties;
-using UPNP_CameraLib;
 
 
 namespace beldaTo
@@ -51,12 +47,12 @@ namespace beldaTo
 				case 4:
 					// Clear is enabled only when the active row of the grid holds a defined entry,
 					// so an empty slot cannot be cleared.
-					btnClear.Enabled = dgLocals.get_Points(dgLocals.ActiveRowIndex).Defined;
+					btnClear.Enabled = dgLocals[dgLocals.ActiveRowIndex].Defined;
 					btnDefaults.Enabled = false;
 					m_helpID = EHelpID.RobotMgrLocals;
 					break;
 				case 5:
-					btnClear.Enabled = dgTools.get_Points(dgTools.ActiveRowIndex).Defined;
+					btnClear.Enabled = dgTools[dgTools.ActiveRowIndex].Defined;
 					btnDefaults.Enabled = false;
 					m_helpID = EHelpID.RobotMgrTools;
 					break;
@@ -66,7 +62,7 @@ namespace beldaTo
 					m_helpID = EHelpID.RobotMgrArms;
 					break;
 				case 7:
-					btnClear.Enabled = dgECPs.get_Points(dgECPs.ActiveRowIndex).Defined;
+					btnClear.Enabled = dgECPs[dgECPs.ActiveRowIndex].Defined;
 					btnDefaults.Enabled = false;
 					m_helpID = EHelpID.RobotMgrECP;
 					break;
@@ -76,7 +72,7 @@ namespace beldaTo
 					m_helpID = EHelpID.RobotMgrBoxes;
 					break;
 				case 9:
-					btnClear.Enabled = dgPlanes.get_Points(dgPlanes.ActiveRowIndex).Defined;
+					btnClear.Enabled = dgPlanes[dgPlanes.ActiveRowIndex].Defined;
 					btnDefaults.Enabled = false;
 					m_helpID = EHelpID.RobotMgrPlanes;
 					break;
@@ -571,7 +567,7 @@ namespace beldaTo
 		{
 			CRobotPoint curPt = null;
 			int RowNum = dgTools.ActiveRowIndex;
-			curPt = dgTools.get_Points(RowNum);
+			curPt = dgTools[RowNum];
 			btnClear.Enabled = curPt.Defined;
 		}
 		private void dgLocals_RowActivated(object sender, System.EventArgs e)
@@ -579,14 +575,14 @@ namespace beldaTo
 			CRobotPoint curPt = null;
 			
 			int RowNum = dgLocals.ActiveRowIndex;
-			curPt = dgLocals.get_Points(RowNum);
+			curPt = dgLocals[RowNum];
 			btnClear.Enabled = curPt.Defined;
 		}
 		private void dgECPs_RowActivated(object sender, System.EventArgs e)
 		{
 			CRobotPoint curPt = null;
 			int RowNum = dgECPs.ActiveRowIndex;
-			curPt = dgECPs.get_Points(RowNum);
+			curPt = dgECPs[RowNum];
 			btnClear.Enabled = curPt.Defined;
 		}
 		private void btnDefaults_Click(object sender, System.EventArgs e)
@@ -676,7 +672,7 @@ namespace beldaTo
 			this.btnSavePoints.Enabled = true;
 			this.btnRestorePoints.Enabled = true;
 			AppMain.Project.Changed = true;
-			curPoint = dgPoints.get_Points(dgPoints.ActiveRowIndex);
+			curPoint = dgPoints[dgPoints.ActiveRowIndex];
 			// Motion is enabled only when the active row holds a defined point; an undefined row
 			// leaves the button as it was.
 			if (curPoint.Defined) {

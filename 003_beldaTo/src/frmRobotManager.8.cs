@@ -11,9 +11,7 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 
-using ProgEditLib;
 using beldaNor;
-using ecKeyBoards;
 
 namespace beldaTo
 {
@@ -271,7 +269,7 @@ namespace beldaTo
 
             if(Mode == 1)
             {
-                if(dgPoints.get_Points(pnt).Defined && AppMain.Project.OprRobotMgr.AllowDeletePoints){
+                if(dgPoints[pnt].Defined && AppMain.Project.OprRobotMgr.AllowDeletePoints){
                     btnDeletePoint.Enabled = true;
                 }
                 else{
@@ -280,7 +278,7 @@ namespace beldaTo
             }
             else
             {
-                btnDeletePoint.Enabled = dgPoints.get_Points(pnt).Defined;
+                btnDeletePoint.Enabled = dgPoints[pnt].Defined;
             }
         }
 
@@ -315,7 +313,7 @@ namespace beldaTo
                 pt = new beldaNor.CRobotPoint();
                 pt.ClearData();
                 pt.Number = pnt;
-                dgPoints.set_Points(pnt, pt);
+                dgPoints[pnt] = pt;
 
                 //Set the changed flag
                 dgPoints.Changed = true;
@@ -533,7 +531,7 @@ namespace beldaTo
             p = null;
 
             li = (beldaNor.SListItem)cmbTeachPoints.SelectedItem;
-            p = dgPoints.get_Points(li.Value);
+            p = dgPoints[li.Value];
 
             m_toolTip.SetToolTip(cmbTeachPoints, p.Description);
         }
@@ -598,7 +596,7 @@ namespace beldaTo
         {
             beldaNor.CRobotPoint p;
             p = null;
-            p = dgPoints.get_Points(dgPoints.ActiveRowIndex);
+            p = dgPoints[dgPoints.ActiveRowIndex];
             SetPoint(p);
         }
 
@@ -1046,7 +1044,7 @@ namespace beldaTo
 
             plneNum = dgPlanes.ActiveRowIndex;
 
-            p = dgPlanes.get_Points(plneNum);
+            p = dgPlanes[plneNum];
 
             btnClear.Enabled = p.Defined;
         }

@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Runtime.Serialization.Formatters.Soap;
 
-using ecDrawingObj;
-using ecTeachObjects;
-using ecSystemUtilities;
 using beldaNor;
-using Simulator;
-using ecContextMenu;
-using ecEventUtilities;
 
 namespace beldaTo
 {
@@ -133,18 +127,6 @@ namespace beldaTo
 			} 
 		}
 
-		protected override void Dispose(bool e)
-		{
-			if(e){
-				// The base class is disposed even if gl() throws.
-				try{
-					gl();
-				}finally{
-					base.Dispose(true);
-				}
-			}else
-				base.Dispose(false);
-		}
 
 
 

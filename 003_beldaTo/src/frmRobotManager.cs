@@ -4,15 +4,8 @@ using System.Drawing;
 using System.ServiceModel;
 using System.Windows.Forms;
 using beldaNor;
-using ecGlobals;
-using ecLogger;
-using ecObjLib;
-using ecMsgBx;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
-using RCSRobotLibS;
-using RCSServices;
-using ecUtilities;
 
 namespace beldaTo
 {

@@ -1904,7 +1904,7 @@ namespace beldaTo
         {
             // Closing is refused while PC-controlled tasks run on a connected controller, unless
             // the start mode is Local.
-            if (AppMain.Controller.IsConnected && AppMain.Controller.ControlDevice == CController.EControlDevice.PC && AppMain.Controller.TasksRunning && AppMain.StartMode != CController.EStartMode.Local)
+            if (AppMain.Controller.IsConnected && AppMain.Controller.ControlDevice == CController.EControlDevice.PC && AppMain.Controller.TasksRunning && AppMain.StartMode != ecCore.EStartMode.Local)
             {
                 ecCore.MsgBox(beldaNor.CCaptions.GetCaption(406));
                 e.Cancel = true;

@@ -411,7 +411,7 @@ namespace beldaTo
 				ultraGridColumn = null;
 				appearance = new Infragistics.Win.Appearance();
 				appearance2 = new Infragistics.Win.Appearance();
-				Utils.InitGridAppearance(dgConnections);
+				beldaNor.Utils.InitGridAppearance(dgConnections);
 				m_dataTable = new DataTable("TableConections");
 				dataColumn = new DataColumn("Number", Type.GetType("System.Int32"));
 				m_dataTable.Columns.Add(dataColumn);
@@ -434,14 +434,14 @@ namespace beldaTo
 				switch (ecCore.LangID)
 				{
 					case 1:
-						ultraGridColumn.Width = Utils.ScaleX(45);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(45);
 						break;
 					case 4:
 					case 5:
-						ultraGridColumn.Width = Utils.ScaleX(30);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(30);
 						break;
 					default:
-						ultraGridColumn.Width = Utils.ScaleX(50);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(50);
 						break;
 				}
 				ultraGridColumn.CellActivation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
@@ -450,10 +450,10 @@ namespace beldaTo
 				switch (ecCore.LangID)
 				{
 					case 1:
-						ultraGridColumn.Width = Utils.ScaleX(75);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(75);
 						break;
 					default:
-						ultraGridColumn.Width = Utils.ScaleX(80);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(80);
 						break;
 				}
 				ultraGridColumn.CellAppearance = appearance2;
@@ -464,14 +464,14 @@ namespace beldaTo
 				switch (ecCore.LangID)
 				{
 					case 1:
-						ultraGridColumn.Width = Utils.ScaleX(60);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(60);
 						break;
 					case 4:
 					case 5:
-						ultraGridColumn.Width = Utils.ScaleX(60);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(60);
 						break;
 					default:
-						ultraGridColumn.Width = Utils.ScaleX(50);
+						ultraGridColumn.Width = beldaNor.Utils.ScaleX(50);
 						break;
 				}
 				ultraGridColumn.CellActivation = Infragistics.Win.UltraWinGrid.Activation.Disabled;
@@ -480,11 +480,11 @@ namespace beldaTo
 				ultraGridColumn = ultraGridBand.Columns[3];
 				if (ecCore.LangID >= 4 && ecCore.LangID <= 5)
 				{
-					ultraGridColumn.Width = Utils.ScaleX(100);
+					ultraGridColumn.Width = beldaNor.Utils.ScaleX(100);
 				}
 				else
 				{
-					ultraGridColumn.Width = Utils.ScaleX(90);
+					ultraGridColumn.Width = beldaNor.Utils.ScaleX(90);
 				}
 				ultraGridColumn.CellAppearance = appearance2;
 				ultraGridColumn.Header.Caption = CCaptions.GetCaption(442);
@@ -502,7 +502,7 @@ namespace beldaTo
 					num += 100;
 				}
 				ultraGridColumn = ultraGridBand.Columns[4];
-				ultraGridColumn.Width = Utils.ScaleX(68);
+				ultraGridColumn.Width = beldaNor.Utils.ScaleX(68);
 				ultraGridColumn.CellAppearance = appearance;
 				ultraGridColumn.Header.Caption = CCaptions.GetCaption(545);
 				ultraGridColumn.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;

@@ -12,38 +12,6 @@ namespace beldaTo
 {
 	internal partial class frmSetupController : System.Windows.Forms.Form
 	{
-        private System.Windows.Forms.TreeView treeController;
-        private Infragistics.Win.UltraWinGrid.UltraGrid dgRobotAmps;
-        private Infragistics.Win.UltraWinGrid.UltraGrid dgRemoteIn;
-        private Infragistics.Win.UltraWinGrid.UltraGrid dgRemoteOut;
-        private Infragistics.Win.UltraWinGrid.UltraGrid dgOptions;
-        private beldaNor.landaRen txtIPMask;
-        private beldaNor.landaRen txtControllerName;
-        private beldaNor.landaRen txtIPAddress;
-        private beldaNor.ecButton btnChangePassword;
-        private beldaNor.ecLabel lblControllerPassword;
-        private beldaNor.ecComboBox cmbControlDevice;
-        private beldaNor.ecLabel lblControlDevice;
-        private beldaNor.ecComboBox cmbUSBSpeed;
-        private beldaNor.ecLabel lblUSBSpeed;
-        private beldaNor.landaRen txtGateway;
-        private beldaNor.ecButton btnRemoteEthernetPassword;
-        private beldaNor.ecLabel lblRemoteEthernetPassword;
-        private beldaNor.ecComboBox cmbRemoteEthernetTerminator;
-        private beldaNor.landaRen txtRemoteEthernetTCPIPPort;
-        private beldaNor.ecLabel lblRemoteEthernetTerminator;
-        private beldaNor.ecLabel lblRemoteEthernetPort;
-        private beldaNor.ecLabel lblRemoteEthernetSeconds;
-        private beldaNor.landaRen txtRemoteEthernetTimeout;
-        private beldaNor.ecLabel lblRemoteEthernetTimeout;
-        private beldaNor.ecCheckedListBox chkListControllerPrefs;
-        
-        //PUBLIC MEMBER VARIABLES/////////
-		public ecCore AppMain = null;
-
-        //PRIVATE MEMBER VARIABLES/////////
-        private System.Data.DataTable m_dataTableRemoteIn;
-        private System.Data.DataTable m_dataTableRemoteOut;
         
         //////////FORM METHODS
         #region FORM METHODS
@@ -544,7 +512,7 @@ namespace beldaTo
             // methods fill that list with free bits.
             grid.DisplayLayout.ValueLists.Add("Bits");
             column.ValueList = grid.DisplayLayout.ValueLists["Bits"];
-            column.Style = ColumnStyle.DropDownList;
+            column.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
             
             if (Object.ReferenceEquals(grid, dgRemoteIn) == true)
             {

@@ -6,7 +6,6 @@ using Infragistics.Win;
 using System.Runtime.InteropServices;
 using System.IO.Ports;
 using beldaNor;
-using ecCoreGlobals;
 
 namespace beldaTo
 {

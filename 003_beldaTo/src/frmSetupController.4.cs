@@ -1,7 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
 using System.Threading;
-using erc50main.Properties;
 using beldaNor;
 
 namespace beldaTo
@@ -39,12 +38,12 @@ namespace beldaTo
             m_newPassword = m_oldPassword;
 
             cmbUSBSpeed.Items.Clear();
-            cmbUSBSpeed.Items.Add(CCaptions.GetCaption((int)CCaptions.ERC5.Key_SETUP_CON_fast_speed_67_1_63_test_34));   
-            cmbUSBSpeed.Items.Add(CCaptions.GetCaption((int)CCaptions.ERC5.Key_SETUP_CON_normal_speed_31_USB_11_32));   
+            cmbUSBSpeed.Items.Add(CCaptions.GetCaption((int)ERC5.Key_SETUP_CON_fast_speed_67_1_63_test_34));   
+            cmbUSBSpeed.Items.Add(CCaptions.GetCaption((int)ERC5.Key_SETUP_CON_normal_speed_31_USB_11_32));   
             // The loaded speed is kept in m_oldUSBSpeed so it can later be compared with whatever
             // the user picks.
             AppMain.Controller.GetUSBSpeed(ref m_oldUSBSpeed);
-            btUSBSpeed = m_oldUSBSpeed;
+            btUSBSpeed = (byte)m_oldUSBSpeed;
             // The combo items are added in speed-code order, so code 0 selects the first caption
             // and code 1 the second. Any other code leaves the combo with no selection, because
             // Items.Clear above reset it.
@@ -61,17 +60,17 @@ namespace beldaTo
             // The values stored in the items are device codes, not positions. They are added in
             // the order 0, 1, 3, 4, 2, and the gamepad entries appear only when the firmware is
             // new enough.
-            cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)CCaptions.ERC5.Key_PARAM__67_11_CAP_none_14), 0));
-            cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)CCaptions.ERC5.Key_Joystick), 1));
+            cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)ERC5.Key_PARAM__67_11_CAP_none_14), 0));
+            cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)ERC5.Key_Joystick), 1));
             if (Utils.CompareVersions(AppMain.Controller.FirmwareVersion, "1.7.1.0") >= 0)
             {
-                cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)CCaptions.ERC5.Key_gamepad__47_less_48_tight_53_1_50_32LJM), 3));
+                cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)ERC5.Key_gamepad__47_less_48_tight_53_1_50_32LJM), 3));
             }
             if (!bVirtual && Utils.CompareVersions(AppMain.Controller.FirmwareVersion, "1.12.0.0") >= 0)
             {
-                cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)CCaptions.ERC5.Key_eHosei), 4));
+                cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)ERC5.Key_eHosei), 4));
             }
-            cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)CCaptions.ERC5.Key_USB_32game_32Pad_49), 2));
+            cmbControlDevice.Items.Add(new SListItem(CCaptions.GetCaption((int)ERC5.Key_USB_32game_32Pad_49), 2));
 
             // The device is matched by its stored code rather than its index, because the list
             // length depends on the firmware. If no item matches, the combo stays unselected.
@@ -166,14 +165,14 @@ namespace beldaTo
             // In AddItem, the second argument is true for every real controller and becomes
             // !bVirtual on items that depend on hardware. The third argument is the current state
             // read from the controller.
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Reset_outputs_off, true, AppMain.Controller.ResetOutputsOff);
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_E_stop_outputs_off, !bVirtual, AppMain.Controller.EstopOutputsOff);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Reset_outputs_off, true, AppMain.Controller.ResetOutputsOff);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_E_stop_outputs_off, !bVirtual, AppMain.Controller.EstopOutputsOff);
 
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Motion_with_32S_45_free, true, AppMain.Controller.MotionWithSFree);
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Supports_32motion_32stop_32on_32IO_32change, true, AppMain.Controller.WalkStopsOnIO);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Motion_with_32S_45_free, true, AppMain.Controller.MotionWithSFree);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Supports_32motion_32stop_32on_32IO_32change, true, AppMain.Controller.WalkStopsOnIO);
 
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Run_32without_32Motor_32ON_32_40dry_32run_41, !bVirtual, AppMain.Controller.DryRun);
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Virtual_32IO_32states, !bVirtual, AppMain.Controller.VirtualIO);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Run_32without_32Motor_32ON_32_40dry_32run_41, !bVirtual, AppMain.Controller.DryRun);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Virtual_32IO_32states, !bVirtual, AppMain.Controller.VirtualIO);
 
 
             bool bIPRCSERR;
@@ -188,7 +187,7 @@ namespace beldaTo
             {
                 bIPRCSERR = false;
             }
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Stop_32and_32Error_32Scripts, !bVirtual, bIPRCSERR);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Stop_32and_32Error_32Scripts, !bVirtual, bIPRCSERR);
 
             // Stop On SafeGate Open
             if (Utils.CompareVersions(AppMain.Controller.FirmwareVersion, "1.1.0.6") >= 0)
@@ -199,33 +198,33 @@ namespace beldaTo
             {
                 bValue = false;
             }
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Stop_32on_32SG_32open, bValue && !bVirtual, AppMain.Controller.StopOnSGOpen);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Stop_32on_32SG_32open, bValue && !bVirtual, AppMain.Controller.StopOnSGOpen);
 
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_PDP_COMMA_32P_COM_32to_32P_32control, true, AppMain.Controller.PtpCP);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_PDP_COMMA_32P_COM_32to_32P_32control, true, AppMain.Controller.PtpCP);
 
             // The items after this point are added only when the controller supports them. As a
             // result, their positions in the list change from one controller to another.
             if (AppMain.Controller.AutoLJMSupported)
-                chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_MAIN_34ERC5_Prefs_46Auto_32LJM_34, true, AppMain.Controller.AutoLJM);
+                chkListControllerPrefs.AddItem((int)ERC5.Key_MAIN_34ERC5_Prefs_46Auto_32LJM_34, true, AppMain.Controller.AutoLJM);
 
             // Disable teaching when LJM mode is active
             if (AppMain.Controller.SupportedVersions.RC546)
-                chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_MAIN_34ERC5_Prefs_46Disable_32Teaching_32When_32LJM_34, true, AppMain.Controller.DisableTeachModeLJM);
+                chkListControllerPrefs.AddItem((int)ERC5.Key_MAIN_34ERC5_Prefs_46Disable_32Teaching_32When_32LJM_34, true, AppMain.Controller.DisableTeachModeLJM);
 
 
             if (AppMain.Controller.DisablePointFlagCheckSupported)
-                chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_FLAGS, true, AppMain.Controller.DisablePointFlagsCheck);
+                chkListControllerPrefs.AddItem((int)ERC5.Key_FLAGS, true, AppMain.Controller.DisablePointFlagsCheck);
 
             // This item is the only one always added with false as the second argument, whatever
             // the connection type.
-            chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_Turn_32off_32teach_32servo_32when_32mode_32switch_32is_32disabled, false, AppMain.Controller.TeachMotorOffByEnableSwitch);
+            chkListControllerPrefs.AddItem((int)ERC5.Key_Turn_32off_32teach_32servo_32when_32mode_32switch_32is_32disabled, false, AppMain.Controller.TeachMotorOffByEnableSwitch);
 
             // Robot Maintenance Data
             if (AppMain.Controller.SupportedVersions.RC547)
             {
-                chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_SETUP_CON_enable_32perform_32robot_32maintenance_32data, true, AppMain.Controller.EnableRobotMaintenanceData);
-                chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_SETUP_CON_in_32case_32of_32forced_32power_32low_32reversed, true, AppMain.Controller.ForcePowerLowReversed);
-                chkListControllerPrefs.AddItem((int)CCaptions.ERC5.Key_SETUP_CON_in_32case_32of_32forced_32power_32low_32pause, true, AppMain.Controller.ForcePowerLowPause);
+                chkListControllerPrefs.AddItem((int)ERC5.Key_SETUP_CON_enable_32perform_32robot_32maintenance_32data, true, AppMain.Controller.EnableRobotMaintenanceData);
+                chkListControllerPrefs.AddItem((int)ERC5.Key_SETUP_CON_in_32case_32of_32forced_32power_32low_32reversed, true, AppMain.Controller.ForcePowerLowReversed);
+                chkListControllerPrefs.AddItem((int)ERC5.Key_SETUP_CON_in_32case_32of_32forced_32power_32low_32pause, true, AppMain.Controller.ForcePowerLowPause);
             }
         }	// LoadControllerPrefs()
 
@@ -338,12 +337,12 @@ namespace beldaTo
             // I/O shows the virtual caption and ID 0.
             if (!config.fbusInputs.installed)
             {
-                lblFbusType.Text = CCaptions.GetCaption((int)CCaptions.ERC5.Key_CONFIG_38_106_CAP_none_14);
-                lblFbusID.Text = CCaptions.GetCaption((int)CCaptions.ERC5.Key_CONFIG_38_106_CAP_none_14);
+                lblFbusType.Text = CCaptions.GetCaption((int)ERC5.Key_CONFIG_38_106_CAP_none_14);
+                lblFbusID.Text = CCaptions.GetCaption((int)ERC5.Key_CONFIG_38_106_CAP_none_14);
             }
             else if (AppMain.Controller.VirtualIO)
             {
-                lblFbusType.Text = CCaptions.GetCaption((int)CCaptions.ERC5.Key_IO_40_57_CAP_Virtual);
+                lblFbusType.Text = CCaptions.GetCaption((int)ERC5.Key_IO_40_57_CAP_Virtual);
                 lblFbusID.Text = "0";
 
             }

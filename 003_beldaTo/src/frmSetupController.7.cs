@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTabControl;
 using beldaNor;
-using ecRobot;
 using SPELPARSERMODLib;
 using System.IO.Ports;
 using DorteZo;
@@ -25,7 +24,7 @@ namespace beldaTo
 			m_closing = false;
 			CancelButton = btnClose;
 			beldaNor.CCaptions.LoadCaptions(this.Controls);
-			this.Text = CCaptions.GetCaption(CCaptions.EWin.SetupController);
+			this.Text = CCaptions.GetCaption(EWin.SetupController);
 			m_closeIOMonitor = false;
 			m_loadIOLabels = false;
 			LoadControllerGeneral();
@@ -64,7 +63,7 @@ namespace beldaTo
 			// languages keep the designer layout.
 			switch (ecCore.LangID)
 			{
-			  case (int)CCaptions.ELang.English:
+			  case (int)ELang.English:
 					treeController.Width  = treeController.Width + 20;
 					tabController.Left = tabController.Left + 20;
 					this.Width = this.Width + 20;
@@ -76,7 +75,7 @@ namespace beldaTo
 				  btnSave.Left = btnSave.Left + 20;
 
 					break;
-				case (int)CCaptions.ELang.French:
+				case (int)ELang.French:
 					treeController.Width  = treeController.Width + 20;
 					tabController.Left = tabController.Left + 20;
 					this.Width = this.Width + 40;
@@ -93,7 +92,7 @@ namespace beldaTo
 				  btnSave.Left = btnSave.Left + 20;
 				  btnSave.Width = btnSave.Width + 20;
 					break;
-				case (int)CCaptions.ELang.German:
+				case (int)ELang.German:
 					treeController.Width  = treeController.Width + 28;
 					tabController.Left = tabController.Left + 28;
 					this.Width = this.Width + 28;
@@ -141,7 +140,7 @@ namespace beldaTo
       // Scaling and centring run last, so they use the width after the language adjustments.
       beldaNor.Utils.MyPerformScaling(this);
 			AppMain.CenterOnMainForm(this);
-			ecCore.SetCursor(Cursors.Default);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
 		}
 		// *************************************************
 		// 	* 	 	treeController_AfterSelect()				*
@@ -381,7 +380,7 @@ namespace beldaTo
 		{
 			bool blnSuccess = false;
 
-			ecCore.SetCursor(Cursors.WaitCursor);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.WaitCursor);
 			// Apply switches on the tab index minus one, so case N here is tab N+1 (case 0 is tab
 			// 1, the config page). Help uses the raw index and Defaults subtracts two, so
 			// inserting or reordering a tab shifts all three switches differently.
@@ -480,7 +479,7 @@ namespace beldaTo
 			m_dataChanged = !blnSuccess;
 			btnApply.Enabled = !blnSuccess;
 			btnRestore.Enabled = !blnSuccess;
-			ecCore.SetCursor(Cursors.Default);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
 		}
 
 		// *************************************************
@@ -488,7 +487,7 @@ namespace beldaTo
 		// *************************************************
 		private void btnRestore_Click(object sender, System.EventArgs e)
 		{
-			ecCore.SetCursor(Cursors.WaitCursor);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.WaitCursor);
 			// Same offset as Apply (tab index minus one); each case must reload the page that the
 			// matching Apply case saves.
 			switch (tabController.SelectedTab.Index - 1) 
@@ -586,7 +585,7 @@ namespace beldaTo
 			m_dataChanged = false;
 			btnApply.Enabled = false;
 			btnRestore.Enabled = false;
-			ecCore.SetCursor(Cursors.Default);
+			ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
 		}
 
 		// *************************************************
@@ -684,14 +683,14 @@ namespace beldaTo
         if ((AppMain.Robot.Type == ERobotType.G6) &&
             (firmwareVersion.Substring(0, 2) == "G6"))
         {
-          ecCore.MsgBox(CCaptions.GetCaption(CCaptions.EMsgId.Warning_G6));
+          ecCore.MsgBox(CCaptions.GetCaption(EMsgId.Warning_G6));
           return;
         }
       }
 
       // Calibration overwrites data, so the user must confirm first; any answer except No
       // continues.
-      res = ecCore.AskYesNo(CCaptions.GetCaption(CCaptions.EMsgId.Calibrate_WarningDestructive));
+      res = ecCore.AskYesNo(CCaptions.GetCaption(EMsgId.Calibrate_WarningDestructive));
 
       if (res != DialogResult.No)
       {
@@ -748,11 +747,11 @@ namespace beldaTo
 						lblRobotLength3.Visible		= false;
 						break;
 					case ETpaRobotType.SCARA :			// SCARA robot
-						lblRobotLengthLabel1.Text		= string.Format(CCaptions.GetCaption(CCaptions.EText.RobotLength), "X");
+						lblRobotLengthLabel1.Text		= string.Format(CCaptions.GetCaption(EText.RobotLength), "X");
 						lblRobotLength1.Text			= m_robotInfo[lRobotID].xLength.ToString() + " mm";
-						lblRobotLengthLabel2.Text		= string.Format(CCaptions.GetCaption(CCaptions.EText.RobotLength), "Y");
+						lblRobotLengthLabel2.Text		= string.Format(CCaptions.GetCaption(EText.RobotLength), "Y");
 						lblRobotLength2.Text			= m_robotInfo[lRobotID].yLength.ToString() + " mm";
-						lblRobotLengthLabel3.Text		= string.Format(CCaptions.GetCaption(CCaptions.EText.RobotLength), "Z");
+						lblRobotLengthLabel3.Text		= string.Format(CCaptions.GetCaption(EText.RobotLength), "Z");
 						lblRobotLength3.Text			= m_robotInfo[lRobotID].zLength.ToString() + " mm";
 						lblRobotLengthLabel1.Visible	= true;
 						lblRobotLength1.Visible		= true;
@@ -765,9 +764,9 @@ namespace beldaTo
 					case ETpaRobotType.ZRCart :		// ZR Cartesian robot
 						// intentional drop through
 					case ETpaRobotType.QZCart :		// QZ Cartesian robot
-						lblRobotLengthLabel1.Text		= string.Format(CCaptions.GetCaption(CCaptions.EText.RobotLength), "J1 + J2");
+						lblRobotLengthLabel1.Text		= string.Format(CCaptions.GetCaption(EText.RobotLength), "J1 + J2");
 						lblRobotLength1.Text			= m_robotInfo[lRobotID].xLength.ToString()  + " mm";
-						lblRobotLengthLabel2.Text		= string.Format(CCaptions.GetCaption(CCaptions.EText.RobotLength), "Z");
+						lblRobotLengthLabel2.Text		= string.Format(CCaptions.GetCaption(EText.RobotLength), "Z");
 						lblRobotLength2.Text			= m_robotInfo[lRobotID].zLength.ToString() + " mm";
 						lblRobotLengthLabel1.Visible	= true;
 						lblRobotLength1.Visible		= true;
@@ -778,9 +777,9 @@ namespace beldaTo
 						break;
 
 					case ETpaRobotType.XYCart :		// XY Cartesian robot
-						lblRobotLengthLabel1.Text		= CCaptions.GetCaption(CCaptions.EText.Length);
+						lblRobotLengthLabel1.Text		= CCaptions.GetCaption(EText.Length);
 						lblRobotLength1.Text			= m_robotInfo[lRobotID].xLength.ToString()  + " mm";
-						lblRobotLengthLabel2.Text		= string.Format(CCaptions.GetCaption(CCaptions.EText.RobotLength), "Z");
+						lblRobotLengthLabel2.Text		= string.Format(CCaptions.GetCaption(EText.RobotLength), "Z");
 						lblRobotLength2.Text			= m_robotInfo[lRobotID].zLength.ToString() + " mm";
 						lblRobotLengthLabel1.Visible	= true;
 						lblRobotLength1.Visible		= true;
@@ -791,7 +790,7 @@ namespace beldaTo
 						break;
 						// These robot types use length of arm (all joints)
 					case ETpaRobotType.HS4C :
-						lblRobotLengthLabel1.Text		= CCaptions.GetCaption(CCaptions.EText.Length);
+						lblRobotLengthLabel1.Text		= CCaptions.GetCaption(EText.Length);
 						lblRobotLength1.Text			= m_robotInfo[lRobotID].xLength.ToString() + " mm";
 						lblRobotLengthLabel1.Visible	= true;
 						lblRobotLength1.Visible		= true;
@@ -822,9 +821,9 @@ namespace beldaTo
 			// Get file path
 			frmDlg = new beldaNor.CMyOpenFileDialog();
 
-			frmDlg.Filter = CCaptions.GetCaption(CCaptions.EText.FileTypeMpd) + " (*.mpd)|*.mpd";
+			frmDlg.Filter = CCaptions.GetCaption(EText.FileTypeMpd) + " (*.mpd)|*.mpd";
 			frmDlg.InitialDirectory = ecCore.AppConfigPath;
-			frmDlg.Title = CCaptions.GetCaption(CCaptions.EText.Load);
+			frmDlg.Title = CCaptions.GetCaption(EText.Load);
 
 			if (frmDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
@@ -842,9 +841,9 @@ namespace beldaTo
 			// Get file path
 			frmDlg = new beldaNor.CMySaveFileDialog();
 
-			frmDlg.Filter = CCaptions.GetCaption(CCaptions.EText.FileTypeMpd) + " (*.mpd)|*.mpd";
+			frmDlg.Filter = CCaptions.GetCaption(EText.FileTypeMpd) + " (*.mpd)|*.mpd";
 			frmDlg.InitialDirectory = ecCore.AppConfigPath;
-			frmDlg.Title = CCaptions.GetCaption(CCaptions.EText.Save);
+			frmDlg.Title = CCaptions.GetCaption(EText.Save);
 
 			if (frmDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
@@ -869,7 +868,7 @@ namespace beldaTo
 
 			// dgOptions needs an active row, which is read both for the caption and for the option
 			// ID.
-			frmEnOption.lblCode.Text = string.Format(CCaptions.GetCaption(CCaptions.EText.EnterCodeForOption), dgOptions.ActiveRow.Cells["Option"].Text);
+			frmEnOption.lblCode.Text = string.Format(CCaptions.GetCaption(EText.EnterCodeForOption), dgOptions.ActiveRow.Cells["Option"].Text);
 			frmEnOption.ShowDialog();
 
 			if (frmEnOption.DialogResult == System.Windows.Forms.DialogResult.OK)
@@ -887,7 +886,7 @@ namespace beldaTo
 					if (Status == 0)
 					{
 						// Success - tell user and update table
-						ecCore.MsgBox(CCaptions.GetCaption(CCaptions.EMsgId.OptionEnabled));
+						ecCore.MsgBox(CCaptions.GetCaption(EMsgId.OptionEnabled));
 						dgOptions.ActiveRow.Cells["Enabled"].Value = true;
 						// The new option takes effect when the dialog closes, because a restart is
 						// requested then.
@@ -912,7 +911,7 @@ namespace beldaTo
 				else
 				{
 					// Bad code number entered
-					ecCore.MsgBox(CCaptions.GetCaption(CCaptions.EMsgId.OptionEnableCodeWrong));
+					ecCore.MsgBox(CCaptions.GetCaption(EMsgId.OptionEnableCodeWrong));
 				}
 			}
 		}
@@ -927,9 +926,9 @@ namespace beldaTo
 			// Get file path
 			frmDlg = new beldaNor.CMyOpenFileDialog();
 
-			frmDlg.Filter = CCaptions.GetCaption(CCaptions.EText.FileTypeMpd) + " (*.mpd)|*.mpd";
+			frmDlg.Filter = CCaptions.GetCaption(EText.FileTypeMpd) + " (*.mpd)|*.mpd";
 			frmDlg.InitialDirectory = ecCore.AppCalibPath;
-			frmDlg.Title = CCaptions.GetCaption(CCaptions.EText.Load);
+			frmDlg.Title = CCaptions.GetCaption(EText.Load);
 
 			if (frmDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{
@@ -956,10 +955,10 @@ namespace beldaTo
 
 			frmDlg = new beldaNor.CMySaveFileDialog();
 
-			frmDlg.Filter = CCaptions.GetCaption(CCaptions.EText.FileTypeMpd) + " (*.mpd)|*.mpd";
+			frmDlg.Filter = CCaptions.GetCaption(EText.FileTypeMpd) + " (*.mpd)|*.mpd";
 			frmDlg.FileName = string.Format("{0}_{1}", cmbRobotModel.Text, strSN);	// Default file name
 			frmDlg.InitialDirectory = ecCore.AppCalibPath;
-			frmDlg.Title = CCaptions.GetCaption(CCaptions.EText.Save);
+			frmDlg.Title = CCaptions.GetCaption(EText.Save);
 
 			if (frmDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
 			{

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ecCollections;
-using ecPositionerLib;
 using beldaNor;
 
 namespace beldaTo
@@ -551,9 +549,9 @@ namespace beldaTo
           ret = beldaNor.Utils.CheckIPAddress(networkAddr);
           if (ret != 0)
           {
-            // A non-zero CheckIPAddress result is treated as an EResults code and shown as that
+            // A non-zero CheckIPAddress result is shown as the
             // controller error.
-            ecCore.MsgBox(AppMain.Controller.GetErrorMsg((EResults) ret), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            ecCore.MsgBox(AppMain.Controller.GetErrorMsg(ret), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
           }
         }

@@ -371,7 +371,7 @@ namespace beldaTo
 				rowTemp["Name"] = camera.Name;
 				rowTemp["IPAddress"] = camera.IPAddress;
 
-				if (camera.CameraType == CNetworkCamera.ECameraType.CAMERA_SMART) {
+				if (camera.CameraType == CNetworkCamera.ECameraType.SmartCamera) {
 					rowTemp["Type"] = "Smart Camera";
 					rowTemp["Channel"] = "N/A";
 				}
@@ -663,7 +663,7 @@ namespace beldaTo
 					camera.Disconnect();
 
 					band = dgNetworkCameras.DisplayLayout.Bands[0];
-					if (camera.CameraType == CNetworkCamera.ECameraType.CAMERA_COMPACT_VISION) {
+					if (camera.CameraType == CNetworkCamera.ECameraType.CompactVision) {
 						// Only cameras already re-added in this pass are compared, so earlier rows
 						// decide the channel. Example: if an earlier row with the same IP uses
 						// channel 1, this one gets channel 2; if channels 1 and 2 are both taken,
@@ -704,10 +704,10 @@ namespace beldaTo
 					// This relies on the exact strings "Smart Camera" and "Compact Vision" written
 					// by FillNetworkCameraGrid and Apply.
 					if ((string)rowTemp["Type"] == "Smart Camera") {
-						camera.CameraType = CNetworkCamera.ECameraType.CAMERA_SMART;
+						camera.CameraType = CNetworkCamera.ECameraType.SmartCamera;
 					}
 					else {
-						camera.CameraType = CNetworkCamera.ECameraType.CAMERA_COMPACT_VISION;
+						camera.CameraType = CNetworkCamera.ECameraType.CompactVision;
 						// Compact Vision rows always hold "1" or "2" here, from the Channels
 						// drop-down list or from Apply.
 						camera.Channel = System.Int32.Parse((string)rowTemp["Channel"]);

@@ -4,7 +4,6 @@ using System.Data;
 using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
-using ecDialogs;
 using beldaNor;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinToolbars;
@@ -280,6 +279,38 @@ namespace beldaTo
             this.dgHistory.DisplayLayout.Scrollbars = Scrollbars.Vertical;
             this.dgHistory.DisplayLayout.Override.AllowDelete = DefaultableBoolean.False;
             this.dgHistory.DisplayLayout.ScrollBounds = ScrollBounds.ScrollToLastItem;
+        }
+
+        /// <summary>
+        /// Reads an error history file: one entry a line, comma separated: date and time
+        /// (yyyy/MM/dd HH:mm:ss), error number, function, line, task, robot, axis, code 1 and
+        /// code 2; fields past the error number may be missing. first and last get the earliest and
+        /// latest times; an unreadable file gives an empty history.
+        /// </summary>
+        public static void ReadHistoryFile(string path, ref SErrHist[] history, ref DateTime first, ref DateTime last)
+        {
+            System.Collections.Generic.List<SErrHist> entries = new System.Collections.Generic.List<SErrHist>();
+            string[] lines = System.IO.File.Exists(path) ? System.IO.File.ReadAllLines(path) : new string[0];
+
+            foreach (string line in lines)
+            {
+                string[] f = Csv.LineToArray(line);
+                SErrHist err = new SErrHist();
+                if (f.Length < 2 || !DateTime.TryParseExact(f[0].Trim(), "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture, DateTimeStyles.None, out err.dateTime)
+                    || !int.TryParse(f[1], out err.errorNumber))
+                    continue;
+                err.funcName = f.Length > 2 ? f[2].Trim().Trim('"') : "";
+                if (f.Length > 3) int.TryParse(f[3], out err.lineNumber);
+                if (f.Length > 4) int.TryParse(f[4], out err.task);
+                if (f.Length > 5) int.TryParse(f[5], out err.robot);
+                if (f.Length > 6) int.TryParse(f[6], out err.axis);
+                if (f.Length > 7) int.TryParse(f[7], out err.code1);
+                if (f.Length > 8) int.TryParse(f[8], out err.code2);
+                if (entries.Count == 0 || err.dateTime < first) first = err.dateTime;
+                if (entries.Count == 0 || err.dateTime > last) last = err.dateTime;
+                entries.Add(err);
+            }
+            history = entries.ToArray();
         }
 
         private void LoadGrid()

@@ -649,6 +649,47 @@ namespace beldaTo
         }
 
         // --------------------------------------------------------------------------
+        // Halt
+        // --------------------------------------------------------------------------
+        private void btnHalt_Click(object sender, EventArgs e)
+        {
+            int iTaskNo = dgTasks.ActiveRow.Index + 1;
+            int iRetCode = AppMain.Controller.Halt(AppMain.Controller.GetSpelTaskID(iTaskNo));
+
+            if (iRetCode == 0)
+            {
+                btnHalt.Enabled = false;
+                btnResume.Enabled = true;
+            }
+            else
+            {
+                ecCore.MsgBox(AppMain.Controller.MakeErrMsg(iRetCode));
+            }
+        }
+
+        // --------------------------------------------------------------------------
+        // Show the controller's task data: rows 1-16 are the tasks, rows 17-20 the trap tasks
+        // (257-260).
+        // --------------------------------------------------------------------------
+        public void UpdateTaskRows()
+        {
+            for (int i = 1; i <= 20; i++)
+            {
+                CController.STaskData task = AppMain.Controller[i <= 16 ? i : i + 240];
+                System.Data.DataRow row = m_dataTable.Rows[i - 1];
+                bool ended = task.Status == CController.ETaskStatus.Quit;
+
+                row["Name"] = ended ? "" : task.Name;
+                row["Status"] = AppMain.Controller.GetTaskStatusName(task.Status);
+                row["Type"] = ended ? "" : AppMain.Controller.GetTaskTypeName(task.Type);
+                row["Line"] = ended ? "" : task.LineNumber.ToString();
+                row["Function"] = ended ? "" : AppMain.Parser.GetFuncName(task.FuncID);
+                row["Program"] = ended ? "" : AppMain.Parser.GetFileName(task.FuncID);
+                row["Start"] = ended ? "" : task.StartTime.ToString("G");
+            }
+        }
+
+        // --------------------------------------------------------------------------
         // Quit
         // --------------------------------------------------------------------------
         private void btnQuit_Click(object sender, EventArgs e)

@@ -6,30 +6,11 @@ namespace beldaTo
     using System.Drawing;
     using System.Windows.Forms;
     using beldaNor;
-    using ERC.STATUS.DATA;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinGrid;
     
     internal partial class frmViewStatus : Form
     {
-        private landaRen txtStatusFolder;
-
-        private UltraGrid dgIO;
-
-        private UltraGrid dgHistory;
-
-        private UltraGrid dgGeneral;
-
-        public ecCore AppMain;
-        private CController m_controller;
-        private CProject m_project;
-        private string m_statusPath;
-
-        private DataTable m_generalDataTable;
-        private DataTable m_historyDataTable;
-        private DataTable m_ioDataTable;
-        private DataTable m_robotDataTable;
-        
         public string StatusName
         {
             get { return txtStatusFolder.Text; }
@@ -372,9 +353,9 @@ namespace beldaTo
 
             // The Type column width depends on the UI language, presumably to fit longer captions.
             // Italian uses 60, French 70 and all others 50, each passed through ScaleX.
-            if(ecCore.LangID == (int)CCaptions.LangCode.Italian)
+            if(ecCore.LangID == (int)LangCode.Italian)
                 col.Width = Utils.ScaleX(60);
-            else if(ecCore.LangID == (int)CCaptions.LangCode.French)
+            else if(ecCore.LangID == (int)LangCode.French)
                 col.Width = Utils.ScaleX(70);
             else
                 col.Width = Utils.ScaleX(50);
@@ -647,15 +628,15 @@ namespace beldaTo
             // The Part column width depends on the UI language, with 80 for languages not listed.
             switch(ecCore.LangID)
             {
-                case (int)CCaptions.LangCode.English:
+                case (int)LangCode.English:
                     col.Width = Utils.ScaleX(70);
                     break;
 
-                case (int)CCaptions.LangCode.Italian:
+                case (int)LangCode.Italian:
                     col.Width = Utils.ScaleX(72);
                     break;
 
-                case (int)CCaptions.LangCode.French:
+                case (int)LangCode.French:
                     col.Width = Utils.ScaleX(68);
                     break;
                 default:
@@ -668,7 +649,7 @@ namespace beldaTo
 
             col = band.Columns[1];
 
-            if(ecCore.LangID == (int)CCaptions.LangCode.French)
+            if(ecCore.LangID == (int)LangCode.French)
                 col.Width = Utils.ScaleX(70);
             else
                 col.Width = Utils.ScaleX(70);
@@ -711,7 +692,7 @@ namespace beldaTo
 
             // Row height is chosen from the preferred default language, while column widths use
             // LangID.
-            if(AppMain.Preferences.Language.DefaultLangID == (int)CCaptions.LangCode.English)
+            if(AppMain.Preferences.Language.DefaultLangID == (int)LangCode.English)
                 grid.DisplayLayout.Override.DefaultRowHeight = 38;
             else
                 grid.DisplayLayout.Override.DefaultRowHeight = 42;

@@ -1,10 +1,7 @@
 using System;
 using beldaNor;
-using ecCore;
-using ecSharedMem;
 using System.Data;
 using System.Windows.Forms;
-using soldafenGUI;
 using Infragistics.Win.UltraWinGrid;
 
 namespace beldaTo
@@ -217,7 +214,7 @@ namespace beldaTo
                 dgIO.EndUpdate();
             }
             // This runs after EndUpdate, so the cleared and refilled table is painted in one pass.
-            ecCore.ecCore.MyDoEvents(); // To stop flickering clear the datatable whilst disabled.
+            ecCore.MyDoEvents(); // To stop flickering clear the datatable whilst disabled.
 
         }
 

@@ -153,27 +153,5 @@ namespace beldaTo
                 return false;
             }
         }
-
-        protected override void Dispose(bool e)
-        {
-            if (e)
-            {
-                {
-                    try 
-                    {
-                        // The finally block makes base disposal run even if ho throws.
-                        ho();
-                    }
-                    finally 
-                    {
-                        base.Dispose(true);
-                    }
-                }
-            }
-            else
-            {
-                base.Dispose(false);
-            }
-        }
     }
 }

@@ -10,7 +10,7 @@ namespace beldaTo
 	/// <summary>
 	/// Summary description for frmVision.
 	/// </summary>
-	internal class frmVision : beldaNor.CMyMdiChild
+	internal class frmVision : CMyMdiChild
 	{
 		#region Windows Form Designer generated code
 
@@ -148,7 +148,7 @@ namespace beldaTo
 			string caption;
 			DialogResult response;
 
-			caption = String.Format(CCaptions.GetCaption((int) CCaptions.ecCaption.CAP_VISION_RESTORE_QUESTION),
+			caption = String.Format(CCaptions.GetCaption((int) ecCaption.CAP_VISION_RESTORE_QUESTION),
 				m_vision.ProjectName + ".vis");
 			response = ecCore.AskYesNo(caption);
 			if (response == DialogResult.No) {
@@ -283,7 +283,7 @@ namespace beldaTo
 			DialogResult retval;
 
 			if (m_vision.Changed == true) {
-				retval = Utils.AskYesNoCancel(CCaptions.GetCaption((int) CCaptions.ecCaption.CAP_SAVE_CHANGED_DATA));
+				retval = Utils.AskYesNoCancel(CCaptions.GetCaption((int) ecCaption.CAP_SAVE_CHANGED_DATA));
 				switch (retval) {
 					case DialogResult.Cancel:
 						e.Cancel = true;

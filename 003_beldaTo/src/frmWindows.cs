@@ -6,12 +6,9 @@ namespace beldaTo
 	using System.Windows.Forms;
 	using System.Runtime.Serialization.Formatters.Binary;
 	using System.Xml.Serialization;
-	using ercUtilSh;
 
-	using ecCoord;
 	using Microsoft.VisualBasic;
 
-	using ErsUtil = ERobot.ErsUtil;
 	using WBPROXYLib;
 	
 	internal class frmWindows : System.Windows.Forms.Form

@@ -168,7 +168,9 @@ namespace Infragistics.Win.UltraWinDock
             Controls.Add(tab);
             pin.Click += (s, e) => { foreach (var p in ControlPanes) p.Pinned = !p.Pinned; };
             close.Click += (s, e) => { foreach (var p in ControlPanes) p.Closed = true; };
-            tab.Click += (s, e) => SetExpanded(!expanded);
+            tab.Click += (s, e) => SetExpanded(true);
+            title.Click += (s, e) => { if (expanded) SetExpanded(false); };
+            Leave += (s, e) => { if (expanded) SetExpanded(false); };
             tab.Paint += (s, e) =>
             {
                 var state = e.Graphics.Save();
@@ -317,12 +319,11 @@ namespace Infragistics.Win.UltraWinStatusBar
 
         private void Size()
         {
-            Label.Spring = sizingMode == PanelSizingMode.Spring;
-            Label.AutoSize = true;
-            if (sizingMode == PanelSizingMode.Spring) return;
             var natural = TextRenderer.MeasureText(Label.Text ?? "", Label.Font);
-            Label.AutoSize = false;
-            Label.Size = new System.Drawing.Size(Math.Max(sizingMode == PanelSizingMode.Automatic ? natural.Width + 8 : width, Math.Max(minWidth, width)), natural.Height + 4);
+            bool spring = sizingMode == PanelSizingMode.Spring;
+            Label.Spring = spring;
+            Label.AutoSize = spring;
+            if (!spring) Label.Size = new System.Drawing.Size(Math.Max(sizingMode == PanelSizingMode.Automatic ? natural.Width + 8 : width, Math.Max(minWidth, width)), natural.Height + 4);
         }
     }
 
@@ -336,7 +337,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
     public class UltraStatusBar : StatusStrip
     {
-        public UltraStatusBar() { Panels = new StatusPanelsCollection(this); ShowItemToolTips = true; }
+        public UltraStatusBar() { Panels = new StatusPanelsCollection(this); ShowItemToolTips = true; AutoSize = false; Height = Font.Height + 10; }
         public StatusPanelsCollection Panels { get; }
     }
 }

@@ -325,6 +325,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private ValueList List => (DataGridView as UltraGrid)?.Band.Columns.List.ElementAtOrDefault(ColumnIndex)?.ValueList;
         public override Type EditType => List != null ? typeof(IgComboEditor) : typeof(EmbeddableTextBox);
+        public override bool KeyEntersEditMode(KeyEventArgs e) => (e.Modifiers & (Keys.Control | Keys.Alt)) == 0 && base.KeyEntersEditMode(e);
 
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
             TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
@@ -370,6 +371,7 @@ namespace Infragistics.Win.UltraWinGrid
     internal class IgComboEditor : DataGridViewComboBoxEditingControl
     {
         internal ValueList List;
+
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             if (List != null) List.SelectedIndex = SelectedIndex;
@@ -387,7 +389,11 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly List<UltraGridColumn> sortColumns = new List<UltraGridColumn>();
         private readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, UltraGridRow> rowMap = new System.Runtime.CompilerServices.ConditionalWeakTable<object, UltraGridRow>();
         internal Tuple<UltraGridCell, object> PendingValue;
-        private bool raiseControlEvents, gridKey, editorSawKey, forwarding;
+        private bool raiseControlEvents, gridKey, editorSawKey, forwarding, refused;
+
+        // Once the handlers refused to end an edit, further moves made for the same keystroke or click are not tried
+        // again, so that the refusal is reported once.
+        private bool Refused => refused && IsCurrentCellInEditMode;
 
         public UltraGrid()
         {
@@ -540,19 +546,27 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (value == null) { CurrentCell = null; return; }
                 int col = CurrentCell != null && base.Columns[CurrentCell.ColumnIndex].Visible ? CurrentCell.ColumnIndex : FirstVisibleColumn();
-                if (col >= 0) CurrentCell = value.Row.Cells[col];
+                if (col >= 0) SetCurrent(value.Row.Cells[col]);
             }
+        }
+
+        // Mono's DataGridView ignores a current cell set while the form loads; the cell is then set directly.
+        private void SetCurrent(DataGridViewCell cell)
+        {
+            if (Refused) return;
+            CurrentCell = cell;
+            if (cell != null && CurrentCell != cell && !IsCurrentCellInEditMode) SetCurrentCellAddressCore(cell.ColumnIndex, cell.RowIndex, true, false, false);
         }
 
         public UltraGridCell ActiveCell
         {
             get => CurrentCell == null || CurrentCell.RowIndex < 0 ? null : ActiveRow.Cell(CurrentCell.ColumnIndex);
-            set => CurrentCell = value?.Cell;
+            set { if (value == null) CurrentCell = null; else SetCurrent(value.Cell); }
         }
 
         public UltraGridState CurrentState => IsCurrentCellInEditMode ? UltraGridState.InEdit : UltraGridState.None;
 
-        private int FirstVisibleColumn() => base.Columns.GetFirstColumn(DataGridViewElementStates.Visible)?.Index ?? -1;
+        private int FirstVisibleColumn() => base.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault()?.Index ?? -1;
 
         public bool PerformAction(UltraGridAction action) => PerformAction(action, false, false);
 
@@ -561,8 +575,9 @@ namespace Infragistics.Win.UltraWinGrid
             switch (action)
             {
                 case UltraGridAction.EnterEditMode: return CurrentCell != null && BeginEdit(true);
-                case UltraGridAction.ExitEditMode: return !IsCurrentCellInEditMode || EndEdit();
+                case UltraGridAction.ExitEditMode: return !IsCurrentCellInEditMode || !Refused && EndEdit();
             }
+            if (Refused) return false;
             if (CurrentCell == null) return false;
             int row = CurrentCell.RowIndex, col = CurrentCell.ColumnIndex, page = Math.Max(1, DisplayedRowCount(false));
             switch (action)
@@ -582,7 +597,7 @@ namespace Infragistics.Win.UltraWinGrid
         private bool MoveTo(int row, int col)
         {
             if (row < 0 || row >= base.Rows.Count || col < 0) return false;
-            CurrentCell = base.Rows[row].Cells[col];
+            SetCurrent(base.Rows[row].Cells[col]);
             return CurrentCell == base.Rows[row].Cells[col];
         }
 
@@ -666,6 +681,12 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellBeginEdit(e);
         }
 
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            refused = false;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
@@ -691,12 +712,9 @@ namespace Infragistics.Win.UltraWinGrid
                     combo.DropDownClosed += (s, a) => AfterCellListCloseUp?.Invoke(this, new CellEventArgs(ActiveCell));
                     combo.SelectedIndexChanged += (s, a) => { if (IsCurrentCellInEditMode) CellChange?.Invoke(this, new CellEventArgs(ActiveCell)); };
                 }
-                else
-                {
-                    ctl.TextChanged += (s, a) => { if (IsCurrentCellInEditMode) CellChange?.Invoke(this, new CellEventArgs(ActiveCell)); };
-                    ctl.KeyDown += EditorKeyDown;
-                    ctl.KeyPress += EditorKeyPress;
-                }
+                else ctl.TextChanged += (s, a) => { if (IsCurrentCellInEditMode) CellChange?.Invoke(this, new CellEventArgs(ActiveCell)); };
+                ctl.KeyDown += EditorKeyDown;
+                ctl.KeyPress += EditorKeyPress;
             }
             EditorGone();
             if (ctl is EmbeddableTextBox) { shownEditor = ctl; RaiseControlEvent(true, ctl); }
@@ -717,15 +735,16 @@ namespace Infragistics.Win.UltraWinGrid
         private void EditorKeyDown(object sender, KeyEventArgs e)
         {
             editorSawKey = true;
+            refused = false;
             var before = CurrentCell;
             forwarding = true;
             try { OnKeyDown(e); } finally { forwarding = false; }
-            if (e.Handled || CurrentCell != before) return;
+            if (e.Handled || CurrentCell != before || sender is IgComboEditor) return;
             UltraGridAction? move = e.KeyCode == Keys.Up ? UltraGridAction.AboveCell : e.KeyCode == Keys.Down ? UltraGridAction.BelowCell
                 : e.KeyCode == Keys.PageUp ? UltraGridAction.PageUpCell : e.KeyCode == Keys.PageDown ? UltraGridAction.PageDownCell : (UltraGridAction?)null;
             if (move == null) return;
             e.Handled = true;
-            if (EndEdit()) PerformAction(move.Value);
+            if (!Refused && EndEdit()) PerformAction(move.Value);
         }
 
         private void EditorKeyPress(object sender, KeyPressEventArgs e)
@@ -742,6 +761,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             gridKey = true;
             editorSawKey = false;
+            if (m.Msg == 0x100 || m.Msg == 0x104) refused = false;
             try { return base.ProcessKeyEventArgs(ref m); } finally { gridKey = false; }
         }
 
@@ -761,8 +781,9 @@ namespace Infragistics.Win.UltraWinGrid
         // ends in place. A key a KeyDown handler marked handled is not processed further.
         protected override bool ProcessDataGridViewKey(KeyEventArgs e)
         {
-            if (e.Handled) return true;
             bool editing = IsCurrentCellInEditMode;
+            // Up and Down step through a drop-down cell's list while it is edited, not to another row.
+            if (e.Handled || editing && EditingControl is IgComboEditor && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down)) return true;
             if (e.KeyData == Keys.Enter) return editing ? EnterKey() : true;
             bool done = base.ProcessDataGridViewKey(e);
             if (editing && !IsCurrentCellInEditMode) EditorGone();
@@ -774,9 +795,10 @@ namespace Infragistics.Win.UltraWinGrid
         private bool EnterKey()
         {
             var before = CurrentCell;
+            refused = false;
             var e = new KeyPressEventArgs('\r');
             OnKeyPress(e);
-            if (CurrentCell == before && IsCurrentCellInEditMode) EndEdit();
+            if (CurrentCell == before && IsCurrentCellInEditMode && !refused) EndEdit();
             return true;
         }
 
@@ -786,12 +808,12 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Cancel || !IsCurrentCellInEditMode) return;
             var exit = new BeforeExitEditModeEventArgs();
             BeforeExitEditMode?.Invoke(this, exit);
-            if (exit.Cancel) { e.Cancel = true; return; }
+            if (exit.Cancel) { e.Cancel = refused = true; return; }
             if (IsCurrentCellDirty)
             {
                 var upd = new BeforeCellUpdateEventArgs(ActiveCell);
                 BeforeCellUpdate?.Invoke(this, upd);
-                if (upd.Cancel) e.Cancel = true;
+                if (upd.Cancel) e.Cancel = refused = true;
             }
         }
 

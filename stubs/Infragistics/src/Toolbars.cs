@@ -98,7 +98,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal virtual void Update(ToolStripItem item)
         {
             var p = SharedProps;
-            bool onMenu = item.Owner is ToolStripDropDown || item.Owner is MenuStrip;
+            bool onMenu = item is ToolStripMenuItem;
             if (!(item is ToolStripControlHost)) item.Text = p.Caption ?? Key;
             item.Enabled = p.Enabled;
             item.Available = p.Visible;
@@ -108,7 +108,7 @@ namespace Infragistics.Win.UltraWinToolbars
             item.Image = image;
             item.DisplayStyle = onMenu || p.DisplayStyle == ToolDisplayStyle.ImageAndText || image == null ? ToolStripItemDisplayStyle.ImageAndText
                 : p.DisplayStyle == ToolDisplayStyle.TextOnlyAlways ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
-            if (item is ToolStripMenuItem mi && p.Shortcut != Shortcut.None && mi.Owner is ToolStripDropDown)
+            if (item is ToolStripMenuItem mi && p.Shortcut != Shortcut.None)
                 try { mi.ShortcutKeys = (Keys)(int)p.Shortcut; } catch (InvalidEnumArgumentException) { }
         }
         internal void Click() => Mgr?.OnToolClick(this);
@@ -318,7 +318,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (t.InstanceProps.IsFirstInGroup && Strip.Items.Count > 0) Strip.Items.Add(new ToolStripSeparator());
                 Strip.Items.Add(t.MakeItem(IsMainMenuBar));
             }
-            foreach (ToolStripItem item in Strip.Items) (item.Tag as ToolBase)?.Root.Update(item);
             return Strip;
         }
     }
