@@ -117,13 +117,6 @@ namespace beldaTo
 			return "";
 		}
 
-		/// <summary>A new window takes two thirds of the main window's client area.</summary>
-		public void SetDefaultSize()
-		{
-			Size client = MdiParent != null ? MdiParent.ClientSize : ClientSize;
-			Size = new Size(client.Width * 2 / 3, client.Height * 2 / 3);
-		}
-
 		/// <summary>Formats and colours every line again.</summary>
 		public void Redraw()
 		{

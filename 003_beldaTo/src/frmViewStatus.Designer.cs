@@ -152,6 +152,8 @@ namespace beldaTo
 			optWords.CheckedChanged += new System.EventHandler(optIO_CheckedChanged);
 			chkHexValues.CheckedChanged += new System.EventHandler(chkHexValues_CheckedChanged);
 			dgHistory.InitializeLayout += new InitializeLayoutEventHandler(dgHistory_InitializeLayout);
+			dgIO.AfterRowRegionScroll += dgIO_AfterRowRegionScroll;
+			dgIO.AfterRowRegionSize += dgIO_AfterRowRegionSize;
 			txtEdit.FormatLine += new _DProgeditEvents_FormatLineEventHandler(txtEdit_FormatLine);
 			((System.ComponentModel.ISupportInitialize)txtEdit).EndInit();
 			ResumeLayout(false);

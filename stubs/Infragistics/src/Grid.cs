@@ -51,6 +51,7 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void AfterSelectChangeEventHandler(object sender, AfterSelectChangeEventArgs e);
     public delegate void CancelableRowEventHandler(object sender, CancelableRowEventArgs e);
     public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
+    public delegate void RowScrollRegionEventHandler(object sender, RowScrollRegionEventArgs e);
 
     public class UltraGridOverride : SubObjectBase
     {
@@ -311,7 +312,17 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private readonly UltraGrid grid;
         internal RowScrollRegion(UltraGrid grid) { this.grid = grid; }
-        public UltraGridRow FirstRow => grid.FirstDisplayedScrollingRowIndex < 0 ? null : grid.Rows[grid.FirstDisplayedScrollingRowIndex];
+        /// <summary>The first row shown, found from the scroll offset (Mono's DataGridView does not keep
+        /// FirstDisplayedScrollingRowIndex up to date as it scrolls).</summary>
+        public UltraGridRow FirstRow
+        {
+            get
+            {
+                int y = grid.VerticalScrollingOffset;
+                foreach (DataGridViewRow r in grid.GridRows) if (r.Visible && (y -= r.Height) < 0) return grid.RowOf(r);
+                return null;
+            }
+        }
         public VisibleRowsCollection VisibleRows => new VisibleRowsCollection(grid.DisplayedRowCount(false));
     }
 
@@ -382,6 +393,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : DataGridView, ISupportInitialize
     {
         private object dataSource;
+        private DataTable boundTable;
         private bool initializing;
         private int lastRow = -1;
         private Control shownEditor;
@@ -407,6 +419,7 @@ namespace Infragistics.Win.UltraWinGrid
             DisplayLayout.Changed += (s, e) => ApplyLayout();
             Rows = new RowsCollection(this);
             Selected = new Selected(this);
+            VerticalScrollBar.ValueChanged += (s, e) => { if (base.Rows.Count > 0) AfterRowRegionScroll?.Invoke(this, new RowScrollRegionEventArgs()); };
             ApplyLayout();
         }
 
@@ -428,6 +441,8 @@ namespace Infragistics.Win.UltraWinGrid
         public event CancelableRowEventHandler BeforeRowUpdate;
         public event BeforeExitEditModeEventHandler BeforeExitEditMode;
         public event InitializeLayoutEventHandler InitializeLayout;
+        /// <summary>Raised when the rows shown scroll or the grid is resized; a grid without rows has no row region.</summary>
+        public event RowScrollRegionEventHandler AfterRowRegionScroll, AfterRowRegionSize;
 
         public void BeginInit() => initializing = true;
         public void EndInit() { initializing = false; ApplyLayout(); }
@@ -451,6 +466,11 @@ namespace Infragistics.Win.UltraWinGrid
             var cols = Band.Columns;
             bool same = table != null && cols.Count == table.Columns.Count && cols.Select(c => c.Key).SequenceEqual(table.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             base.DataSource = null;
+            if (boundTable != table)
+            {
+                if (boundTable != null) boundTable.TableClearing -= TableClearing;
+                if ((boundTable = table) != null) table.TableClearing += TableClearing;
+            }
             if (!same)
             {
                 sortColumns.Clear();
@@ -473,6 +493,15 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var c in cols) c.Apply();
             ApplyLayout();
             if (newSource) InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
+        }
+
+        // The rows go with the table's Clear, and so do the edit and the active row; Mono's DataGridView, cleared
+        // while a cell is edited, keeps a stale current cell and loses count of the rows added next.
+        private void TableClearing(object sender, DataTableClearEventArgs e)
+        {
+            PendingValue = null;
+            if (IsCurrentCellInEditMode) CancelEdit();
+            CurrentCell = null;
         }
 
         internal UltraGridRow RowOf(DataGridViewRow row)
@@ -541,7 +570,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow ActiveRow
         {
-            get => CurrentCell == null ? null : RowOf(base.Rows[CurrentCell.RowIndex]);
+            get => CurrentCell == null || CurrentCell.RowIndex < 0 || CurrentCell.RowIndex >= base.Rows.Count ? null : RowOf(base.Rows[CurrentCell.RowIndex]);
             set
             {
                 if (value == null) { CurrentCell = null; return; }
@@ -890,6 +919,12 @@ namespace Infragistics.Win.UltraWinGrid
                 BeforeRowUpdate?.Invoke(this, args);
                 e.Cancel = args.Cancel;
             }
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (base.Rows.Count > 0) AfterRowRegionSize?.Invoke(this, new RowScrollRegionEventArgs());
         }
 
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)

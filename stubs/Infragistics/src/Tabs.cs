@@ -128,6 +128,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private UltraTab selected;
         private UltraTabControlStyle style;
         private Size tabSize;
+        private bool pagesCreated;
         private UltraTabSharedControlsPage sharedPage;
         private readonly System.Collections.Generic.List<Control> shared = new System.Collections.Generic.List<Control>();
 
@@ -187,6 +188,15 @@ namespace Infragistics.Win.UltraWinTabControl
             Relayout();
         }
 
+        // Every page shows while the control is created, so that the controls on each page are created (and user
+        // controls load) with it, as the form loads; after that only the selected page shows.
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            pagesCreated = true;
+            Relayout();
+        }
+
         internal void HeaderMouseDown(MouseEventArgs e) => OnMouseDown(e);
 
         internal void Relayout()
@@ -211,8 +221,9 @@ namespace Infragistics.Win.UltraWinTabControl
                 if (!(c is UltraTabPageControl)) continue;
                 c.Dock = DockStyle.None;
                 c.Bounds = PageBounds;
-                c.Visible = c == page;
+                c.Visible = !pagesCreated || c == page;
             }
+            if (!pagesCreated) page?.BringToFront();
             if (sharedPage != null) sharedPage.Visible = false;
             ShowShared();
             base.OnLayout(e);

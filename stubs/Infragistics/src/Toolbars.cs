@@ -101,10 +101,11 @@ namespace Infragistics.Win.UltraWinToolbars
             bool onMenu = item is ToolStripMenuItem;
             if (!(item is ToolStripControlHost)) item.Text = p.Caption ?? Key;
             item.Enabled = p.Enabled;
-            item.Available = p.Visible;
+            // Mono's strip places an item shown again only on its next layout.
+            if (item.Available != p.Visible) { item.Available = p.Visible; item.Owner?.PerformLayout(); }
             item.ToolTipText = p.ToolTipText;
             var image = p.AppearancesSmall.Image(onMenu);
-            if (item is ToolStripComboBox || item is ToolStripControlHost) { if (p.Width > 0) item.Width = p.Width; return; }
+            if (item is ToolStripControlHost host) { host.Control.Visible = p.Visible; if (p.Width > 0) item.Width = p.Width; return; }
             item.Image = image;
             item.DisplayStyle = onMenu || p.DisplayStyle == ToolDisplayStyle.ImageAndText || image == null ? ToolStripItemDisplayStyle.ImageAndText
                 : p.DisplayStyle == ToolDisplayStyle.TextOnlyAlways ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.Image;
@@ -243,7 +244,25 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         private Control control;
         public ControlContainerTool(string key) : base(key) { }
-        public Control Control { get => ((ControlContainerTool)Root).control; set => ((ControlContainerTool)Root).control = value; }
+        /// <summary>The hosted control; set after the toolbars are built, it takes the place of each instance's item.</summary>
+        public Control Control
+        {
+            get => ((ControlContainerTool)Root).control;
+            set
+            {
+                var root = (ControlContainerTool)Root;
+                root.control = value;
+                foreach (var item in root.Items.ToArray())
+                {
+                    var strip = item.Owner;
+                    if (strip == null) continue;
+                    int i = strip.Items.IndexOf(item);
+                    strip.Items.Remove(item);
+                    root.Items.Remove(item);
+                    strip.Items.Insert(i, ((ToolBase)item.Tag).MakeItem(false));
+                }
+            }
+        }
         internal override ToolStripItem CreateItem(bool inMenu) => Control == null ? (ToolStripItem)new ToolStripLabel() : new ToolStripControlHost(Control);
     }
 

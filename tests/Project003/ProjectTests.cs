@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using beldaTo;
+using Xunit;
+
+namespace Project003Tests
+{
+	// The project model (CProject) and the source editor (frmEditor) as the program joins them, in a
+	// temp install root holding the program's caption file. Paths the program builds use '\', so
+	// these run with MONO_IOMAP=all. They share the program's static state with the other 003 tests.
+	[Collection("Core003")]
+	public class ProjectTests : IDisposable
+	{
+		const string Good = "Function main\r\n  Print 1\r\nFend\r\n";
+		readonly string m_dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+		readonly Timer m_answer = new Timer { Interval = 100 };
+		readonly ecCore m_app = new ecCore();
+
+		public ProjectTests()
+		{
+			// A question the program asks during a test is answered Yes.
+			m_answer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					if (f.Modal && f.GetType().Name == "MessageBoxForm")
+						f.DialogResult = DialogResult.Yes;
+			};
+			m_answer.Start();
+			WBPROXYLib.WBPControllerClass.DataFolder = Path.Combine(m_dir, "controller");
+			Directory.CreateDirectory(Path.Combine(m_dir, "system", "english"));
+			File.Copy(Captions(), Path.Combine(m_dir, "system", "english", "captions.dat"));
+			ecCore.AppDriveAndPath = m_dir;
+			Assert.True(m_app.InitApplication("/PROG /NOSPLASH"));
+			m_app.MainForm = new frmMain();
+			m_app.MainForm.AppMain = m_app;
+		}
+
+		static string Captions([CallerFilePath] string file = "")
+		{
+			return Path.Combine(Path.GetDirectoryName(file), "..", "..", "003_beldaTo", "res", "captions.dat");
+		}
+
+		public void Dispose()
+		{
+			// Deleting through the project also takes the test projects off the recent list.
+			foreach (string dir in Directory.GetDirectories(m_dir))
+				m_app.Project.DeleteProject(dir);
+			m_app.MainForm.Dispose();
+			m_answer.Dispose();
+			Directory.Delete(m_dir, true);
+		}
+
+		// Creates the project "name" in the temp folder (with Main.prg holding mainText) and opens it.
+		CProject Open(string name, string mainText = null)
+		{
+			string path = Path.Combine(m_dir, name);
+			Assert.True(CProject.CreateProject(m_app, "", path, name, ""));
+			if (mainText != null)
+				File.WriteAllText(Path.Combine(path, "Main.prg"), mainText);
+			Assert.Equal(0, m_app.Project.Open(path + "\\" + name + ".sprj"));
+			return m_app.Project;
+		}
+
+		[Fact]
+		public void SavedProjectReopensWithItsFilesAndSettings()
+		{
+			CProject p = Open("Cell");
+			p.AddProgramFile("Pick", false);
+			p.Description = "tray cell";
+			p.OprWinSettings.Title = "Cell 1";
+			p.IOCustomViews[1].Rows = new[] { new CProject.SIOCustomViewRow { ioGroup = 3, port = 7 } };
+			Assert.True(p.SaveProjectFile());
+			string file = p.ProjectFile;
+			p.Close(false);
+			Assert.False(p.IsOpen);
+
+			Assert.Equal(0, p.Open(file));
+			Assert.Equal(new[] { "Main", "Pick" }, p.ProgramFiles.Select(f => f.Name));
+			Assert.Equal(new[] { "Points" }, p.PointFiles.Select(f => f.Name));
+			Assert.Equal(new object[] { "tray cell", "Cell 1", 3, 7 },
+				new object[] { p.Description, p.OprWinSettings.Title, p.IOCustomViews[1].Rows[0].ioGroup, p.IOCustomViews[1].Rows[0].port });
+			Assert.Equal(file, p.RecentProjects[0]);
+		}
+
+		[Fact]
+		public void BuildSendsProjectToController()
+		{
+			CProject p = Open("Cell", Good);
+			string name = "", mac = "", guid = "";
+			Assert.Equal(0, m_app.Controller.SpelIF.SpelConnectETH2("127.0.0.1", 0, 0, 511, -1, ref name, ref mac));
+
+			Assert.True(p.Build(false));
+			string ctl = Path.Combine(m_dir, "controller", "Project");
+			Assert.True(File.Exists(Path.Combine(ctl, "Main.obj")) && File.Exists(Path.Combine(ctl, "Points.pts")));
+			Assert.Equal(0, m_app.Controller.GetProjectNameAndGUID(ref name, ref guid));
+			Assert.Equal(new[] { "Cell", p.GUID }, new[] { name, guid });
+			Assert.True(p.BuildComplete);
+		}
+
+		[Fact]
+		public void BuildOfBadLineFailsNamingFileAndLine()
+		{
+			CProject p = Open("Cell", "Function main\r\n  Print 1\r\n  Print \"x\r\nFend\r\n");
+			Assert.False(p.Build(false));
+			Assert.StartsWith("Main.prg(3)", m_app.MainForm.statusBar.Panels[0].Text);
+			Assert.False(p.BuildComplete);
+		}
+
+		[Fact]
+		public void ProjectCopiedRenamedAndDeletedOnDisk()
+		{
+			CProject p = Open("Cell");
+			string guid = p.GUID, copy = Path.Combine(m_dir, "Copy"), moved = Path.Combine(m_dir, "Moved");
+			p.Close(false);
+			Assert.True(p.CopyProjectFiles(Path.Combine(m_dir, "Cell"), "Cell", copy, "Copy", false));
+			Assert.True(p.CopyProjectFiles(copy, "Copy", moved, "Moved", true));
+			Assert.False(Directory.Exists(copy));
+			Assert.True(File.Exists(Path.Combine(m_dir, "Cell", "Cell.sprj")) && File.Exists(Path.Combine(moved, "Main.prg")));
+
+			Assert.Equal(0, p.Open(moved + "\\Moved.sprj"));
+			Assert.NotEqual(guid, p.GUID);
+			p.DeleteProject(moved);
+			Assert.False(p.IsOpen);
+			Assert.False(Directory.Exists(moved));
+		}
+
+		[Fact]
+		public void EditorSavesAndRestoresFile()
+		{
+			CProgramFile main = Open("Cell", Good).ProgramFiles[0];
+			main.Open();
+			frmEditor ed = main.m_frmEditors[0];
+			Assert.Contains("Print 1", ed.txtEdit.Text);
+
+			ed.txtEdit.AppendText("Print 2");
+			Assert.True(main.Changed);
+			Assert.EndsWith("*", ed.Text);
+			Assert.True(ed.Save());
+			Assert.Contains("Print 2", File.ReadAllText(Path.Combine(m_dir, "Cell", "Main.prg")));
+
+			ed.txtEdit.AppendText("Print 3");
+			ed.Restore();
+			Assert.DoesNotContain("Print 3", ed.txtEdit.Text);
+			Assert.False(main.Changed);
+		}
+
+		[Fact]
+		public void BreakpointSetInEditorIsInProjectList()
+		{
+			CProject p = Open("Cell", Good);
+			p.ProgramFiles[0].Open();
+			frmEditor ed = p.ProgramFiles[0].m_frmEditors[0];
+			ed.txtEdit.SetCurrLineCol(2, 1);
+			ed.txtEdit.ToggleBreakPoint();
+			CProject.SBreakpoint b = Assert.Single(p.Breakpoints);
+			Assert.Equal(new object[] { 2, "main" }, new object[] { b.lineNumber, b.functionName });
+		}
+	}
+}
