@@ -56,8 +56,50 @@ namespace beldaTo
 				SpelIF.EndAsyncCmdEvent += EndAsyncCmdEvent;
 				SpelIF.EndAsyncMotCmdEvent += EndAsyncMotCmdEvent;
 				SpelIF.GUIBEvent += GUIBEvent;
+				SpelIF.TaskEvent += TaskEvent;
 			}
 			m_eventHandlersInit = init;
+		}
+
+		// A task changed state (eventID is its ETaskStatus). A breakpoint or halt gives
+		// "task,func,prog,line", an error "task,func,prog,line,err,0,0": the project shows the line.
+		private void TaskEvent(int eventID, int taskID, string @params)
+		{
+			string[] fields;
+			CController.ControllerEventArgs eventArgs;
+			AppMain.Debugger.LogMsg("Task Event: " + eventID.ToString() + "," + taskID.ToString() + "," + @params);
+			if (taskID >= 1 && taskID <= MaxTasks)
+			{
+				m_taskData[taskID].Status = (ETaskStatus)eventID;
+				m_taskData[taskID].Changed = true;
+				m_tasksRunning = Array.Exists(m_taskData, t => t.Status != ETaskStatus.Quit && t.Status != ETaskStatus.Finished
+					&& t.Status != ETaskStatus.Aborted && t.Status != ETaskStatus.Error);
+			}
+			fields = @params.Split(',');
+			if ((eventID != 4 && eventID != 5 && eventID != 9) || fields.Length < 4)
+				return;
+			eventArgs = new CController.ControllerEventArgs();
+			eventArgs.TaskID = taskID;
+			eventArgs.TaskName = fields[0];
+			eventArgs.FuncName = fields[1];
+			eventArgs.ProgName = fields[2];
+			eventArgs.LineNum = int.Parse(fields[3]);
+			switch (eventID)
+			{
+				case 4:
+					eventArgs.EventID = CController.EControllerEvent.Breakpoint;
+					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ProcessBreakpoint, eventArgs);
+					break;
+				case 5:
+					eventArgs.EventID = CController.EControllerEvent.Halt;
+					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ProcessHalt, eventArgs);
+					break;
+				default:
+					eventArgs.EventID = CController.EControllerEvent.TaskError;
+					eventArgs.ErrNum = fields.Length > 4 ? int.Parse(fields[4]) : 0;
+					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ProcessError, eventArgs);
+					break;
+			}
 		}
 
 		private void ClearTaskData()

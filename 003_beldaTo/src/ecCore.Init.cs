@@ -93,6 +93,8 @@ namespace beldaTo
 			Robot.Controller = Controller;
 			Simulator = new CSimulator(this);
 			Simulator.Initialize();
+			// The main functions the controller starts by number: main, main1 ... main63.
+			MainFunctionNames = Enumerable.Range(0, 64).Select(i => i == 0 ? "main" : "main" + i).ToArray();
 			Project = new CProject(this);
 			CommandWindow = new CCommandWindow();
 			CommandWindow.AppMain = this;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 
-using beldaNor;
-
 namespace beldaTo
 {
 	/// <summary>

@@ -18,7 +18,7 @@ namespace beldaNor
         /// <summary>
         /// Captions are numbered 1 to MAX_CAPTIONS-1; slot 0 is never filled.
         /// </summary>
-        private const int MAX_CAPTIONS = 3700;
+        private const int MAX_CAPTIONS = 4018;
 
         static string[] m_captions = null;
         static string m_file;

@@ -16,7 +16,8 @@ namespace beldaNor {
 		private FolderData[] m_folders;
 		private System.Windows.Forms.TreeView treeProjects;
 		private string m_rootDir;
-		private string m_projectFileExtension;
+		// Projects are "<name>\<name>.sprj" unless a caller names another extension.
+		private string m_projectFileExtension = "sprj";
 		private bool m_updating;
 
 		public zalvoLix() {
@@ -116,6 +117,9 @@ namespace beldaNor {
 				ret = m_projectFileExtension;
 				return ret;
 			}set {
+				// Null or empty (as the designer sets it) keeps the current extension.
+				if (string.IsNullOrEmpty(value))
+					return;
 				m_projectFileExtension = value;
 				RefreshList();
 			}
@@ -146,14 +150,16 @@ namespace beldaNor {
 		}
 
 		/// <summary>
-		/// Returns 2 when the selected node shows the project image (index 2) and 1 for any other
-		/// node.
+		/// Returns 2 when the selected node shows the project image (index 2), 1 for any other
+		/// node and 0 when nothing is selected (the dialogs ask in Load, before RootDir is set).
 		/// </summary>
 		public int SelectionType {
 			get {
 				int ret;
 
-				if ((this.treeProjects.SelectedNode.ImageIndex == 2)) {
+				if ((this.treeProjects.SelectedNode == null)) {
+					ret = 0;
+				} else if ((this.treeProjects.SelectedNode.ImageIndex == 2)) {
 					ret = 2;
 				} else {
 					ret = 1;

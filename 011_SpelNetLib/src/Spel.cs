@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
+using beldaTo;
 
 namespace SpelNetLib
 {
@@ -839,7 +840,7 @@ namespace SpelNetLib
         public void Base(SpelPoint OriginPoint, SpelPoint XAxisPoint, SpelPoint YAxisPoint, SpelBaseAlignment Alignment)
         {
             string alignment;
-            if (Alignment == SpelBaseAlignment.XAlign)
+            if (Alignment == SpelBaseAlignment.XAxis)
             {
                 alignment = "X";
             }
@@ -3200,7 +3201,7 @@ namespace SpelNetLib
             int err;
             if (m_inProcess)
             {
-                err = m_spelComIF.ShowWindow(WindowID, Parent);
+                err = m_spelComIF.ShowWindow((int)WindowID, Parent);
             }
             else
             {
@@ -3215,7 +3216,7 @@ namespace SpelNetLib
             int err;
             if (m_inProcess)
             {
-                err = m_spelComIF.ShowWindow(WindowID, (Form)null);
+                err = m_spelComIF.ShowWindow((int)WindowID, (Form)null);
             }
             else
             {
@@ -4787,7 +4788,7 @@ namespace SpelNetLib
         private void SpelEventReceived(object sender, beldaTo.ecSpelCom.SpelEventArgs e)
         {
             SpelEventArgs args = new SpelEventArgs();
-            args.Event = e.Event;
+            args.Event = (SpelEvents)e.Event;
             args.Message = e.Message;
             if (m_debugEnabled)
             {
@@ -4806,7 +4807,7 @@ namespace SpelNetLib
             CallbackData callbackData = new CallbackData();
             callbackData.SpelInstance = this;
             SpelEventArgs args = new SpelEventArgs();
-            args.Event = e.Event;
+            args.Event = (SpelEvents)e.Event;
             args.Message = e.Message;
             callbackData.EventArgs = args;
             switch (args.Event)

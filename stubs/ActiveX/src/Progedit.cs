@@ -42,6 +42,7 @@ namespace ActiveX
         private int busy, lineCount = 1, dirtyFrom = -1, dirtyTo = -1, maxLineCount;
         private bool undoEnabled = true;
         private Font textFont;
+        private string rtfAtHandle;
 
         public Progedit()
         {
@@ -62,6 +63,26 @@ namespace ActiveX
             Forward(box, (b, sh, x, y) => Events?.MouseDown(b, sh, x, y), (b, sh, x, y) => Events?.MouseMove(b, sh, x, y), (b, sh, x, y) => Events?.MouseUp(b, sh, x, y));
             margin.Paint += OnMarginPaint;
             margin.MouseDown += (s, e) => { int n = LineAtY(e.Y); if (n > 0 && !box.ReadOnly) Toggle(n); };
+            box.HandleCreated += (s, e) => rtfAtHandle = box.TextLength > 0 ? box.Rtf : null;
+        }
+
+        /// <summary>Mono's RichTextBox drops the colours of the text it held when its window was made (text loaded
+        /// before the window exists); they are put back here, once the window is there.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (rtfAtHandle == null)
+                return;
+            busy++;
+            int ss = box.SelectionStart, sl = box.SelectionLength;
+            bool undo = box.CanUndo;
+            box.Rtf = rtfAtHandle;
+            rtfAtHandle = null;
+            lines = null;
+            box.Select(ss, sl);
+            if (!undo)
+                box.ClearUndo();
+            busy--;
         }
 
         protected override void OnGotFocus(EventArgs e)

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using beldaTo;
+using Microsoft.Win32;
+using SpelNetLib;
+using WBPROXYLib;
+using Xunit;
+
+namespace SpelComTests
+{
+	// The library's in-process mode: Spel starts the program in this process (hidden) and drives
+	// it, connected to the virtual controller as the program connects to it. The connection, the
+	// install keys the simulator reads and the simulator's folders for it (as the simulator tests
+	// make them, under the backslash names its paths use) are set up here and removed afterwards.
+	public sealed class SpelComFixture : IDisposable
+	{
+		const string Root = @"Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\";
+		[DllImport("libc")] static extern int symlink(string target, string link);
+		[DllImport("libc")] static extern int unlink(string path);
+
+		public readonly Spel Spel = new Spel();
+		public readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "spelcom-" + Guid.NewGuid().ToString("N"))).FullName;
+		readonly List<Action> m_undo = new List<Action>();
+
+		public SpelComFixture()
+		{
+			string name = "SpelCom" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			Directory.CreateDirectory(Path.Combine(Dir, "system", "english"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "captions.dat"), Path.Combine(Dir, "system", "english", "captions.dat"));
+			ecCore.AppDriveAndPath = Dir;
+			WBPControllerClass.DataFolder = Path.Combine(Dir, "controller");
+			Set(Registry.LocalMachine, Root + "Controller", "NumConnections", "1");
+			Set(Registry.LocalMachine, Root + "Controller", "CurrConnection", "1");
+			Set(Registry.LocalMachine, Root + @"Controller\Connection1", "Type", "Virtual");
+			Set(Registry.LocalMachine, Root + @"Controller\Connection1", "Name", name);
+			Set(Registry.LocalMachine, Root + "Install", "MIVOLIX RC+ 5.0", Dir);
+			Set(Registry.CurrentUser, Root + "Language", "LangID", "0");
+			string common = Environment.GetEnvironmentVariable("CommonProgramFiles");
+			Environment.SetEnvironmentVariable("CommonProgramFiles", Dir);
+			m_undo.Add(() => Environment.SetEnvironmentVariable("CommonProgramFiles", common));
+			Directory.CreateDirectory(Path.Combine(Dir, "MivolixRC", "EPR"));
+			// The program's robot model folder, under the common files folder (none under Mono).
+			string models = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + @"\MivolixRC\EPR";
+			if (!Directory.Exists(models))
+			{
+				Directory.CreateDirectory(models);
+				m_undo.Add(() => Directory.Delete(models));
+			}
+			string appPath = (string)Registry.LocalMachine.OpenSubKey(Root + "Misc")?.GetValue("AppPath") ?? @"C:\MivolixRC50";
+			string obj = appPath + @"\Simulator\" + name;
+			foreach (string link in new[] { obj, obj + @"\Project", obj + @"\PCSystem", obj + @"\InitFileSrc.txt", appPath.Substring(0, 2) + @"\MivolixRC\Virtual\Mounted Volume" })
+			{
+				string target = Path.GetFullPath(link.Replace('\\', '/'));
+				if (link.EndsWith(".txt"))
+					File.WriteAllText(target, "");
+				else
+					Directory.CreateDirectory(target);
+				if (symlink(target, link) == 0)
+					m_undo.Add(() => unlink(link));
+			}
+			m_undo.Add(() => Directory.Delete(Path.GetFullPath(obj.Replace('\\', '/')), true));
+			// The virtual controller's robot, as its setup would define it.
+			new WBPControllerClass().SpelSetManipulator(1, "M1", "Robot1", "1", 1);
+			Spel.Initialize();
+			Spel.Connect(1);
+		}
+
+		// Sets a value; afterwards the value is put back, or the key removed if it was not there.
+		void Set(RegistryKey hive, string key, string name, string value)
+		{
+			RegistryKey before = hive.OpenSubKey(key);
+			object old = before?.GetValue(name);
+			before?.Close();
+			using (RegistryKey k = hive.CreateSubKey(key))
+				k.SetValue(name, value);
+			m_undo.Add(() =>
+			{
+				if (before == null)
+					hive.DeleteSubKeyTree(key, false);
+				else
+					using (RegistryKey u = hive.CreateSubKey(key)) { if (old == null) u.DeleteValue(name, false); else u.SetValue(name, old); }
+			});
+		}
+
+		public void Dispose()
+		{
+			Spel.Dispose();
+			new WBPControllerClass().SpelRemManipulator(1);
+			ecCore.AppDriveAndPath = null;
+			m_undo.Reverse();
+			m_undo.ForEach(a => a());
+			Directory.Delete(Dir, true);
+		}
+	}
+
+	[Collection("Core003")]
+	public class SpelComTests : IClassFixture<SpelComFixture>
+	{
+		readonly SpelComFixture m_fixture;
+		public SpelComTests(SpelComFixture fixture) { m_fixture = fixture; }
+
+		[Fact]
+		public void CommandAnswersWithItsReply()
+		{
+			string reply = null;
+			m_fixture.Spel.ExecuteCommand("Print 1+2", ref reply);
+			Assert.Equal("3", reply.Trim());
+		}
+
+		[Fact]
+		public void OutputBitSetIsReadBack()
+		{
+			m_fixture.Spel.On(9);
+			Assert.True(m_fixture.Spel.Oport(9));
+			m_fixture.Spel.Off(9);
+			Assert.False(m_fixture.Spel.Oport(9));
+		}
+
+		[Fact]
+		public void PrintOfAProgramArrivesAsEvent()
+		{
+			Spel spel = m_fixture.Spel;
+			string dir = Directory.CreateDirectory(Path.Combine(m_fixture.Dir, "project")).FullName;
+			File.WriteAllText(Path.Combine(dir, "Events.sprj"), "ProgramFileCount=1\nProgramFile1/Name=Main.prg\n");
+			File.WriteAllText(Path.Combine(dir, "Main.prg"), "Function main\r\n  Print \"Hello\"\r\nFend\r\n");
+			string printed = null;
+			ManualResetEvent received = new ManualResetEvent(false);
+			Spel.EventReceivedEventHandler handler = (s, e) => { if (e.Event == SpelEvents.Print) { printed = e.Message; received.Set(); } };
+			spel.EventReceived += handler;
+			try
+			{
+				spel.Project = Path.Combine(dir, "Events.sprj");
+				spel.BuildProject();
+				spel.EnableEvent(SpelEvents.Print, true);
+				spel.Start(0);
+				Assert.True(received.WaitOne(10000));
+				Assert.Equal("Hello", printed.Trim());
+			}
+			finally
+			{
+				spel.EventReceived -= handler;
+			}
+		}
+	}
+
+	public class TrialTests
+	{
+		// Once the trial time is over, it stays over and the program's commands are refused.
+		[Fact]
+		public void ExpiredTrialStaysExpiredAndRefuses()
+		{
+			ecSpelCom com = new ecSpelCom();
+			com.TrialExpired = true;
+			com.TrialExpired = false;
+			Assert.True(com.TrialExpired);
+			string reply = null;
+			Assert.NotEqual(0, com.ExecSPELCmdWithReply("1", "Print 1", false, ref reply));
+			Assert.NotEqual(0, com.Start(0));
+		}
+	}
+}
