@@ -171,6 +171,10 @@ namespace beldaNor
       this.SetCurrDrive();
       if (this.cmbDrives.SelectedIndex < 0 && this.cmbDrives.Items.Count > 0)
         this.cmbDrives.SelectedIndex = 0;
+      // This Load comes before the form's, where the form attaches its SelectionChanged handler:
+      // the selection is announced again once the form has loaded.
+      if (this.ParentForm != null)
+        this.ParentForm.Load += delegate { if (this.cmbDrives.SelectedIndex >= 0) this.raise_SelectionChanged(); };
     } // end function ecDriveCombo_Load
 
     private void ecDriveCombo_Resize(object sender, EventArgs e)

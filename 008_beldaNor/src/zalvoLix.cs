@@ -311,10 +311,10 @@ namespace beldaNor {
 			} else {
 				treeProjects.BeginUpdate();
 				treeProjects.Nodes.Clear();
-				// The root node is "Projects" under RootDir, keyed in lower case so FindParentNode
-				// can match the parent paths of top-level folders, which are also lower case.
+				// The root node is "Projects" under RootDir, keyed by its full path as ScanFolders finds
+				// it (node keys match ignoring case), so FindParentNode can match the top-level folders.
 				projectsFolder = m_rootDir + "\\Projects";
-				projectsFolder = projectsFolder.ToLower();
+				projectsFolder = new System.IO.DirectoryInfo(projectsFolder).FullName;
 				parent = treeProjects.Nodes.Add(projectsFolder, "Projects");
 				parent.ImageIndex = 0;
 				// Cleared before each scan, because ScanFolders only appends to the array.
@@ -372,7 +372,6 @@ namespace beldaNor {
 				di = p[z];
 				fullName = di.FullName;
 				projectFile = fullName + "\\" + di.Name;
-				projectFile = projectFile.ToLower();
 				parentPath = projectFile + "." + m_projectFileExtension;
 				exists = false;
 				fi = new System.IO.FileInfo(parentPath);

@@ -145,6 +145,12 @@ namespace Core003
 			string root = StartTests.DataFolder(true);
 			File.WriteAllText(Path.Combine(root, "system", "english", "tipofdaye.txt"), "");
 			Directory.CreateDirectory(Path.Combine(root, "Simulator", "C3 Sample"));
+			// One virtual connection, as install.sh lays it out.
+			string key = @"HKEY_LOCAL_MACHINE\Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\Controller";
+			Microsoft.Win32.Registry.SetValue(key, "NumConnections", "1");
+			Microsoft.Win32.Registry.SetValue(key, "CurrConnection", "1");
+			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Type", "Virtual");
+			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Name", "Virtual 1");
 			ecCore.AppDriveAndPath = root;
 			// Windows an earlier start left in OpenForms are not this start's.
 			System.Windows.Forms.Form[] earlier = OpenForms();
