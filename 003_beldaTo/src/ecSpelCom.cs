@@ -55,7 +55,9 @@ namespace beldaTo
 		private bool m_trialExpired;
 		private bool[] m_eventEnabled = new bool[32];
 		private Thread m_guiThread;
-		private SynchronizationContext m_gui;
+		// Made on the program's thread: its Invoke runs there (Mono's WindowsFormsSynchronizationContext
+		// sends to whichever thread first made one).
+		private Control m_gui;
 		private CController.SSpelReplyData m_cmdReply;
 		private AutoResetEvent m_cmdDone = new AutoResetEvent(false);
 		private int m_cmdErr;
@@ -92,8 +94,8 @@ namespace beldaTo
 					ecCore app = new ecCore();
 					if (!app.InitApplication("/SPELCOM /HIDE"))
 						return;
-					m_gui = new WindowsFormsSynchronizationContext();
-					SynchronizationContext.SetSynchronizationContext(m_gui);
+					m_gui = new Control();
+					m_gui.CreateControl();
 					app.StartMode = (int)ecCore.EStartMode.ecSTARTMODE_SPELCOM;
 					app.SpelCom = this;
 					app.MainForm = new frmMain();
@@ -124,7 +126,8 @@ namespace beldaTo
 		public void StartServer(int port)
 		{
 			m_guiThread = Thread.CurrentThread;
-			m_gui = new WindowsFormsSynchronizationContext();
+			m_gui = new Control();
+			m_gui.CreateControl();
 			new EventWaitHandle(false, EventResetMode.ManualReset, "RCStartupEvent" + port.ToString("00")).Set();
 		}
 
@@ -189,7 +192,7 @@ namespace beldaTo
 			int result = 0;
 			if (Thread.CurrentThread == m_guiThread || m_gui == null)
 				return f();
-			m_gui.Send(state => result = f(), null);
+			m_gui.Invoke((Action)(() => result = f()));
 			return result;
 		}
 
