@@ -19,6 +19,10 @@ namespace beldaNor {
 		// Projects are "<name>\<name>.sprj" unless a caller names another extension.
 		private string m_projectFileExtension = "sprj";
 		private bool m_updating;
+		// Mono destroys a closed dialog's handles and its tree then forgets the selection, which the
+		// callers read after the dialog has closed: the node selected when the handle went is kept.
+		private TreeNode m_keptNode;
+		private TreeNode SelectedNode { get { return treeProjects.IsHandleCreated ? treeProjects.SelectedNode : (m_keptNode ?? treeProjects.SelectedNode); } }
 
 		public zalvoLix() {
 			m_updating = false;
@@ -90,7 +94,7 @@ namespace beldaNor {
 			get {
 				string ret;
 
-				ret = m_rootDir + "\\" + this.treeProjects.SelectedNode.Parent.FullPath;
+				ret = m_rootDir + "\\" + this.SelectedNode.Parent.FullPath;
 				return ret;
 			}
 		}
@@ -98,7 +102,7 @@ namespace beldaNor {
 			get {
 				string ret;
 
-				ret = m_rootDir + "\\" + this.treeProjects.SelectedNode.FullPath;
+				ret = m_rootDir + "\\" + this.SelectedNode.FullPath;
 				return ret;
 			}
 		}
@@ -106,7 +110,7 @@ namespace beldaNor {
 			get {
 				string ret;
 
-				ret = this.treeProjects.SelectedNode.Text;
+				ret = this.SelectedNode.Text;
 				return ret;
 			}
 		}
@@ -157,9 +161,9 @@ namespace beldaNor {
 			get {
 				int ret;
 
-				if ((this.treeProjects.SelectedNode == null)) {
+				if ((this.SelectedNode == null)) {
 					ret = 0;
-				} else if ((this.treeProjects.SelectedNode.ImageIndex == 2)) {
+				} else if ((this.SelectedNode.ImageIndex == 2)) {
 					ret = 2;
 				} else {
 					ret = 1;
@@ -436,6 +440,7 @@ namespace beldaNor {
 			this.treeProjects.AfterCollapse += new System.Windows.Forms.TreeViewEventHandler(this.treeProjects_AfterCollapse);
 			this.treeProjects.DoubleClick += new System.EventHandler(this.treeProjects_DoubleClick);
 			this.treeProjects.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeProjects_AfterSelect);
+			this.treeProjects.HandleDestroyed += delegate { m_keptNode = treeProjects.SelectedNode; };
 			this.treeProjects.AfterExpand += new System.Windows.Forms.TreeViewEventHandler(this.treeProjects_AfterExpand);
 			this.treeProjects.Click += new System.EventHandler(this.treeProjects_Click);
 			// imgList

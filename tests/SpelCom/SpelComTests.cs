@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
+using System.Windows.Forms;
 using beldaTo;
 using Microsoft.Win32;
 using SpelNetLib;
@@ -142,6 +144,36 @@ namespace SpelComTests
 			finally
 			{
 				spel.EventReceived -= handler;
+			}
+		}
+
+		// A form designed and saved in the project's .gui opens when a task of the project's
+		// program runs GShow on it; the form is closed afterwards.
+		[Fact]
+		public void TaskGShowOpensTheProjectsForm()
+		{
+			Spel spel = m_fixture.Spel;
+			string dir = Directory.CreateDirectory(Path.Combine(m_fixture.Dir, "gui")).FullName;
+			File.WriteAllText(Path.Combine(dir, "Forms.sprj"), "ProgramFileCount=1\nProgramFile1/Name=Main.prg\n");
+			File.WriteAllText(Path.Combine(dir, "Main.prg"), "Function main\r\n  GShow Form1\r\nFend\r\n");
+			renleRio.CGUIBuilder gui = new renleRio.CGUIBuilder { ProjectDir = dir + Path.DirectorySeparatorChar, ProjectName = "Forms" };
+			gui.CreateForm("Form1", "").Text = "Opened by GShow";
+			Assert.True(gui.Save());
+			spel.Project = Path.Combine(dir, "Forms.sprj");
+			spel.BuildProject();
+			spel.Start(0);
+			Form shown = null;
+			for (int i = 0; i < 100 && shown == null; i++, Thread.Sleep(100))
+				shown = renleRio.CGBForm.OpenModeless.ToArray().FirstOrDefault(f => f.Visible);
+			try
+			{
+				Assert.Equal("Opened by GShow", shown?.Text);
+			}
+			finally
+			{
+				shown?.BeginInvoke((Action)shown.Close);
+				for (int i = 0; i < 50 && shown != null && shown.Visible; i++)
+					Thread.Sleep(100);
 			}
 		}
 	}

@@ -4,8 +4,8 @@
 // It runs a small command subset (Print, Motor/Power, Go/Move/Jump, Home, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
 // assignment, Wait, Call, Xqt, Reset, the robot settings and point commands of the robot manager, the port settings of
 // the controller setup; statements joined by ";") from the command interface and, line by line, in the functions of the
-// imported program (.obj, else .prg). The robot has six axes that move as they are commanded (joint n = coordinate n,
-// a pulse is one unit); its settings are kept per robot (Robot n selects one).
+// imported program (.obj, else .prg), where GShow/GShowDialog also run. The robot has six axes that move as they are
+// commanded (joint n = coordinate n, a pulse is one unit); its settings are kept per robot (Robot n selects one).
 // Events go out on a thread of their own, in order.
 using System;
 using System.Collections.Concurrent;
@@ -449,6 +449,15 @@ namespace WBPROXYLib
                     return;
                 case "reset":
                     lock (Sync) { ErrCode = ErrJoint = 0; }
+                    return;
+                case "gshow": case "gshowdialog":
+                    // A task's form request goes to the program as a GUI builder event; the task waits for its reply.
+                    if (c.T == null) throw new SpelError(ErrNotSupported);
+                    int gt = c.T.Id; object[] reply = null;
+                    lock (Sync) Settings.Remove("GUIB" + gt);
+                    Raise(x => x.OnGUIB($"{(kw == "gshow" ? 3 : 4)},{gt},{rest}"));
+                    Wait(c, () => { lock (Sync) return Settings.TryGetValue("GUIB" + gt, out reply); });
+                    if (Convert.ToInt32(reply[reply.Length - 1]) != 0) throw new SpelError(Convert.ToInt32(reply[reply.Length - 1]));
                     return;
                 case "robot":
                     if (args.Count == 0) { Print(c, Robot.ToString()); return; }

@@ -46,6 +46,7 @@ namespace WBPROXYLib
         internal void OnRobot(int code, string msg) => RobotEvent?.Invoke(code, msg);
         internal void OnEndAsyncCmd(string msg) => EndAsyncCmdEvent?.Invoke(msg);
         internal void OnEndAsyncMotCmd(string msg) => EndAsyncMotCmdEvent?.Invoke(msg);
+        internal void OnGUIB(string msg) => GUIBEvent?.Invoke(msg);
 
         // ---- stored settings ----
         static int Put(string key, params object[] v) { lock (V.Sync) V.Settings[key] = v.Select(x => x is Array a ? a.Clone() : x).ToArray(); return 0; }
