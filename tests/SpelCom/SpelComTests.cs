@@ -148,14 +148,14 @@ namespace SpelComTests
 		}
 
 		// A form designed and saved in the project's .gui opens when a task of the project's
-		// program runs GShow on it; the form is closed afterwards.
+		// program runs GShow on it, and closes when the task has ended.
 		[Fact]
 		public void TaskGShowOpensTheProjectsForm()
 		{
 			Spel spel = m_fixture.Spel;
 			string dir = Directory.CreateDirectory(Path.Combine(m_fixture.Dir, "gui")).FullName;
 			File.WriteAllText(Path.Combine(dir, "Forms.sprj"), "ProgramFileCount=1\nProgramFile1/Name=Main.prg\n");
-			File.WriteAllText(Path.Combine(dir, "Main.prg"), "Function main\r\n  GShow Form1\r\nFend\r\n");
+			File.WriteAllText(Path.Combine(dir, "Main.prg"), "Function main\r\n  GShow Form1\r\n  Wait 1\r\nFend\r\n");
 			renleRio.CGUIBuilder gui = new renleRio.CGUIBuilder { ProjectDir = dir + Path.DirectorySeparatorChar, ProjectName = "Forms" };
 			gui.CreateForm("Form1", "").Text = "Opened by GShow";
 			Assert.True(gui.Save());
@@ -168,12 +168,15 @@ namespace SpelComTests
 			try
 			{
 				Assert.Equal("Opened by GShow", shown?.Text);
+				// Once the last task has stopped, the program closes the forms its tasks opened.
+				for (int i = 0; i < 100 && shown.Visible; i++)
+					Thread.Sleep(100);
+				Assert.False(shown.Visible);
 			}
 			finally
 			{
-				shown?.BeginInvoke((Action)shown.Close);
-				for (int i = 0; i < 50 && shown != null && shown.Visible; i++)
-					Thread.Sleep(100);
+				if (shown != null && shown.Visible)
+					shown.BeginInvoke((Action)shown.Close);
 			}
 		}
 	}
