@@ -288,14 +288,14 @@ namespace beldaNor
 		}
 
 		/// <summary>
-		/// A host address: 0 if valid, else ERR_IPADDRESS. Zero in the first octet, loopback,
-		/// multicast and broadcast addresses are not host addresses.
+		/// A host address: 0 if valid, else ERR_IPADDRESS. Zero in the first octet, multicast and
+		/// broadcast addresses are not host addresses.
 		/// </summary>
 		public static int CheckIPAddress(string address)
 		{
 			byte[] ip = ParseIPAddress(address);
 
-			if (ip == null || ip[0] == 0 || ip[0] == 127 || ip[0] >= 224)
+			if (ip == null || ip[0] == 0 || ip[0] >= 224)
 				return ERR_IPADDRESS;
 			return 0;
 		}

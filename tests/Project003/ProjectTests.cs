@@ -158,5 +158,27 @@ namespace Project003Tests
 			CProject.SBreakpoint b = Assert.Single(p.Breakpoints);
 			Assert.Equal(new object[] { 2, "main" }, new object[] { b.lineNumber, b.functionName });
 		}
+
+		// Setup > Vision: a camera added at the camera stand-in's loopback address is applied: connected and kept as a smart camera.
+		[Fact]
+		public void VisionSetupAppliesCameraAtLoopbackAddress()
+		{
+			using (var camera = new SmartCamera.Camera())
+			using (var frm = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo.frmSetupVision2"), true))
+			{
+				camera.Start();
+				// The installation's one connection, "Virtual 1".
+				m_app.Controller.Connections.Add(new CController.SConnection { Type = CController.EConnectType.ConnectTypeVirtual, Name = "Virtual 1" });
+				m_app.Controller.CurrConnection = 1;
+				frm.GetType().GetField("AppMain").SetValue(frm, m_app);
+				frm.Show();
+				Func<string, Control> find = name => frm.Controls.Find(name, true)[0];
+				((Button)find("btnAdd")).PerformClick();
+				((System.Data.DataTable)((Infragistics.Win.UltraWinGrid.UltraGrid)find("dgNetworkCameras")).DataSource).Rows[0]["IPAddress"] = "127.0.0.1";
+				((Button)find("btnApply")).PerformClick();
+				Assert.Equal(1, m_app.VisionGuide.NetworkCameras.Count);
+				Assert.Equal(jalmeTix.CNetworkCamera.ECameraType.SmartCamera, m_app.VisionGuide.NetworkCameras[1].CameraType);
+			}
+		}
 	}
 }
