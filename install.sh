@@ -33,3 +33,5 @@ for link in "$obj" "$obj\\Project" "$obj\\PCSystem" "$obj\\InitFileSrc.txt" "C:\
   case "$link" in *.txt) mkdir -p "${target%/*}"; touch "$target";; *) mkdir -p "$target";; esac
   ln -sfn "$target" "$link"
 done
+# The simulator window reads and writes that folder's SimObjects.dat under the install root ("<root>\Simulator\<name>").
+mkdir -p "$root/Simulator" && ln -sfn "$PWD/C:/MivolixRC50/Simulator/$name" "$root/Simulator/$name"

@@ -127,6 +127,18 @@ namespace SimulatorTests
 			}
 		}
 
+		// A disconnect copies the controller back to its object folder, ending with the backup file.
+		[Fact]
+		public void DisconnectLeavesBackupFile()
+		{
+			using (WBPWrapperClass wrapper = new WBPWrapperClass())
+			{
+				Assert.Equal(0, wrapper.WBPInit(m_name, 1, "127.0.0.1", -1));
+				Assert.Equal(0, wrapper.WBPTerminate());
+				Assert.True(File.Exists(Nested(m_links[0]) + "/Backup.txt"));
+			}
+		}
+
 		// The controller's event strings come out of the wrapper as typed events: the reply of a
 		// command (EndAsyncCmdEvent) and the motor state it changed (RobotEvent).
 		[Fact]

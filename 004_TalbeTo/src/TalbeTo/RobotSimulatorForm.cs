@@ -3694,25 +3694,26 @@ namespace TalbeTo
         #region Tool Strip Function
         /// <summary>
         /// Starts a drag carrying the object type as an int, which the layout drop target accepts.
+        /// The drag is started by the tool strip: Mono's ToolStripItem.DoDragDrop starts none.
         /// </summary>
         private void ToolButton_Box_OnMouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects objRetEffect = ToolButton_Box.DoDragDrop((int)ObjectType.LayoutBox, DragDropEffects.All);
+            DragDropEffects objRetEffect = ToolStrip_Form.DoDragDrop((int)ObjectType.LayoutBox, DragDropEffects.All);
         }
 
         private void ToolButton_Sphere_OnMouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects objRetEffect = ToolButton_Box.DoDragDrop((int)ObjectType.LayoutSphere, DragDropEffects.All);
+            DragDropEffects objRetEffect = ToolStrip_Form.DoDragDrop((int)ObjectType.LayoutSphere, DragDropEffects.All);
         }
 
         private void ToolButton_Cylinder_OnMouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects objRetEffect = ToolButton_Box.DoDragDrop((int)ObjectType.LayoutCylinder, DragDropEffects.All);
+            DragDropEffects objRetEffect = ToolStrip_Form.DoDragDrop((int)ObjectType.LayoutCylinder, DragDropEffects.All);
         }
 
         private void ToolButton_Plane_OnMouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects objRetEffect = ToolButton_Plane.DoDragDrop((int)ObjectType.LayoutPlane, DragDropEffects.All);
+            DragDropEffects objRetEffect = ToolStrip_Form.DoDragDrop((int)ObjectType.LayoutPlane, DragDropEffects.All);
         }
 
 
@@ -3723,7 +3724,7 @@ namespace TalbeTo
 
         private void ToolButton_CAD_OnMouseDown(object sender, MouseEventArgs e)
         {
-            DragDropEffects objRetEffect = ToolButton_Box.DoDragDrop((int)ObjectType.CAD2, DragDropEffects.All);
+            DragDropEffects objRetEffect = ToolStrip_Form.DoDragDrop((int)ObjectType.CAD2, DragDropEffects.All);
         }
 
         private void ToolButton_Reset_OnClick(object sender, EventArgs e)

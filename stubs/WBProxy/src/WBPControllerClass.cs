@@ -416,12 +416,12 @@ namespace WBPROXYLib
         public int SpelDisableEtherConsole() => Put("EtherConsole", false);
         public int SpelEnableOP() => Put("OP", true);
         public int SpelDisableOP() => Put("OP", false);
-        /// <summary>Mode 0 Auto, 1 Teach, 2 Program; the password must be the stored one.</summary>
+        /// <summary>Mode 0 Auto, 1 Teach, 2 Program (the status reports 1, 5 and 3); the password must be the stored one.</summary>
         public int SpelSetOprMode(int Mode, string PassWord)
         {
             if (Mode < 0 || Mode > 2) return VController.ErrArg;
             if ((PassWord ?? "") != Val("PassWord0", 0, "")) return VController.ErrPassword;
-            V.Mode = 2 * Mode + 1;
+            V.Mode = new[] { 1, 5, 3 }[Mode];
             return 0;
         }
         public int SpelGetPassWord(int PassID, out string PassWord) { PassWord = Val("PassWord" + PassID, 0, ""); return 0; }
@@ -453,7 +453,7 @@ namespace WBPROXYLib
         public int SpelResetHealthRBWarning(int MnpNo, int RobotPartType, int AxisNo) => 0;
 
         // ---- simulator and virtual controller ----
-        public int SpelGetSimulator(ref int UseFlag) { UseFlag = Val("Simulator", 0, 0); return 0; }
+        public int SpelGetSimulator(ref int UseFlag) { UseFlag = Val("Simulator", 0, 1); return 0; }
         public int SpelSetSimulator(int UseFlag) => Put("Simulator", UseFlag);
         public int SpelGetVirtualController(ref object Setting) => GetObj("VirtualController", out Setting);
         public int SpelSetVirtualController(object Setting) => Put("VirtualController", Setting);
@@ -481,7 +481,9 @@ namespace WBPROXYLib
         public int MemsyncExec(int MemID, int Direction) { lock (memsync) return memsync.ContainsKey(MemID) ? 0 : VController.ErrArg; }
         public int MemsyncStop(int MemID) { lock (memsync) return memsync.Remove(MemID) ? 0 : VController.ErrArg; }
         public int SpelSimResetTaktTime() => 0;
-        public int SpelSimCreateBackupFile(string filePath, object BuckupInfo, object PrjFile, object PcFile) => SpelBackupSystem(filePath);
+        /// <summary>The object's backup file (a file, not a folder): the header it is given, then the project's and PC system's file names.</summary>
+        public int SpelSimCreateBackupFile(string filePath, object BuckupInfo, object PrjFile, object PcFile) => Io(() => { using (var w = new BinaryWriter(File.Create(filePath)))
+            { w.Write((byte[])BuckupInfo); foreach (var name in ((string[])PrjFile ?? new string[0]).Concat((string[])PcFile ?? new string[0])) w.Write(name); } });
         /// <summary>The robot's definitions (TLSET, LOCAL, BOX, PLANE): an Int32 defined flag and six floats each (a box: min X, Y, Z,
         /// max X, Y, Z); number 65535 gives entries 0 to 15.</summary>
         static int SimValues(int MnpNo, string kind, int no, out object value)
