@@ -57,6 +57,7 @@ namespace beldaTo
 				SpelIF.EndAsyncMotCmdEvent += EndAsyncMotCmdEvent;
 				SpelIF.GUIBEvent += GUIBEvent;
 				SpelIF.TaskEvent += TaskEvent;
+				SpelIF.GUIBTaskEvent += GUIBTaskEvent;
 			}
 			m_eventHandlersInit = init;
 		}
@@ -105,6 +106,21 @@ namespace beldaTo
 					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ProcessError, eventArgs);
 					break;
 			}
+		}
+
+		// A GUI builder event task (started by StartGUITask) started or ended: eventID is its ETaskStatus, guiTaskID its GUI
+		// task ID, @params "task,error". ExecGUITaskAndWait waits on this.
+		private void GUIBTaskEvent(int eventID, int guiTaskID, string @params)
+		{
+			SGUITaskData guiTask = GetGUITaskDataByID(guiTaskID);
+			string[] fields = @params.Split(',');
+			AppMain.Debugger.LogMsg("GUIB Task Event: " + eventID.ToString() + "," + guiTaskID.ToString() + "," + @params);
+			if (guiTask == null)
+				return;
+			guiTask.SpelTaskID = int.Parse(fields[0]);
+			guiTask.ErrorCode = fields.Length > 1 ? int.Parse(fields[1]) : 0;
+			guiTask.Status = (ETaskStatus)eventID;
+			guiTask.Started = true;
 		}
 
 		private void ClearTaskData()

@@ -179,6 +179,53 @@ namespace SpelComTests
 					shown.BeginInvoke((Action)shown.Close);
 			}
 		}
+		// A task sets a text box of its form and reads it back (GSet, GGet); a click on the form's
+		// button runs the function set for its Click event, and the click waits until it has ended.
+		[Fact]
+		public void TaskSetsAndGetsATextAndAClickRunsItsFunction()
+		{
+			Spel spel = m_fixture.Spel;
+			string dir = Directory.CreateDirectory(Path.Combine(m_fixture.Dir, "gset")).FullName;
+			File.WriteAllText(Path.Combine(dir, "Set.sprj"), "ProgramFileCount=1\nProgramFile1/Name=Main.prg\n");
+			File.WriteAllText(Path.Combine(dir, "Main.prg"), "Function main\r\n  String s$\r\n  GShow Form1\r\n"
+				+ "  GSet Form1.txtName.Text, \"set by task\"\r\n  GGet Form1.txtName.Text, s$\r\n  Print s$\r\n  Wait 20\r\nFend\r\n"
+				+ "Function Form1_btnOK_Click(Sender$ As String)\r\n  Print \"clicked\", Sender$\r\nFend\r\n");
+			renleRio.CGUIBuilder gui = new renleRio.CGUIBuilder { ProjectDir = dir + Path.DirectorySeparatorChar, ProjectName = "Set" };
+			renleRio.CGBForm form = gui.CreateForm("Form1", "");
+			System.ComponentModel.Container surface = new System.ComponentModel.Container();
+			Button button = new Button();
+			surface.Add(button, "btnOK");
+			surface.Add(new TextBox(), "txtName");
+			form.CreateControl(button).Events["Click"].Function = "Form1_btnOK_Click";
+			form.CreateControl(surface.Components[1]);
+			Assert.True(gui.Save());
+			var printed = new System.Collections.Concurrent.BlockingCollection<string>();
+			Spel.EventReceivedEventHandler handler = (s, e) => { if (e.Event == SpelEvents.Print) printed.Add(e.Message.Trim()); };
+			spel.EventReceived += handler;
+			try
+			{
+				spel.Project = Path.Combine(dir, "Set.sprj");
+				spel.BuildProject();
+				spel.EnableEvent(SpelEvents.Print, true);
+				spel.Start(0);
+				Assert.True(printed.TryTake(out string got, 10000));
+				Assert.Equal("set by task", got);
+				Button runtime = renleRio.CGBForm.OpenModeless.ToArray().Single(f => f.Visible).Controls.OfType<Button>().Single();
+				// A second click runs only once the first one's wait for its function has ended.
+				for (int i = 0; i < 2; i++)
+				{
+					runtime.BeginInvoke((Action)runtime.PerformClick);
+					Assert.True(printed.TryTake(out got, 10000));
+					Assert.Equal("clicked btnOK", got);
+				}
+			}
+			finally
+			{
+				spel.EventReceived -= handler;
+				spel.Stop();
+				spel.ResetAbort();
+			}
+		}
 	}
 
 	public class TrialTests

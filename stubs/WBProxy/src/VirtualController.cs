@@ -4,8 +4,10 @@
 // It runs a small command subset (Print, Motor/Power, Go/Move/Jump, Home, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
 // assignment, Wait, Call, Xqt, Reset, the robot settings and point commands of the robot manager, the port settings of
 // the controller setup; statements joined by ";") from the command interface and, line by line, in the functions of the
-// imported program (.obj, else .prg), where GShow/GShowDialog also run. The robot has six axes that move as they are
-// commanded (joint n = coordinate n, a pulse is one unit); its settings are kept per robot (Robot n selects one).
+// imported program (.obj, else .prg), where the GUI builder statements also run (GShow/GShowDialog/GClose form,
+// GSet form[.control].property[(index)], value, GGet ..., var, MsgBox prompt[, flags[, title[, var]]], InputBox prompt, title,
+// default, var). A GUI builder event task gets its arguments as the function's parameters. The robot has six axes that move
+// as they are commanded (joint n = coordinate n, a pulse is one unit); its settings are kept per robot (Robot n selects one).
 // Events go out on a thread of their own, in order.
 using System;
 using System.Collections.Concurrent;
@@ -450,14 +452,23 @@ namespace WBPROXYLib
                 case "reset":
                     lock (Sync) { ErrCode = ErrJoint = 0; }
                     return;
-                case "gshow": case "gshowdialog":
-                    // A task's form request goes to the program as a GUI builder event; the task waits for its reply.
-                    if (c.T == null) throw new SpelError(ErrNotSupported);
-                    int gt = c.T.Id; object[] reply = null;
-                    lock (Sync) Settings.Remove("GUIB" + gt);
-                    Raise(x => x.OnGUIB($"{(kw == "gshow" ? 3 : 4)},{gt},{rest}"));
-                    Wait(c, () => { lock (Sync) return Settings.TryGetValue("GUIB" + gt, out reply); });
-                    if (Convert.ToInt32(reply[reply.Length - 1]) != 0) throw new SpelError(Convert.ToInt32(reply[reply.Length - 1]));
+                case "gshow": case "gshowdialog": case "gclose":
+                    GUIB(c, kw == "gshow" ? 3 : kw == "gclose" ? 5 : 4, args[0].Item1, kw != "gclose");
+                    return;
+                case "gset": case "gget":
+                    var gp = Regex.Match(args[0].Item1, @"^(\w+)\.(?:(\w+)\.)?(\w+)\s*(?:\((.*)\))?$");
+                    if (!gp.Success || args.Count != 2) throw new SpelError(ErrSyntax);
+                    string ga = $"{gp.Groups[1]},{gp.Groups[2]},{gp.Groups[3]},{(gp.Groups[4].Success ? Int(gp.Groups[4].Value, c) : 0)}";
+                    if (kw == "gset") GUIB(c, 2, ga + "," + Str(Eval(args[1].Item1, c)));
+                    else Assign(args[1].Item1, GUIB(c, 1, ga), c);
+                    return;
+                case "msgbox":
+                    string ma = GUIB(c, 7, $"{(args.Count > 2 ? Str(Eval(args[2].Item1, c)) : "")},{(args.Count > 1 ? Int(args[1].Item1, c) : 0)},{Str(Eval(args[0].Item1, c))}");
+                    if (args.Count > 3) Assign(args[3].Item1, ma, c);
+                    return;
+                case "inputbox":
+                    if (args.Count != 4) throw new SpelError(ErrSyntax);
+                    Assign(args[3].Item1, GUIB(c, 8, $"{Str(Eval(args[1].Item1, c))},{Str(Eval(args[2].Item1, c))},{Str(Eval(args[0].Item1, c))}"), c);
                     return;
                 case "robot":
                     if (args.Count == 0) { Print(c, Robot.ToString()); return; }
@@ -490,16 +501,32 @@ namespace WBPROXYLib
             }
             if (c.F != null && Declare(s, c.F.Locals, 3, c.F.F.Prog)) return;
             if ((m = Regex.Match(s, @"^P(\d+)\s*=\s*(.+)$", RegexOptions.IgnoreCase)).Success) { var pt = Point(m.Groups[2].Value, c); lock (Sync) Points[int.Parse(m.Groups[1].Value)] = pt; return; }
-            if ((m = Regex.Match(s, @"^(\w+\$?)\s*(?:\((.*?)\))?\s*=\s*(.+)$")).Success)
-            {
-                var v = FindVar(c, m.Groups[1].Value) ?? throw new SpelError(ErrNoVar);
-                var idx = m.Groups[2].Success ? SplitTop(m.Groups[2].Value, ",").Select(x => Int(x.Item1, c)).ToArray() : null;
-                var val = Eval(m.Groups[3].Value, c);
-                lock (Sync) v.Set(v.Key(idx), val);
-                return;
-            }
+            if ((m = Regex.Match(s, @"^(\w+\$?\s*(?:\(.*?\))?)\s*=\s*(.+)$")).Success) { Assign(m.Groups[1].Value.Trim(), Eval(m.Groups[2].Value, c), c); return; }
             if (rest.Length == 0 && Program.ContainsKey(s)) { Call(s, c); return; }
             throw new SpelError(ErrSyntax);
+        }
+
+        // "a" or "a(i, j)" gets the value.
+        void Assign(string target, object val, Ctx c)
+        {
+            var m = Regex.Match(target, @"^(\w+\$?)\s*(?:\((.*?)\))?$");
+            var v = m.Success ? FindVar(c, m.Groups[1].Value) ?? throw new SpelError(ErrNoVar) : throw new SpelError(ErrSyntax);
+            var idx = m.Groups[2].Success ? SplitTop(m.Groups[2].Value, ",").Select(x => Int(x.Item1, c)).ToArray() : null;
+            lock (Sync) v.Set(v.Key(idx), val);
+        }
+
+        // A task's GUI builder statement goes to the program as a GUI builder event ("code,task,..."); the task waits for the
+        // reply (the program sends none for GClose) and fails with the error it carries, else gets the reply's first value.
+        string GUIB(Ctx c, int code, string prm, bool reply = true)
+        {
+            if (c.T == null) throw new SpelError(ErrNotSupported);
+            int t = c.T.Id; object[] r = null;
+            lock (Sync) Settings.Remove("GUIB" + t);
+            Raise(x => x.OnGUIB($"{code},{t},{prm}"));
+            if (!reply) return null;
+            Wait(c, () => { lock (Sync) return Settings.TryGetValue("GUIB" + t, out r); });
+            int e = Convert.ToInt32(r[r.Length - 1]);
+            return e != 0 ? throw new SpelError(e) : Convert.ToString(r[0], CultureInfo.InvariantCulture);
         }
 
         // ---- robot settings, kept per robot ----
@@ -637,11 +664,20 @@ namespace WBPROXYLib
         static bool OnOff(string s) => s.Equals("On", StringComparison.OrdinalIgnoreCase) || (s.Equals("Off", StringComparison.OrdinalIgnoreCase) || s.Equals("Low", StringComparison.OrdinalIgnoreCase) ? false : throw new SpelError(ErrSyntax));
 
         // Runs a function line by line; a task stops before a line with a breakpoint and while halted or paused.
-        void Call(string name, Ctx c)
+        void Call(string name, Ctx c, string prm = null)
         {
             if (!Program.TryGetValue(Regex.Replace(name, @"\(\s*\)\s*$", "").Trim(), out var f)) throw new SpelError(ErrNoFunc);
             if (c.Frames.Count >= 32) throw new SpelError(ErrArg);
             var fr = new Frame { F = f };
+            // Arguments ("\"Button1\"") are the values of the parameters ("Function f(Sender$ As String)").
+            var ps = prm == null ? new List<Tuple<string, char>>() : SplitTop(Regex.Match(StripComment(f.Lines[f.Start]), @"\((.*)\)").Groups[1].Value, ",").Where(x => x.Item1.Length > 0).ToList();
+            var vs = prm == null ? null : SplitTop(prm, ",");
+            for (int i = 0; i < ps.Count && i < vs.Count; i++)
+            {
+                var pm = Regex.Match(ps[i].Item1, @"^(?:ByRef\s+)?(\w+\$?)\s+As\s+(\w+)$", RegexOptions.IgnoreCase);
+                if (!pm.Success || !Declare(pm.Groups[2].Value + " " + pm.Groups[1].Value, fr.Locals, 3, f.Prog)) throw new SpelError(ErrSyntax);
+                fr.Locals[i].Set("", Eval(Regex.Replace(vs[i].Item1, @"^ByRef\s+", "", RegexOptions.IgnoreCase), c));
+            }
             lock (c.Frames) c.Frames.Add(fr);
             for (int i = f.Start + 1; i < f.End; i++)
             {
@@ -662,7 +698,9 @@ namespace WBPROXYLib
 
         // ---- tasks: ID 1-32; TaskEvent codes and texts as the program reads them (running, aborted, finished, breakpoint, halt, pause,
         // stepping, walking, error) ----
-        internal int StartTask(string name)
+        // A GUI builder event task (gui, its GUI task ID, not 0) tells its start and end also by GUIBTaskEvent: code 1 started,
+        // 3 finished, 2 aborted (by an error or by Abort); detail the GUI task ID; "task,error".
+        internal int StartTask(string name, int gui = 0, string prm = null)
         {
             Func f;
             try { if (!Program.TryGetValue(name, out f)) return ErrNoFunc; } catch (SpelError e) { return e.Code; }
@@ -674,10 +712,12 @@ namespace WBPROXYLib
                 Tasks[id] = t = c.T = new VTask { Id = id, Name = f.Name, C = c, Start = Now };
             }
             TaskEvent(1, t.Id, $"{t.Name},{t.Start:HH:mm:ss},NORMAL");
+            if (gui != 0) Raise(x => x.OnGUIBTask(1, gui, $"{t.Id},0"));
             new Thread(() =>
             {
                 int err = 0; string where = ""; Frame at = null;
-                try { Call(f.Name, c); } catch (SpelError e) { err = e.Code; where = t.Where(); at = c.F; }
+                try { Call(f.Name, c, prm); } catch (SpelError e) { err = e.Code; where = t.Where(); at = c.F; }
+                if (gui != 0) Raise(x => x.OnGUIBTask(err == 0 ? 3 : 2, gui, $"{t.Id},{(err == ErrAbort ? 0 : err)}"));
                 lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{Now:yyyy/MM/dd HH:mm:ss},{err},{at?.F.Name},{at?.Line ?? 0},{t.Id}"); } }
                 if (err == ErrAbort) TaskEvent(2, t.Id, t.Name);
                 else if (err != 0) TaskEvent(9, t.Id, $"{where},{err},0,0");

@@ -47,6 +47,7 @@ namespace WBPROXYLib
         internal void OnEndAsyncCmd(string msg) => EndAsyncCmdEvent?.Invoke(msg);
         internal void OnEndAsyncMotCmd(string msg) => EndAsyncMotCmdEvent?.Invoke(msg);
         internal void OnGUIB(string msg) => GUIBEvent?.Invoke(msg);
+        internal void OnGUIBTask(int code, int detail, string msg) => GUIBTaskEvent?.Invoke(code, detail, msg);
 
         // ---- stored settings ----
         static int Put(string key, params object[] v) { lock (V.Sync) V.Settings[key] = v.Select(x => x is Array a ? a.Clone() : x).ToArray(); return 0; }
@@ -211,7 +212,7 @@ namespace WBPROXYLib
 
         // ---- execution ----
         public int SpelStartTask(string Funcname) => connected ? V.StartTask(Funcname) : VController.ErrNotConnected;
-        public int SpelStartGUITask(int GUIFuncID, string Funcname, string Params, int TaskType) => SpelStartTask(Funcname);
+        public int SpelStartGUITask(int GUIFuncID, string Funcname, string Params, int TaskType) => connected ? V.StartTask(Funcname, GUIFuncID, Params) : VController.ErrNotConnected;
         /// <summary>Remote start of main program n: the function main (n = 0) or main1 .. main63.</summary>
         public int SpelRunRemote(int RemoteNo) => SpelStartTask(RemoteNo == 0 ? "main" : "main" + RemoteNo);
         public int SpelPauseAll() { foreach (var id in V.TaskIds()) V.Halt(id, 6); return 0; }
