@@ -340,6 +340,8 @@ namespace beldaTo
 			if (f == null || evt.LineNum <= 0)
 				return;
 			frmEditor ed = f.OpenDebugView(evt.TaskID);
+			// The view comes forward: the Run menu's debug commands act on the active editor.
+			AppMain.MainForm.MyActivateMdiChild(ed);
 			if (evt.EventID == CController.EControllerEvent.Breakpoint || evt.EventID == CController.EControllerEvent.Halt)
 				ed.StepLine = evt.LineNum;
 			else

@@ -70,6 +70,7 @@ namespace beldaTo
 			this.chkEdit.Name = "chkEdit";
 			this.chkEdit.Size = new System.Drawing.Size(120, 20);
 			this.chkEdit.TabIndex = 1;
+			this.chkEdit.Text = "Edit";
 			this.chkEdit.CheckedChanged += new System.EventHandler(this.chkEdit_CheckedChanged);
 			// 
 			// btnRead
@@ -89,6 +90,7 @@ namespace beldaTo
 			this.btnWrite.Name = "btnWrite";
 			this.btnWrite.Size = new System.Drawing.Size(80, 24);
 			this.btnWrite.TabIndex = 3;
+			this.btnWrite.Text = "Write";
 			this.btnWrite.Click += new System.EventHandler(this.btnWrite_Click);
 			// 
 			// frmDisplayVars

@@ -47,6 +47,7 @@ namespace beldaTo
 			this.btnBackup.Name = "btnBackup";
 			this.btnBackup.Size = new System.Drawing.Size(200, 24);
 			this.btnBackup.TabIndex = 0;
+			this.btnBackup.Text = "Backup";
 			this.btnBackup.Click += new System.EventHandler(this.btnBackup_Click);
 			// 
 			// btnRestore

@@ -1,0 +1,256 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using beldaTo;
+using Xunit;
+
+namespace Windows003Tests
+{
+	// The windows of 003 that were written anew, each doing its job as its caller opens it, on the
+	// virtual controller of the stand-in. Every modal box is answered by a timer on the test's own
+	// thread (a modal loop runs its ticks), and every wait is bounded.
+	[Collection("Core003")]
+	public class WindowTests : IDisposable
+	{
+		const string Prog = "Global Integer gCount\r\nFunction main\r\n  gCount = 5\r\n  Call sub1\r\nFend\r\nFunction sub1\r\n  Wait 600\r\nFend\r\n";
+		readonly string m_dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+		readonly string m_cwd = Directory.GetCurrentDirectory();
+		readonly Timer m_answer = new Timer { Interval = 100 };
+		readonly ecCore m_app = new ecCore();
+		// What a test does with a modal window when it shows; true when it took it. Message boxes it
+		// leaves are answered OK and their text kept, other windows Cancel.
+		Func<Form, bool> m_onModal = f => false;
+		readonly List<string> m_messages = new List<string>();
+
+		public WindowTests()
+		{
+			m_answer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+				{
+					if (m_onModal(f))
+						continue;
+					if (f.GetType().Name == "MessageBoxForm")
+						m_messages.Add(string.Join(" ", Texts(f)));
+					f.DialogResult = f.GetType().Name == "MessageBoxForm" ? DialogResult.OK : DialogResult.Cancel;
+				}
+			};
+			m_answer.Start();
+			WBPROXYLib.WBPControllerClass.DataFolder = Path.Combine(m_dir, "controller");
+			Directory.CreateDirectory(Path.Combine(m_dir, "system", "english"));
+			File.Copy(Repo("003_beldaTo/res/captions.dat"), Path.Combine(m_dir, "system", "english", "captions.dat"));
+			// Laid out as an installation: the connection "Virtual 1" and its folders, here; the
+			// robot models where the program is started to find them (README).
+			Environment.SetEnvironmentVariable("CommonProgramFiles", "/.");
+			Directory.SetCurrentDirectory(m_dir);
+			using (System.Diagnostics.Process install = System.Diagnostics.Process.Start("bash", "\"" + Repo("install.sh") + "\" \"" + m_dir + "\""))
+				Assert.True(install.WaitForExit(30000) && install.ExitCode == 0);
+			ecCore.AppDriveAndPath = m_dir;
+			Assert.True(m_app.InitApplication("/PROG /NOSPLASH"));
+			m_app.MainForm = new frmMain();
+			m_app.MainForm.AppMain = m_app;
+			Assert.Equal(0, m_app.Controller.Connect(false, true, true));
+			m_messages.Clear();
+		}
+
+		static string Repo(string path, [CallerFilePath] string file = "")
+		{
+			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(file), "..", "..", path));
+		}
+
+		public void Dispose()
+		{
+			m_app.Controller.StopAllTasks();
+			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != m_app.MainForm).ToArray())
+				f.Close();
+			foreach (string dir in Directory.GetDirectories(m_dir).Where(d => File.Exists(Path.Combine(d, Path.GetFileName(d) + ".sprj"))))
+				m_app.Project.DeleteProject(dir);
+			m_app.Controller.Disconnect();
+			m_app.MainForm.Dispose();
+			m_answer.Dispose();
+			ecCore.InstanceMutex?.Close();
+			ecCore.AppDriveAndPath = null;
+			Directory.SetCurrentDirectory(m_cwd);
+			// The folders install.sh links under '\' names are not followed by Directory.Delete.
+			using (System.Diagnostics.Process rm = System.Diagnostics.Process.Start("rm", "-rf \"" + m_dir + "\""))
+				rm.WaitForExit(30000);
+		}
+
+		static IEnumerable<string> Texts(Control c) => new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts));
+		static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+		static Form Window(string type) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type);
+
+		// A window of the program that its caller makes and shows modally.
+		Form New(string type)
+		{
+			Form w = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo." + type));
+			w.GetType().GetField("AppMain").SetValue(w, m_app);
+			return w;
+		}
+
+		// Pumps messages until the condition holds, at most ten seconds.
+		static bool Until(Func<bool> done)
+		{
+			for (DateTime end = DateTime.Now.AddSeconds(10); !done(); System.Threading.Thread.Sleep(20))
+			{
+				if (DateTime.Now > end)
+					return false;
+				Application.DoEvents();
+			}
+			return true;
+		}
+
+		// The project "Cell" with Prog built into the controller and its main running until it waits in sub1.
+		void RunProgram()
+		{
+			string path = Path.Combine(m_dir, "Cell");
+			Assert.True(CProject.CreateProject(m_app, "", path, "Cell", ""));
+			File.WriteAllText(Path.Combine(path, "Main.prg"), Prog);
+			Assert.Equal(0, m_app.Project.Open(path + "\\Cell.sprj"));
+			Assert.True(m_app.Project.Build(false));
+			string reply = "";
+			Assert.Equal(0, m_app.Controller.ExecSPELCmd("Xqt main", ref reply, false, false, 5000));
+			Assert.True(Until(() => m_app.Controller.ExecSPELCmd("Print gCount", ref reply, false, false, 5000) == 0 && reply.Trim() == "5"));
+		}
+
+		[Fact]
+		public void CommandWindowRunsCommandsAndShowsControllerError()
+		{
+			m_app.CommandWindow.Show(m_app.MainForm);
+			Form w = Window("frmCommandWindow");
+			Assert.NotNull(w);
+			m_app.CommandWindow.ExecCmd("Print 6 * 7");
+			m_app.CommandWindow.ExecCmd("   ");
+			m_app.CommandWindow.ExecCmd("NoSuchCommand 1");
+			Assert.Equal("Print 6 * 7\r\n42\r\nNoSuchCommand 1\r\n" + m_app.Controller.MakeErrMsg(2001) + "\r\n", ((TextBox)Field(w, "txtOutput")).Text);
+		}
+
+		[Fact]
+		public void DisplayVariablesShowsAndWritesBackAValue()
+		{
+			RunProgram();
+			m_app.DisplayVars.Show(m_app.MainForm);
+			Form w = Window("frmDisplayVars");
+			DataGridView grid = (DataGridView)Field(w, "dgVars");
+			DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "gCount");
+			Assert.Equal("5", row.Cells[1].Value);
+
+			((CheckBox)Field(w, "chkEdit")).Checked = true;
+			row.Cells[1].Value = "9";
+			((Button)Field(w, "btnWrite")).PerformClick();
+			string value = "";
+			Assert.Equal(0, m_app.DisplayVars.GetVarValue("gCount", ref value));
+			Assert.Equal("9", value);
+			Assert.Empty(m_messages);
+		}
+
+		[Fact]
+		public void CallStackListsTheCallsOfAHaltedTask()
+		{
+			RunProgram();
+			Assert.Equal(0, m_app.Controller.SpelIF.SpelHaltTask(1));
+			Form w = New("frmCallStack");
+			w.GetType().GetField("TaskID").SetValue(w, 1);
+			string[] calls = null;
+			m_onModal = f =>
+			{
+				if (f != w)
+					return false;
+				calls = ((ListView)Field(w, "lvwCallStack")).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
+				w.DialogResult = DialogResult.Cancel;
+				return true;
+			};
+			w.ShowDialog();
+			Assert.Equal(new[] { "sub1 7", "main 4" }, calls);
+		}
+
+		[Fact]
+		public void ControllerToolsBackUpTheController()
+		{
+			string reply = "";
+			Assert.Equal(0, m_app.Controller.ExecSPELCmd("Print 1", ref reply, false, false, 5000));
+			File.WriteAllText(Path.Combine(Directory.CreateDirectory(WBPROXYLib.WBPControllerClass.DataFolder).FullName, "marker.txt"), "x");
+			int step = 0;
+			// Backup, then OK in the folder box (it starts in the backup folder), then close.
+			m_onModal = f =>
+			{
+				if (f.GetType().Name == "frmMaintenance")
+				{
+					if (step == 0)
+						f.BeginInvoke((Action)(() => ((Button)Field(f, "btnBackup")).PerformClick()));
+					else if (step == 2)
+						f.DialogResult = DialogResult.Cancel;
+					step = Math.Max(step, 1);
+					return true;
+				}
+				if (f.GetType().Name != "DialogForm" || step != 1)
+					return false;
+				step = 2;
+				Button ok = Buttons(f).First(b => b.Text == "OK");
+				f.BeginInvoke((Action)(() => ok.PerformClick()));
+				return true;
+			};
+			m_app.ShowControllerTools(0);
+			Assert.Equal(2, step);
+			Assert.True(File.Exists(Path.Combine(ecCore.AppBackupPath, "marker.txt")));
+			Assert.Empty(m_messages);
+		}
+
+		[Fact]
+		public void GUIBuilderSetupTurnsItOffForGood()
+		{
+			Form w = New("frmSetupGUIBuilder");
+			m_onModal = f => f == w && f.BeginInvoke((Action)(() => { ((CheckBox)Field(w, "chkEnable")).Checked = false; ((Button)Field(w, "btnOK")).PerformClick(); })) != null;
+			try
+			{
+				Assert.True(m_app.GUIBuilder.Enabled);
+				Assert.Equal(DialogResult.OK, w.ShowDialog());
+				Assert.False(m_app.MainForm.tbarMgrMain.Tools["ToolsGUIBuilder"].SharedProps.Visible);
+				// The next start reads it so.
+				Assert.False(new CRCGUIBuilder(m_app).Enabled);
+			}
+			finally
+			{
+				ecCore.SetMachineRegistryValue("GUIBuilder", "Enabled", true);
+			}
+		}
+
+		[Fact]
+		public void ControllerOptionRefusesAKeyTheCodeDoesNotMake()
+		{
+			// As a real controller that has its first available option off reports it (a virtual one has all on).
+			int off = Array.FindIndex(m_app.Controller.Options, o => o.Available);
+			m_app.Controller.Options[off].Enabled = false;
+			Form setup = New("frmSetupController");
+			setup.GetType().GetMethod("InitOptionsGrid", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, null);
+			Infragistics.Win.UltraWinGrid.UltraGrid grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(setup, "dgOptions");
+			grid.ActiveRow = grid.Rows[0];
+			CController.EOptions option = m_app.Controller.Options[off].OptionID;
+			Assert.Equal((int)option, grid.ActiveRow.Cells["OptionID"].Value);
+			Assert.False((bool)grid.ActiveRow.Cells["Enabled"].Value);
+			string refused = null;
+			m_onModal = f =>
+			{
+				if (f.GetType().Name == "frmEnableOption")
+					((TextBox)Field(f, "txtCode")).Text = "1234-5678";
+				else if (f.GetType().Name == "MessageBoxForm")
+					refused = (string)Field(f, "msgbox_text");
+				else
+					return false;
+				f.DialogResult = DialogResult.OK;
+				return true;
+			};
+			setup.GetType().GetMethod("btnEnableOption_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, new object[] { null, EventArgs.Empty });
+			Assert.Equal(beldaNor.CCaptions.GetCaption(4013), refused);
+			Assert.False((bool)grid.ActiveRow.Cells["Enabled"].Value);
+			Assert.False(m_app.Controller.Options[off].Enabled);
+			setup.Dispose();
+		}
+
+		static IEnumerable<Button> Buttons(Control c) => c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons));
+	}
+}
