@@ -9,7 +9,8 @@ namespace beldaTo
 {
 	public partial class CRobot
 	{
-		// Arms, boxes, ECPs, locals, planes and tools are numbered 0-15.
+		// Arms, boxes, ECPs, locals, planes and tools are numbered 0-15; arm, ECP, local and tool 0 (none, the base)
+		// are always there and the controller lists only the ones set.
 		private const int NumOfDefinitions = 16;
 
 		public string GetRobotTypeName(ERobotType type)
@@ -103,6 +104,7 @@ namespace beldaTo
 				if (rows == null)
 					return false;
 				Data = new SArmData[NumOfDefinitions];
+				Data[0].Defined = true;
 				foreach (double[] r in rows)
 				{
 					int i = (int)r[0];
@@ -167,6 +169,7 @@ namespace beldaTo
 				if (rows == null)
 					return false;
 				Data = new SEcpData[NumOfDefinitions];
+				Data[0].Defined = true;
 				foreach (double[] r in rows)
 				{
 					int i = (int)r[0];
@@ -195,6 +198,7 @@ namespace beldaTo
 				if (rows == null)
 					return false;
 				Data = new SLocalData[NumOfDefinitions];
+				Data[0].Defined = true;
 				foreach (double[] r in rows)
 				{
 					int i = (int)r[0];
@@ -251,6 +255,7 @@ namespace beldaTo
 				if (rows == null)
 					return false;
 				Data = new SToolData[NumOfDefinitions];
+				Data[0].Defined = true;
 				foreach (double[] r in rows)
 				{
 					int i = (int)r[0];

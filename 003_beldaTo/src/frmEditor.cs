@@ -236,6 +236,7 @@ namespace beldaTo
 				return;
 			m_editor.LineChanged = true;
 			m_editor.Changed = true;
+			AppMain.EnableProjectBuild(true);
 			EnableCommands(true);
 		}
 

@@ -161,6 +161,9 @@ namespace beldaTo
 				return;
 			ecCore.SetCursor(Cursors.WaitCursor);
 			int err = AppMain.Controller.BackupSystem(path);
+			// The backup holds the controller's status too, for the status viewer.
+			if (err == 0)
+				err = AppMain.Controller.SaveCurrStatus(path);
 			ecCore.SetCursor(Cursors.Default);
 			ShowResult(err);
 		}

@@ -93,7 +93,8 @@ namespace ActiveX
 
         // ---- lines (1-based) ----
 
-        private string[] AllLines { get { return lines ?? (lines = box.Lines); } }
+        // From Text: Mono's Lines throws while a line break typed is being inserted.
+        private string[] AllLines { get { return lines ?? (lines = box.Text.Split('\n')); } }
 
         private int Count { get { return box.GetLineFromCharIndex(box.TextLength) + 1; } }
 

@@ -468,8 +468,8 @@ namespace Infragistics.Win.UltraWinGrid
             base.DataSource = null;
             if (boundTable != table)
             {
-                if (boundTable != null) boundTable.TableClearing -= TableClearing;
-                if ((boundTable = table) != null) table.TableClearing += TableClearing;
+                if (boundTable != null) { boundTable.TableClearing -= TableClearing; boundTable.Columns.CollectionChanged -= ColumnsChanged; }
+                if ((boundTable = table) != null) { table.TableClearing += TableClearing; table.Columns.CollectionChanged += ColumnsChanged; }
             }
             if (!same)
             {
@@ -503,6 +503,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (IsCurrentCellInEditMode) CancelEdit();
             CurrentCell = null;
         }
+
+        // Columns added to the bound table become the band's columns, as the bound list reports them.
+        private void ColumnsChanged(object sender, System.ComponentModel.CollectionChangeEventArgs e) => Bind(false);
 
         internal UltraGridRow RowOf(DataGridViewRow row)
         {

@@ -120,17 +120,18 @@ namespace WBPROXYLib
             new Thread(() => { foreach (var a in events.GetConsumingEnumerable()) { try { a(); } catch (Exception) { } } }) { IsBackground = true, Name = "Controller events" }.Start();
         }
 
-        internal void Reset()
+        // A restart keeps what the controller stores (settings, manipulators and their settings, preserved variables).
+        internal void Reset(bool restart = false)
         {
             lock (Sync)
             {
                 if (Tasks != null) foreach (var t in Tasks.Where(t => t != null)) { t.Abort = true; t.Gate.Set(); }
                 In = new uint[24]; OutBits = new uint[24]; Mem = new uint[8]; Pos = new double[6];
                 Motor = PowerHigh = ProjectOpen = false; Mode = 1; ErrCode = ErrJoint = 0; Speed = 5; SpeedLevel = 0; JogGroup = 0; Accel = new[] { 10, 10 };
-                Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); Points = new Dictionary<int, double[]>();
-                Labels = new Dictionary<int, string>(); RobotSet = new Dictionary<string, double[]>(); Robot = 1;
-                Settings["setcom1"] = new object[] { "9600,8,1,N,CRLF,NONE,NONE,0" };
-                Globals = new List<Var>(); Preserved = new List<Var>(); Funcs = null; Tasks = new VTask[33]; BPs = new HashSet<long>(); ErrHist = new List<string>();
+                if (!restart) { Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); RobotSet = new Dictionary<string, double[]>(); Preserved = new List<Var>(); }
+                Points = new Dictionary<int, double[]>(); Labels = new Dictionary<int, string>(); Robot = 1;
+                if (!restart) Settings["setcom1"] = new object[] { "9600,8,1,N,CRLF,NONE,NONE,0" };
+                Globals = new List<Var>(); Funcs = null; Tasks = new VTask[33]; BPs = new HashSet<long>(); ErrHist = new List<string>();
                 jogAxis = -1;
             }
         }

@@ -178,7 +178,7 @@ namespace WBPROXYLib
             int e = SpelGetManipulator(MnpNo, out var model, out var name, out var serial, out _);
             return e != 0 ? e : Io(() => File.WriteAllLines(ToPathName, new[] { model, name, serial }));
         }
-        public int SpelBackupSystem(string ToPathName) => Io(() => VController.CopyDir(VController.Folder, ToPathName));
+        public int SpelBackupSystem(string ToPathName) => Io(() => VController.CopyDir(Directory.CreateDirectory(VController.Folder).FullName, ToPathName));
         public int SpelRestoreSystem(string FromPathName, int CheckFlg) => Io(() => { VController.CopyDir(FromPathName, VController.Folder); V.Funcs = null; });
         /// <summary>The status the status viewer reads: the project's files; CurrentStatus.txt, an env file ("key=value" lines) of the
         /// project name, motor and power, robot 1's model, name, serial number, arm, tool, position, joints (joint n = coordinate n) and
@@ -310,7 +310,8 @@ namespace WBPROXYLib
         public int SpelGetRealPos(int DispMode, int LocalNo, ref object PositionInfo) => SpelGetCurrPos2(DispMode, LocalNo, ref PositionInfo);
         /// <summary>The virtual robot carries no load, so its torque is 0.</summary>
         public int SpelGetRealTorque(int JointNo, ref double Torque) { Torque = 0; return 0; }
-        public int SpelGetMotorAmp(int DUNo, out object AmpID) { AmpID = null; return VController.ErrNoModel; }
+        /// <summary>The virtual drive unit has no amplifiers: a code that names none (-1) for each of its six joints.</summary>
+        public int SpelGetMotorAmp(int DUNo, out object AmpID) { AmpID = Enumerable.Repeat(-1, 6).ToArray(); return 0; }
         public int SpelContJog(int DispMode, int LocalNo, out object PositionInfo) => SpelGetCurrPos(DispMode, LocalNo, out PositionInfo);
         public int SpelContJog2(int DispMode, int LocalNo, ref object PositionInfo) => SpelGetCurrPos2(DispMode, LocalNo, ref PositionInfo);
         public int SpelGetJogMode(out int JogMode, out int LocalNo) { JogMode = Val("JogMode", 0, 0); LocalNo = Val("JogMode", 1, 0); return 0; }
@@ -387,8 +388,12 @@ namespace WBPROXYLib
         public int SpelSetMemioByte(int ByteNo, int ByteData) => Do(() => VController.SetBits(V.Mem, ByteNo * 8, 8, ByteData));
         public int SpelGetMemioWord(int WordNo, int Count, out object Value) => GetArray(V.Mem, WordNo * 16, 16, Count, x => (ushort)x, out Value);
         public int SpelSetMemioWord(int WordNo, int WordData) => Do(() => VController.SetBits(V.Mem, WordNo * 16, 16, WordData));
-        /// <summary>No option boards or fieldbus are fitted to the virtual controller.</summary>
-        public int SpelGetIoConfigration(int HWOptionID, int BoardNo, int IoInfoType, out object IoInfo) { IoInfo = null; return VController.ErrNotSet; }
+        /// <summary>The standard I/O (option 0, board 0): first bit, number of bits, type; no option boards or fieldbus are fitted.</summary>
+        public int SpelGetIoConfigration(int HWOptionID, int BoardNo, int IoInfoType, out object IoInfo)
+        {
+            IoInfo = HWOptionID == 0 && BoardNo == 0 ? new[] { 0, V.In.Length * 32, 0 }.SelectMany(BitConverter.GetBytes).ToArray() : null;
+            return IoInfo == null ? VController.ErrNotSet : 0;
+        }
         public int SpelGetFieldbusInfo(int BoardNo, out object FbusInfo) { FbusInfo = null; return VController.ErrNotSet; }
         public int SpelGetRemoteInDef(int RemoteDefID, out object In_No) => GetObj("RemoteIn", out In_No, new int[0]);
         public int SpelGetRemoteOutDef(int RemoteDefID, out object Out_No) => GetObj("RemoteOut", out Out_No, new int[0]);
@@ -455,10 +460,10 @@ namespace WBPROXYLib
         // ---- simulator and virtual controller ----
         public int SpelGetSimulator(ref int UseFlag) { UseFlag = Val("Simulator", 0, 0); return 0; }
         public int SpelSetSimulator(int UseFlag) => Put("Simulator", UseFlag);
-        public int SpelGetVirtualController(ref object Setting) => GetObj("VirtualController", out Setting);
+        public int SpelGetVirtualController(ref object Setting) => GetObj("VirtualController", out Setting, new[] { 8, 16 }); // performance, interval: the setup's defaults
         public int SpelSetVirtualController(object Setting) => Put("VirtualController", Setting);
-        /// <summary>Clears the controller's memory (tasks, I/O, robot, variables, settings); its files stay.</summary>
-        public int SpelResetVirtualController() { V.Reset(); return 0; }
+        /// <summary>Restarts the controller: tasks, I/O, motors, position and variables are cleared; its settings, manipulators and files stay.</summary>
+        public int SpelResetVirtualController() { V.Reset(true); return 0; }
 
         // ---- simulator side (015): the virtual controller's own configuration is the one in memory, whatever folder is named ----
         public int SpelGetMinimumSimulatorVer(out string Version) => SpelGetMinimumGuiVer(out Version);

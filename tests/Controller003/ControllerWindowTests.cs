@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using beldaTo;
+using WBPROXYLib;
+using Xunit;
+
+namespace Controller003Tests
+{
+	// The program joined as InitApplication joins it, in a temp install root, connected to the virtual
+	// controller (robot 1 defined) as Connect connects, with a project open. A box the program shows is
+	// answered Yes (OK) and its text kept.
+	public sealed class ConnectedProgram : IDisposable
+	{
+		public readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ctl003-" + Guid.NewGuid().ToString("N"))).FullName;
+		public readonly ecCore App = new ecCore();
+		public readonly List<string> Boxes = new List<string>();
+		readonly Timer m_answer = new Timer { Interval = 100 };
+		readonly List<Action> m_undo = new List<Action>();
+		readonly string m_name = "Ctl" + Guid.NewGuid().ToString("N").Substring(0, 8);
+		[System.Runtime.InteropServices.DllImport("libc")] static extern int symlink(string target, string link);
+		[System.Runtime.InteropServices.DllImport("libc")] static extern int unlink(string path);
+
+		public ConnectedProgram()
+		{
+			m_answer.Tick += (s, e) =>
+			{
+				foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+					if (f.Modal && f.GetType().Name == "MessageBoxForm")
+					{
+						Boxes.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+						f.DialogResult = DialogResult.Yes;
+					}
+			};
+			m_answer.Start();
+			WBPControllerClass.DataFolder = Path.Combine(Dir, "controller");
+			Directory.CreateDirectory(Path.Combine(Dir, "system", "english"));
+			File.Copy(Captions(), Path.Combine(Dir, "system", "english", "captions.dat"));
+			ecCore.AppDriveAndPath = Dir;
+			// One virtual connection, as install.sh lays it out.
+			string key = @"HKEY_LOCAL_MACHINE\Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\Controller";
+			Microsoft.Win32.Registry.SetValue(key, "NumConnections", "1");
+			Microsoft.Win32.Registry.SetValue(key, "CurrConnection", "1");
+			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Type", "Virtual");
+			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Name", m_name);
+			// The simulator's folders for that controller, under the backslash names its paths use (as tests/SpelCom makes them).
+			string common = Environment.GetEnvironmentVariable("CommonProgramFiles");
+			Environment.SetEnvironmentVariable("CommonProgramFiles", Dir);
+			m_undo.Add(() => Environment.SetEnvironmentVariable("CommonProgramFiles", common));
+			Directory.CreateDirectory(Path.Combine(Dir, "MivolixRC", "EPR"));
+			string obj = @"C:\MivolixRC50\Simulator\" + m_name;
+			foreach (string link in new[] { obj, obj + @"\Project", obj + @"\PCSystem", obj + @"\InitFileSrc.txt", @"C:\MivolixRC\Virtual\Mounted Volume" })
+			{
+				string target = Path.GetFullPath(link.Replace('\\', '/'));
+				if (link.EndsWith(".txt"))
+					File.WriteAllText(target, "");
+				else
+					Directory.CreateDirectory(target);
+				if (symlink(target, link) == 0)
+					m_undo.Add(() => unlink(link));
+			}
+			m_undo.Add(() => Directory.Delete(Path.GetFullPath(obj.Replace('\\', '/')), true));
+			Assert.True(App.InitApplication("/PROG /NOSPLASH"));
+			App.MainForm = new frmMain();
+			App.MainForm.AppMain = App;
+			new WBPControllerClass().SpelSetManipulator(1, "Cartesian", "Robot1", "1", 0);
+			string project = Path.Combine(Dir, "Cell");
+			Assert.True(CProject.CreateProject(App, "", project, "Cell", ""));
+			Assert.Equal(0, App.Project.Open(project + "\\Cell.sprj"));
+			Assert.Equal(0, App.Controller.Connect(false, true, true));
+		}
+
+		static string Captions([CallerFilePath] string file = "") => Path.Combine(Path.GetDirectoryName(file), "..", "..", "003_beldaTo", "res", "captions.dat");
+
+		public string Command(string command)
+		{
+			string reply = null;
+			Assert.Equal(0, App.Controller.ExecSPELCmd(command, ref reply, false, false, 5000));
+			return reply;
+		}
+
+		public static object Call(object o, string method, params object[] args) =>
+			o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+
+		public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+		// A window of the program's own (internal) classes, its members set by name.
+		public static Form Window(string name, params (string, object)[] members)
+		{
+			Form f = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo." + name), true);
+			foreach ((string member, object value) in members)
+			{
+				FieldInfo fi = f.GetType().GetField(member, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+				if (fi != null) fi.SetValue(f, value); else f.GetType().GetProperty(member).SetValue(f, value);
+			}
+			return f;
+		}
+
+		public void Dispose()
+		{
+			App.Controller.Shutdown();
+			new WBPControllerClass().SpelRemManipulator(1);
+			App.Project.DeleteProject(Path.Combine(Dir, "Cell"));
+			App.MainForm.Dispose();
+			m_answer.Dispose();
+			ecCore.AppDriveAndPath = null;
+			m_undo.ForEach(a => a());
+			Directory.Delete(Dir, true);
+		}
+	}
+
+	[Collection("Core003")]
+	public class ControllerWindowTests : IClassFixture<ConnectedProgram>
+	{
+		readonly ConnectedProgram m_p;
+		public ControllerWindowTests(ConnectedProgram p) { m_p = p; }
+
+		// Robot manager: the robot moved, the point taught on the jog page is in the project's point file once saved.
+		[Fact]
+		public void PointTaughtInRobotManagerIsSavedToPointFile()
+		{
+			m_p.Command("Motor On");
+			m_p.Command("Go XY(25, 5, 0, 0)");
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			try
+			{
+				Assert.Equal("0", ConnectedProgram.Field<beldaNor.ecComboBox>(f, "cmbLocal").Text);
+				f.TeachPoint();
+				Assert.True(f.Save());
+				string pts = File.ReadAllText(Path.Combine(m_p.Dir, "Cell", "Points.pts"));
+				Assert.Contains("Point1/X=25", pts);
+				Assert.Contains("Point1/Y=5", pts);
+			}
+			finally
+			{
+				f.Close();
+				m_p.Command("Motor Off");
+			}
+		}
+
+		// Controller setup: the page opens on the virtual controller without a box; a TCP/IP port saved reads back.
+		[Fact]
+		public void NetworkPortSavedInSetupReadsBack()
+		{
+			int boxes = m_p.Boxes.Count;
+			Form f = ConnectedProgram.Window("frmSetupController", ("AppMain", m_p.App));
+			f.Show();
+			try
+			{
+				Assert.Equal(boxes, m_p.Boxes.Count);
+				Assert.Equal(3, ConnectedProgram.Field<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "dgRemoteIn").DisplayLayout.Bands[0].Columns.Count);
+				ConnectedProgram.Field<TextBox>(f, "txtHostName").Text = "10.1.2.3";
+				ConnectedProgram.Field<TextBox>(f, "txtTCPIPPort").Text = "2001";
+				ConnectedProgram.Field<TextBox>(f, "txtTCPIPTimeout").Text = "0";
+				ConnectedProgram.Field<ComboBox>(f, "cmbTCPIPTerminator").SelectedIndex = 2;
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveTCPIPPort", 1));
+				m_p.App.Controller.TCPIPPorts[0].hostName = null;
+				ConnectedProgram.Call(f, "LoadTCPIP");
+				Assert.Equal(new object[] { "10.1.2.3", 2001, CController.ETCPIPTerminator.CRLF },
+					new object[] { m_p.App.Controller.TCPIPPorts[0].hostName, m_p.App.Controller.TCPIPPorts[0].tcpipPort, m_p.App.Controller.TCPIPPorts[0].terminator });
+			}
+			finally
+			{
+				f.Close();
+			}
+		}
+
+		// Status viewer: the status a backup holds shows the project built and the robot.
+		[Fact]
+		public void SavedStatusIsShownInViewer()
+		{
+			Assert.True(m_p.App.Project.Build(false));
+			string dir = Directory.CreateDirectory(Path.Combine(m_p.Dir, "status1")).FullName;
+			Assert.Equal(0, m_p.App.Controller.BackupSystem(dir));
+			Assert.Equal(0, m_p.App.Controller.SaveCurrStatus(dir));
+			Form f = ConnectedProgram.Window("frmViewStatus", ("AppMain", m_p.App), ("StatusPath", dir), ("StatusName", "status1"));
+			f.Show();
+			try
+			{
+				System.Data.DataTable general = ConnectedProgram.Field<System.Data.DataTable>(f, "m_generalDataTable");
+				Assert.Contains(general.Rows.Cast<System.Data.DataRow>(), r => r.ItemArray.Contains("Cell"));
+				Assert.True(ConnectedProgram.Field<bool>(f, "m_robotExists"));
+			}
+			finally
+			{
+				f.Close();
+			}
+		}
+
+		// I/O monitor: an output switched from the monitor (standard outputs, as the controller reports them) reads back.
+		[Fact]
+		public void OutputSwitchedInMonitorReadsBack()
+		{
+			CController.SIOInfo outputs = m_p.App.Controller.IOConfiguration.standardOutputs;
+			Assert.True(outputs.installed && outputs.lastBit >= 9);
+			m_p.App.IOMonitor.Show(m_p.App.MainForm, false, 0);
+			Form f = ConnectedProgram.Field<Form>(m_p.App.IOMonitor, "m_theForm");
+			try
+			{
+				m_p.App.IOMonitor.OutputOnOff(1, 9);
+				Assert.Equal("1", m_p.Command("Print Oport(9)").Trim());
+			}
+			finally
+			{
+				m_p.Command("Off 9");
+				f.Close();
+			}
+		}
+	}
+}
