@@ -143,6 +143,30 @@ namespace Controller003Tests
 			}
 		}
 
+		// Robot manager: a tool saved from its tools page reaches the controller and is offered for jogging.
+		[Fact]
+		public void ToolSavedInRobotManagerReachesController()
+		{
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			try
+			{
+				beldaNor.ecPointEditor tools = ConnectedProgram.Field<beldaNor.ecPointEditor>(f, "dgTools");
+				beldaNor.CRobotPoint tool = tools[0];
+				tool.Defined = true;
+				tool.X = 12.5;
+				tools[0] = tool;
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveTools"));
+				Assert.StartsWith("TLSET 1,XY(12.5,", m_p.Command("TLSET 1").Trim());
+				Assert.Contains(1, ConnectedProgram.Field<beldaNor.ecComboBox>(f, "cmbTool").Items.Cast<object>());
+			}
+			finally
+			{
+				m_p.Command("TLCLR 1");
+				f.Close();
+			}
+		}
+
 		// Controller setup: the page opens on the virtual controller without a box; a TCP/IP port saved reads back.
 		[Fact]
 		public void NetworkPortSavedInSetupReadsBack()
