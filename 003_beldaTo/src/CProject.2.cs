@@ -24,11 +24,13 @@ namespace beldaTo
 		{
 			frmProjectOpen frm = new frmProjectOpen();
 			frm.AppMain = AppMain;
+			string file = null;
+			frm.FormClosed += (s, e) => { if (frm.DialogResult == DialogResult.OK) file = frm.projectList.Path + "\\" + frm.projectList.ProjectName + ".sprj"; };
 			if (frm.ShowDialog() != DialogResult.OK)
 				return;
 			Close(true);
 			ReadOnly = frm.ReadOnly;
-			Open(frm.projectList.Path + "\\" + frm.projectList.ProjectName + ".sprj");
+			Open(file);
 		}
 
 		public void CopyProjectFromGUI()
@@ -42,10 +44,12 @@ namespace beldaTo
 		{
 			frmProjectSaveAs frm = new frmProjectSaveAs();
 			frm.AppMain = AppMain;
+			string dir = null;
+			frm.FormClosed += (s, e) => { if (frm.DialogResult == DialogResult.OK) dir = Folder(frm.projectList); };
 			if (frm.ShowDialog() != DialogResult.OK)
 				return;
 			string name = frm.txtProjectName.Text;
-			string dest = (frm.projectList.SelectionType == zalvoLix.SEL_FOLDER ? frm.projectList.Path : frm.projectList.ParentPath) + "\\" + name;
+			string dest = dir + "\\" + name;
 			if (!Save(true))
 				return;
 			// The dialog has confirmed replacing an existing folder.
@@ -62,10 +66,12 @@ namespace beldaTo
 		{
 			frmProjectRename frm = new frmProjectRename();
 			frm.AppMain = AppMain;
+			string dir = null;
+			frm.FormClosed += (s, e) => { if (frm.DialogResult == DialogResult.OK) dir = Folder(frm.projectList); };
 			if (frm.ShowDialog() != DialogResult.OK)
 				return;
 			string name = frm.NewProjectName;
-			string dest = (frm.projectList.SelectionType == zalvoLix.SEL_FOLDER ? frm.projectList.Path : frm.projectList.ParentPath) + "\\" + name;
+			string dest = dir + "\\" + name;
 			string oldDir = ProjectDir, oldName = Name, oldFile = ProjectFile;
 			Close(true);
 			if (CopyProjectFiles(oldDir, oldName, dest, name, true))
@@ -81,8 +87,17 @@ namespace beldaTo
 		{
 			frmProjectDelete frm = new frmProjectDelete();
 			frm.AppMain = AppMain;
+			string path = null;
+			frm.FormClosed += (s, e) => { if (frm.DialogResult == DialogResult.OK) path = frm.projectList.Path; };
 			if (frm.ShowDialog() == DialogResult.OK)
-				DeleteProject(frm.projectList.Path);
+				DeleteProject(path);
+		}
+
+		// The folder a project dialog chose, read as the dialog closes: Mono's tree forgets its
+		// selection once the closed dialog's window is gone.
+		static string Folder(zalvoLix list)
+		{
+			return list.SelectionType == zalvoLix.SEL_FOLDER ? list.Path : list.ParentPath;
 		}
 
 		/// <summary>Deletes a project folder (closing it first when it is the open project).</summary>

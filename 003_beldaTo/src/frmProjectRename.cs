@@ -206,6 +206,8 @@ namespace beldaTo
 
 			// insert current PRJ name
 			txtNewProjectName.SelectedText = AppMain.Project.Name;
+			// The list shows the projects on the open project's drive.
+			projectList.RootDir = AppMain.Project.ProjectDir.Substring(0, 2) + ecCore.AppDir;
 
 			beldaNor.Utils.MyPerformScaling(this);
 

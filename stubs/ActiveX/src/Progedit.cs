@@ -41,6 +41,8 @@ namespace ActiveX
         private string[] lines;
         private int busy, lineCount = 1, dirtyFrom = -1, dirtyTo = -1, maxLineCount;
         private bool undoEnabled = true;
+        // Undo keeps the text and caret before each edit: Mono's RichTextBox undoes a replaced range at the wrong place.
+        private readonly Stack<Tuple<string, int>> undos = new Stack<Tuple<string, int>>(), redos = new Stack<Tuple<string, int>>();
         private Font textFont;
         private string rtfAtHandle;
 
@@ -255,6 +257,7 @@ namespace ActiveX
         /// lines it touched and trims to MaxLineCount.</summary>
         private void Insert(string text, bool withMarkup)
         {
+            Snap();
             busy++;
             var runs = new List<int[]>();
             string plain = withMarkup ? Parse(text, runs) : (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n');
@@ -276,7 +279,7 @@ namespace ActiveX
             Format(first, first + plain.Count(c => c == '\n'));
             Trim();
             if (!undoEnabled)
-                box.ClearUndo();
+                ClearUndo();
             busy--;
             Events?.Changed();
         }
@@ -338,7 +341,7 @@ namespace ActiveX
             box.Rtf = rtf.ToString();
             lines = null;
             box.Select(0, 0);
-            box.ClearUndo();
+            ClearUndo();
             marks.Clear();
             errors.Clear();
             dirtyFrom = dirtyTo = -1;
@@ -424,6 +427,48 @@ namespace ActiveX
                 e.Handled = e.SuppressKeyPress = true;
                 ((E)this).Paste();
             }
+            else if (e.Control && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
+            {
+                e.Handled = e.SuppressKeyPress = true;
+                if (e.KeyCode == Keys.Z) ((E)this).Undo(); else ((E)this).Redo();
+            }
+            else if (e.KeyCode == Keys.Delete && !box.ReadOnly)
+                Snap();
+        }
+
+        private void Snap()
+        {
+            if (!undoEnabled)
+                return;
+            undos.Push(Tuple.Create(box.Text, box.SelectionStart));
+            redos.Clear();
+        }
+
+        private void ClearUndo()
+        {
+            box.ClearUndo();
+            undos.Clear();
+            redos.Clear();
+        }
+
+        /// <summary>Puts back the text taken from one list, keeping the current text on the other, and formats it.</summary>
+        private void UndoFrom(Stack<Tuple<string, int>> from, Stack<Tuple<string, int>> to)
+        {
+            if (box.ReadOnly || !undoEnabled || from.Count == 0)
+                return;
+            to.Push(Tuple.Create(box.Text, box.SelectionStart));
+            Tuple<string, int> t = from.Pop();
+            busy++;
+            box.Text = t.Item1;
+            box.SelectAll();
+            box.SelectionFont = textFont;
+            lines = null;
+            lineCount = Count;
+            Format(1, lineCount);
+            box.Select(Math.Min(t.Item2, box.TextLength), 0);
+            busy--;
+            margin.Invalidate();
+            Events?.Changed();
         }
 
         private void OnBoxKeyPress(object sender, KeyPressEventArgs e)
@@ -434,6 +479,8 @@ namespace ActiveX
                 box.SelectionFont = textFont;
             if (box.ReadOnly && (!char.IsControl(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == '\b'))
                 Events?.ReadOnlyEdit(k, Shift());
+            else if (!char.IsControl(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == '\b' || e.KeyChar == '\t')
+                Snap();
             Events?.KeyPress(ref k);
             if (k == 0)
             {
@@ -476,6 +523,7 @@ namespace ActiveX
         {
             if (box.ReadOnly)
                 return;
+            Snap();
             int first = CurLine, last = box.GetLineFromCharIndex(box.SelectionStart + box.SelectionLength) + 1;
             if (last > first && box.SelectionStart + box.SelectionLength == Start(last))
                 last--;
@@ -610,7 +658,7 @@ namespace ActiveX
         public bool UndoEnabled
         {
             get { return undoEnabled; }
-            set { undoEnabled = value; if (!value) box.ClearUndo(); }
+            set { undoEnabled = value; if (!value) ClearUndo(); }
         }
 
         // ---- _DProgedit methods ----
@@ -807,7 +855,7 @@ namespace ActiveX
             busy++;
             box.Clear();
             lines = null;
-            box.ClearUndo();
+            ClearUndo();
             marks.Clear();
             errors.Clear();
             dirtyFrom = dirtyTo = -1;
@@ -816,20 +864,10 @@ namespace ActiveX
             margin.Invalidate();
         }
 
-        void E.Undo()
-        {
-            if (!box.ReadOnly && undoEnabled)
-                box.Undo();
-        }
-
-        void E.Redo()
-        {
-            if (!box.ReadOnly && undoEnabled)
-                box.Redo();
-        }
-
-        bool E.CanUndo() { return undoEnabled && box.CanUndo; }
-        bool P.CanRedo() { return undoEnabled && box.CanRedo; }
+        void E.Undo() { UndoFrom(undos, redos); }
+        void E.Redo() { UndoFrom(redos, undos); }
+        bool E.CanUndo() { return undoEnabled && undos.Count > 0; }
+        bool P.CanRedo() { return undoEnabled && redos.Count > 0; }
         void E.ReFormat() { Format(1, Count); }
         void E.FormatCurrLine() { Format(CurLine, CurLine); }
         void E.UnSelect() { box.Select(box.SelectionStart, 0); }
