@@ -70,10 +70,14 @@ namespace beldaTo
 			AppMain.Debugger.LogMsg("Task Event: " + eventID.ToString() + "," + taskID.ToString() + "," + @params);
 			if (taskID >= 1 && taskID <= MaxTasks)
 			{
+				bool wasRunning = m_tasksRunning;
 				m_taskData[taskID].Status = (ETaskStatus)eventID;
 				m_taskData[taskID].Changed = true;
 				m_tasksRunning = Array.Exists(m_taskData, t => t.Status != ETaskStatus.Quit && t.Status != ETaskStatus.Finished
 					&& t.Status != ETaskStatus.Aborted && t.Status != ETaskStatus.Error);
+				// The first task started and the last one ended reach the windows as controller events.
+				if (m_tasksRunning != wasRunning)
+					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new CController.ControllerEventArgs { EventID = m_tasksRunning ? CController.EControllerEvent.TasksRunning : CController.EControllerEvent.AllTasksStopped });
 			}
 			fields = @params.Split(',');
 			if ((eventID != 4 && eventID != 5 && eventID != 9) || fields.Length < 4)

@@ -43,9 +43,16 @@ namespace beldaTo
 		public ecCore AppMain;
 		public string Name = "", ProjectDir = "", ProjectFile = "", Description = "", Version = "", Notes = "",
 			Created = "", LastModified = "", GUID = "", ParserEmulationVersion = "";
-		public bool IsOpen, ReadOnly, Changed, IsMonitorProject, RebuildRequired, BuildComplete, BuildInCycle,
+		public bool IsOpen, ReadOnly, IsMonitorProject, RebuildRequired, BuildComplete, BuildInCycle,
 			ControllerFilesUpToDate, ClearControllerProject, SendGUIFileToController, SendVisFileToController,
 			NetworkCamerasUpdated, IOLabelsChanged, UserErrorsChanged;
+		private bool m_changed;
+		/// <summary>A change anywhere in the project asks for a new build.</summary>
+		public bool Changed
+		{
+			get { return m_changed; }
+			set { m_changed = value; if (value) AppMain.EnableProjectBuild(true); }
+		}
 		public List<CProgramFile> ProgramFiles = new List<CProgramFile>();
 		public List<CIncludeFile> IncludeFiles = new List<CIncludeFile>();
 		public List<CPointFile> PointFiles = new List<CPointFile>();

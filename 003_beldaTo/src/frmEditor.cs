@@ -15,10 +15,9 @@ namespace beldaTo
 		public enum EStepType { StepInto, StepOver, Walk }
 
 		public AxProgedit txtEdit;
-		public int TaskID;
 		public bool Loaded, RunTimeOnly;
 		private CSourceEditor m_editor;
-		private int m_stepLine, m_errorLine, m_callLine, m_execLine, m_lastLine;
+		private int m_taskID, m_stepLine, m_errorLine, m_callLine, m_execLine, m_lastLine;
 
 		public frmEditor()
 		{
@@ -60,6 +59,22 @@ namespace beldaTo
 		{
 			get { return m_editor; }
 			set { m_editor = value; DocIndex = value.DocIndex; }
+		}
+
+		/// <summary>The task the view shows; set back to 0 (the task resumed or stopped) the view edits its file again.</summary>
+		public int TaskID
+		{
+			get { return m_taskID; }
+			set
+			{
+				bool released = m_taskID > 0 && value == 0;
+				m_taskID = value;
+				if (!released)
+					return;
+				RunTimeOnly = false;
+				txtEdit.ReadOnly = AppMain.Project.ReadOnly || AppMain.Controller.TasksRunning || AppMain.Controller.MonitorMode;
+				m_editor.SetCaption(this);
+			}
 		}
 
 		private bool IsMainView { get { return m_editor.m_frmEditors.Count > 0 && m_editor.m_frmEditors[0] == this; } }

@@ -158,5 +158,37 @@ namespace Project003Tests
 			CProject.SBreakpoint b = Assert.Single(p.Breakpoints);
 			Assert.Equal(new object[] { 2, "main" }, new object[] { b.lineNumber, b.functionName });
 		}
+
+		[Fact]
+		public void StepHaltsTaskAtNextLineAndEndReleasesEditor()
+		{
+			CProject p = Open("Cell", "Function main\r\n  Print 1\r\n  Print 2\r\n  Print 3\r\nFend\r\n");
+			string name = "", mac = "";
+			Assert.Equal(0, m_app.Controller.SpelIF.SpelConnectETH2("127.0.0.1", 0, 0, 511, -1, ref name, ref mac));
+			p.ProgramFiles[0].Open();
+			frmEditor ed = p.ProgramFiles[0].m_frmEditors[0];
+			ed.txtEdit.SetCurrLineCol(3, 1);
+			ed.txtEdit.ToggleBreakPoint();
+			Assert.True(p.Build(false));
+
+			Assert.Equal(0, m_app.Controller.StartTask("main"));
+			Assert.True(Until(() => ed.StepLine == 3 && ed.txtEdit.ReadOnly));
+			ed.Step(frmEditor.EStepType.StepOver);
+			Assert.True(Until(() => ed.StepLine == 4));
+			ed.Step(frmEditor.EStepType.StepOver);
+			Assert.True(Until(() => ed.TaskID == 0 && !ed.RunTimeOnly && !ed.txtEdit.ReadOnly));
+		}
+
+		// Runs the program's command queue (controller events) until done, for at most five seconds.
+		bool Until(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				m_app.CmdQue.ProcessCmds();
+				Application.DoEvents();
+			}
+			return done();
+		}
 	}
 }

@@ -76,10 +76,16 @@ namespace ActiveX
             if (rtfAtHandle == null)
                 return;
             busy++;
-            int ss = box.SelectionStart, sl = box.SelectionLength;
+            int ss = box.SelectionStart, sl = box.SelectionLength, length = box.TextLength;
             bool undo = box.CanUndo;
             box.Rtf = rtfAtHandle;
             rtfAtHandle = null;
+            // The RTF Mono writes ends the last line with a break of its own, read back as one more line.
+            if (box.TextLength > length)
+            {
+                box.Select(length, box.TextLength - length);
+                box.SelectedText = "";
+            }
             lines = null;
             box.Select(ss, sl);
             if (!undo)
