@@ -410,8 +410,9 @@ namespace beldaTo
 				wb.EnvSetValue(key + "Name", fileName);
 			else if (string.Compare(GetStr(wb, key + "Name", ""), fileName, true) != 0)
 				return false;
-			Ser(wb, save, key + "Opened", ref opened);
+			// The window's own "Opened" shares the key: the file's comes after it.
 			Ser(wb, save, key, w);
+			Ser(wb, save, key + "Opened", ref opened);
 			Ser(wb, save, key + "State", ref winState);
 			return opened;
 		}

@@ -72,6 +72,7 @@ namespace Project003Tests
 			p.Description = "tray cell";
 			p.OprWinSettings.Title = "Cell 1";
 			p.IOCustomViews[1].Rows = new[] { new CProject.SIOCustomViewRow { ioGroup = 3, port = 7 } };
+			p.ProgramFiles[0].Open();
 			Assert.True(p.SaveProjectFile());
 			string file = p.ProjectFile;
 			p.Close(false);
@@ -79,6 +80,7 @@ namespace Project003Tests
 
 			Assert.Equal(0, p.Open(file));
 			Assert.Equal(new[] { "Main", "Pick" }, p.ProgramFiles.Select(f => f.Name));
+			Assert.True(p.ProgramFiles[0].WasOpen && !p.ProgramFiles[1].WasOpen);
 			Assert.Equal(new[] { "Points" }, p.PointFiles.Select(f => f.Name));
 			Assert.Equal(new object[] { "tray cell", "Cell 1", 3, 7 },
 				new object[] { p.Description, p.OprWinSettings.Title, p.IOCustomViews[1].Rows[0].ioGroup, p.IOCustomViews[1].Rows[0].port });
