@@ -72,6 +72,7 @@ namespace Project003Tests
 			p.Description = "tray cell";
 			p.OprWinSettings.Title = "Cell 1";
 			p.IOCustomViews[1].Rows = new[] { new CProject.SIOCustomViewRow { ioGroup = 3, port = 7 } };
+			p.ProgramFiles[0].Open();
 			Assert.True(p.SaveProjectFile());
 			string file = p.ProjectFile;
 			p.Close(false);
@@ -79,6 +80,7 @@ namespace Project003Tests
 
 			Assert.Equal(0, p.Open(file));
 			Assert.Equal(new[] { "Main", "Pick" }, p.ProgramFiles.Select(f => f.Name));
+			Assert.True(p.ProgramFiles[0].WasOpen && !p.ProgramFiles[1].WasOpen);
 			Assert.Equal(new[] { "Points" }, p.PointFiles.Select(f => f.Name));
 			Assert.Equal(new object[] { "tray cell", "Cell 1", 3, 7 },
 				new object[] { p.Description, p.OprWinSettings.Title, p.IOCustomViews[1].Rows[0].ioGroup, p.IOCustomViews[1].Rows[0].port });
@@ -179,6 +181,38 @@ namespace Project003Tests
 				Assert.Equal(1, m_app.VisionGuide.NetworkCameras.Count);
 				Assert.Equal(jalmeTix.CNetworkCamera.ECameraType.SmartCamera, m_app.VisionGuide.NetworkCameras[1].CameraType);
 			}
+		}
+
+		[Fact]
+		public void StepHaltsTaskAtNextLineAndEndReleasesEditor()
+		{
+			CProject p = Open("Cell", "Function main\r\n  Print 1\r\n  Print 2\r\n  Print 3\r\nFend\r\n");
+			string name = "", mac = "";
+			Assert.Equal(0, m_app.Controller.SpelIF.SpelConnectETH2("127.0.0.1", 0, 0, 511, -1, ref name, ref mac));
+			p.ProgramFiles[0].Open();
+			frmEditor ed = p.ProgramFiles[0].m_frmEditors[0];
+			ed.txtEdit.SetCurrLineCol(3, 1);
+			ed.txtEdit.ToggleBreakPoint();
+			Assert.True(p.Build(false));
+
+			Assert.Equal(0, m_app.Controller.StartTask("main"));
+			Assert.True(Until(() => ed.StepLine == 3 && ed.txtEdit.ReadOnly));
+			ed.Step(frmEditor.EStepType.StepOver);
+			Assert.True(Until(() => ed.StepLine == 4));
+			ed.Step(frmEditor.EStepType.StepOver);
+			Assert.True(Until(() => ed.TaskID == 0 && !ed.RunTimeOnly && !ed.txtEdit.ReadOnly));
+		}
+
+		// Runs the program's command queue (controller events) until done, for at most five seconds.
+		bool Until(Func<bool> done)
+		{
+			for (int i = 0; i < 100 && !done(); i++)
+			{
+				System.Threading.Thread.Sleep(50);
+				m_app.CmdQue.ProcessCmds();
+				Application.DoEvents();
+			}
+			return done();
 		}
 	}
 }
