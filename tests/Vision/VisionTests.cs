@@ -91,6 +91,35 @@ namespace VisionTests
 			}
 		}
 
+		// Statistics: after runs the camera answers the object's found and cycle counts and its result statistics
+		// as the statistics window asks them; a reset of the sequence clears them.
+		[Fact]
+		public void StatisticsOfRunsAreReadAndReset()
+		{
+			using (var camera = new SmartCamera.Camera())
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				CBlob blob = AddBlob(vision);
+				vision.RunSequence(1, "Seq1");
+				blob.ThresholdHigh = 100;
+				vision.RunSequence(1, "Seq1");
+
+				int found = 0, cycles = 0;
+				double mean = 0, max = -1;
+				blob.Sequence.VGet(blob.Name, TeltaVikProps.VP_TOTALFOUND, ref found);
+				blob.Sequence.VGet(blob.Name, TeltaVikProps.VP_TOTALCYCLES, ref cycles);
+				blob.VGet(TeltaVikProps.VP_AREAMEAN, ref mean);
+				blob.VGet(TeltaVikProps.VP_PIXELXMAX, ref max);
+				Assert.Equal(new object[] { 1, 2, 5000.0, 59.5 }, new object[] { found, cycles, mean, max });
+
+				Assert.Equal(0, vision.ResetStats(1, "Seq1", "0"));
+				blob.Sequence.VGet(blob.Name, TeltaVikProps.VP_TOTALCYCLES, ref cycles);
+				Assert.Equal(0, cycles);
+			}
+		}
+
 		// A camera that needs a newer host than this one is refused.
 		[Fact]
 		public void CameraNeedingNewerHostIsRefused()

@@ -53,6 +53,8 @@ namespace SmartCamera
             public byte[] Model;                // taught model pixels (model window size)
             public int ModelW, ModelH;
             public byte[] DontCare;             // one byte per model pixel, 1 = ignored
+            public int Cycles, Found;           // statistics: runs, and runs in which it was found
+            public readonly Dictionary<int, List<double>> Stats = new Dictionary<int, List<double>>();    // first result's values by quantity
         }
 
         public string Address = "127.0.0.1";
@@ -179,7 +181,7 @@ namespace SmartCamera
         }
 
         internal static string F(double d) => d.ToString("0.###", CultureInfo.InvariantCulture);
-        static double D(string s) => double.Parse(s, CultureInfo.InvariantCulture);
+        internal static double D(string s) => double.Parse(s, CultureInfo.InvariantCulture);
 
         Item Seq(string name) => m_sequences.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
         static Item Obj(Item seq, string name) => seq?.Objects.Find(o => string.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase));
@@ -255,7 +257,9 @@ namespace SmartCamera
                 case VGet:
                     obj = Target(a[1], a[2]);
                     int code = int.Parse(a[4]);
+                    string stat = obj == null ? null : Tools.Stat(obj, code);
                     if (code == P_MODELOK && obj != null) link.Write("0," + (obj.Model != null ? 1 : 0));
+                    else if (stat != null) link.Write("0," + stat);
                     else if (obj != null && obj.Props.TryGetValue(code, out string value)) link.Write("0," + value);
                     else link.Write(ErrName.ToString());
                     break;
@@ -286,7 +290,16 @@ namespace SmartCamera
                     lines.ForEach(link.Write);
                     break;
                 case Snapshot: case ArmStrobe: m_showModel = null; m_newVideo = true; link.Write("0"); break;
-                case Abort: case ResetStats: case SaveProject: case ClearImageFiles: link.Write("0"); break;
+                case ResetStats:
+                    seq = Seq(a[1]);
+                    foreach (Item o in seq?.Objects.Where(o => a[2] == "0" || string.Equals(o.Name, a[2], StringComparison.OrdinalIgnoreCase)) ?? new Item[0])
+                    {
+                        o.Cycles = o.Found = 0;
+                        o.Stats.Clear();
+                    }
+                    link.Write(seq == null ? ErrName.ToString() : "0");
+                    break;
+                case Abort: case SaveProject: case ClearImageFiles: link.Write("0"); break;
                 case SaveImage: m_files[a[2]] = (byte[])Image.Clone(); m_fileTimes[a[2]] = DateTime.UtcNow + m_clock; link.Write("0"); break;
                 case GetUpdateStatus:
                     link.Write((m_newVideo ? "1," : "0,") + (m_pendingLines != null ? m_pendingSeq : 0));

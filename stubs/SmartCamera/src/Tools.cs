@@ -1,7 +1,8 @@
 // Part of the smart camera stand-in: the measurements it makes on its picture for the vision objects it is asked
 // to run (blob, correlation and geometric model search, edge, polar, point, line, frame, image op), the models it
 // teaches, and the video, histogram and model edges it sends. Results come in the reply lines the vision guide
-// reads; the camera has no calibration, so camera and robot coordinates are 0.
+// reads; the camera has no calibration, so camera and robot coordinates are 0. Each object keeps the statistics of
+// its runs (first result).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -54,10 +55,53 @@ namespace SmartCamera
             return lines;
         }
 
+        // Statistics: each quantity's codes MAX, MEAN, MIN, STDDEV (by its MAX code), and the run counts.
+        const int S_ANGLE = 1000, S_AREA = 2000, S_CAMERAX = 3800, S_CAMERAY = 4600, S_LENGTH = 9100, S_PIXELLENGTH = 12700, S_PIXELX = 13700,
+            S_PIXELY = 14500, S_ROBOTU = 16200, S_ROBOTX = 16900, S_ROBOTY = 17700, S_SCORE = 19400, S_TIME = 23600, P_TOTALFOUND = 30600, P_TOTALCYCLES = 30700;
+        static int[] StatCodes(int s) => s == S_ANGLE ? new[] { 1000, 1200, 1300, 1800 } : new[] { s, s + 100, s + 200, s + 300 };
+        static readonly int[] Quantities = { S_PIXELX, S_PIXELY, S_ANGLE, S_CAMERAX, S_CAMERAY, S_ROBOTX, S_ROBOTY, S_ROBOTU, S_SCORE, S_AREA, S_LENGTH, S_PIXELLENGTH };
+        // Where each quantity stands in the first result's line, by object type (-1: not given).
+        static readonly Dictionary<int, int[]> Fields = new Dictionary<int, int[]> {
+            { BlobType, new[] { 14, 15, 3, 5, 6, 16, 17, 18, -1, 4, -1, -1 } }, { Corr, new[] { 6, 7, 3, 4, 5, 8, 9, 10, 11, -1, -1, -1 } },
+            { Geo, new[] { 6, 7, 3, 4, 5, 8, 9, 10, 12, -1, -1, -1 } }, { EdgeType, new[] { 5, 6, -1, 2, 3, 7, 8, 9, 11, -1, -1, -1 } },
+            { PolarType, new[] { 4, 5, 6, 7, 8, 9, 10, 11, 15, -1, -1, -1 } }, { PointType, new[] { 2, 3, -1, 4, 5, 6, 7, -1, -1, -1, -1, -1 } },
+            { LineType, new[] { -1, -1, 6, -1, -1, -1, -1, 17, -1, -1, 7, 8 } } };
+
         /// <summary>Runs one object on the picture and gives its result lines; found tells whether its first result was found.</summary>
         internal static List<string> Run(Camera cam, Item o, out bool found)
         {
             var watch = Stopwatch.StartNew();
+            List<string> lines = Measure(cam, o, watch, out found);
+            o.Cycles++;
+            if (found) o.Found++;
+            if (!found || !Fields.TryGetValue(o.Type, out int[] fields)) return lines;
+            string[] first = lines[o.Type == PolarType || o.Type == PointType || o.Type == LineType ? 0 : 1].Split(',');
+            void Keep(int quantity, double value)
+            {
+                if (!o.Stats.ContainsKey(quantity)) o.Stats[quantity] = new List<double>();
+                o.Stats[quantity].Add(value);
+            }
+            for (int i = 0; i < Quantities.Length; i++)
+                if (fields[i] >= 0) Keep(Quantities[i], D(first[fields[i]]));
+            Keep(S_TIME, watch.ElapsedMilliseconds);
+            return lines;
+        }
+
+        /// <summary>A statistic of the object's runs for a VGet code (null: not a statistic, or never measured).</summary>
+        internal static string Stat(Item o, int code)
+        {
+            if (code == P_TOTALFOUND || code == P_TOTALCYCLES) return (code == P_TOTALFOUND ? o.Found : o.Cycles).ToString();
+            foreach (var kv in o.Stats)
+            {
+                int k = Array.IndexOf(StatCodes(kv.Key), code);
+                double mean = kv.Value.Average();
+                if (k >= 0) return F(k == 0 ? kv.Value.Max() : k == 1 ? mean : k == 2 ? kv.Value.Min() : Math.Sqrt(kv.Value.Sum(x => (x - mean) * (x - mean)) / kv.Value.Count));
+            }
+            return null;
+        }
+
+        static List<string> Measure(Camera cam, Item o, Stopwatch watch, out bool found)
+        {
             Rectangle w = Win(o, false);
             var results = new List<string>();
             string head;
