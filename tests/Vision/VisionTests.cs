@@ -120,6 +120,26 @@ namespace VisionTests
 			}
 		}
 
+		// Calibration: the calibration's data goes to the camera as one block; the link stays up and in step.
+		[Fact]
+		public void CalibrationDataIsSentToCamera()
+		{
+			using (var camera = new SmartCamera.Camera())
+			using (var closer = new Timer { Interval = 200 })
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				AddBlob(vision);
+				// A lost step would be told in a message box after the receive times out; it is closed when it shows.
+				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
+				closer.Start();
+				vision.CreateCalib("Cal1").SendCalData();
+				Assert.True(vision.NetworkCameras[1].Connected);
+				Assert.Equal(0, vision.RunSequence(1, "Seq1"));
+			}
+		}
+
 		// A camera that needs a newer host than this one is refused.
 		[Fact]
 		public void CameraNeedingNewerHostIsRefused()

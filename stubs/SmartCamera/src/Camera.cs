@@ -1,7 +1,7 @@
 // Stand-in for the network smart camera, a device that cannot be had here. It listens on loopback (command port
 // 50001, video port 50002) and answers the vision guide's ASCII protocol: a request is "cmd,arg,...\n", a reply is
 // one line (a status, or "status,data"), binary payloads are raw little-endian. It keeps what it is sent (project
-// GUID, sequences, objects, calibrations, properties by code, files, taught models, don't-care masks) and answers
+// GUID, sequences, objects, calibrations and their data, properties by code, files, taught models, don't-care masks) and answers
 // from that. Its picture is a uniform grey frame; runs measure that frame (Tools.cs). It identifies itself with the
 // model, serial number, firmware and minimum host version it is given, and, when an SSDP port is given, answers
 // SSDP searches on loopback so that the UPnP stand-in finds it.
@@ -20,7 +20,7 @@ namespace SmartCamera
     public class Camera : IDisposable
     {
         // Commands of the protocol.
-        const int VRun = 1, VGet = 2, VSet = 3, CreateCal = 4, CreateSeq = 5, CreateObj = 6, Abort = 7, DeleteSeq = 8, GetMinGUIVer = 9,
+        const int VRun = 1, VGet = 2, VSet = 3, CreateCal = 4, CreateSeq = 5, SetCalData = 28, CreateObj = 6, Abort = 7, DeleteSeq = 8, GetMinGUIVer = 9,
             SetProject = 11, SendVideo = 12, Teach = 13, LoadProject = 14, SaveProject = 15, FilePut = 17, FileGet = 18, ClearProject = 19,
             GetProjectGUID = 20, RunObject = 21, RunSequence = 22, GetHistogram = 23, DeleteObj = 24, DeleteCal = 25, GetUpdateStatus = 26,
             ChangeOrder = 29, GetCameraInfo = 30, ShowModel = 31, ResetStats = 32, GetEdgePixels = 33, ClearImageFiles = 34, SaveImage = 35,
@@ -53,6 +53,7 @@ namespace SmartCamera
             public byte[] Model;                // taught model pixels (model window size)
             public int ModelW, ModelH;
             public byte[] DontCare;             // one byte per model pixel, 1 = ignored
+            public byte[] CalData;              // a calibration's data block as sent
             public int Cycles, Found;           // statistics: runs, and runs in which it was found
             public readonly Dictionary<int, List<double>> Stats = new Dictionary<int, List<double>>();    // first result's values by quantity
         }
@@ -229,6 +230,15 @@ namespace SmartCamera
                 case CreateSeq: CreateSequence(a[1]); link.Write("0"); break;
                 case DeleteSeq: link.Write(m_sequences.Remove(Seq(a[1])) ? "0" : ErrName.ToString()); break;
                 case CreateCal: m_calibs.Add(new Item { Name = a[1] }); link.Write("0"); break;
+                case SetCalData:
+                    // The block has a fixed size: errors and scales (6 doubles), the 3x3 link matrix, 11 robot points
+                    // (6 doubles, 6 ints), the link angle, two 12x12 coefficient tables, two tilts, 20 spare bytes.
+                    link.Write("0");
+                    byte[] calData = link.Read(8 * (6 + 9 + 11 * 6 + 1 + 2 * 144 + 2) + 11 * 6 * 4 + 20);
+                    obj = m_calibs.Find(c => c.Name == a[2]);
+                    if (obj != null) obj.CalData = calData;
+                    link.Write(obj == null ? ErrName.ToString() : "0");
+                    break;
                 case DeleteCal: link.Write(m_calibs.RemoveAll(c => c.Name == a[1]) > 0 ? "0" : ErrName.ToString()); break;
                 case CreateObj:
                     seq = Seq(a[1]);
