@@ -51,8 +51,19 @@ namespace jalmeTix
 			}
 		}
 
+		private void dgCalProps_VerifyChoice(object sender, AxPropGridLibSh._DPropGridEvents_VerifyChoiceEvent e)
+		{
+			CCalib calib = Vision.CurrentCalib;
+			TeltaVikProps code = m_calProps[e.propNum].PropCode;
+			// A lamp shown as "None" is kept as -1.
+			bool noLamp = e.newChoice == "None" && (code == TeltaVikProps.VP_LAMP || code == TeltaVikProps.VP_UPWARDLAMP);
+			e.choiceOK = SetGUIProperty(calib, m_calProps[e.propNum], noLamp ? "-1" : e.newChoice);
+			if (e.choiceOK && code == TeltaVikProps.VP_NAME)
+				cmbCal.Items[cmbCal.SelectedIndex] = new SListItem(calib.Name, calib.CalibNumber);
+		}
+
 		/// <summary>
-		/// Sets the property of the grid row on the sequence or object through its setter (which
+		/// Sets the property of the grid row on the sequence, object or calibration through its setter (which
 		/// sends it to the camera). A choice "n - Text" gives the number n; the window left and top
 		/// rows move the window. A refused value shows the reason and returns false.
 		/// </summary>
@@ -84,7 +95,7 @@ namespace jalmeTix
 							obj.UpdateModelWin(win);
 						break;
 					default:
-						PropertyInfo pi = target.GetType().GetProperty(prop.PropName.Replace("CenterPnt", "Center"));
+						PropertyInfo pi = target.GetType().GetProperty(prop.PropName.Replace("CenterPnt", "Center").Replace("TwoRefPoints", "TwoPointRef"));
 						Type type = pi.PropertyType;
 						object value;
 						if (type == typeof(string))

@@ -227,6 +227,7 @@ namespace jalmeTix
 			dgCalProps.KeyPressEvent += new _DPropGridEvents_KeyPressEventHandler(dgCalProps_KeyPressEvent);
 			dgCalProps.KeyUpEvent += new _DPropGridEvents_KeyUpEventHandler(dgCalProps_KeyUpEvent);
 			dgCalProps.LoadPropChoice += new _DPropGridEvents_LoadPropChoiceEventHandler(dgCalProps_LoadPropChoice);
+			dgCalProps.VerifyChoice += new _DPropGridEvents_VerifyChoiceEventHandler(dgCalProps_VerifyChoice);
 			dgCalResults.ClickEvent += new System.EventHandler(dgCalResults_ClickEvent);
 			dgCalResults.KeyDownEvent += new _DPropGridEvents_KeyDownEventHandler(dgCalResults_KeyDownEvent);
 			dgCalResults.KeyUpEvent += new _DPropGridEvents_KeyUpEventHandler(dgCalResults_KeyUpEvent);

@@ -120,9 +120,10 @@ namespace VisionTests
 			}
 		}
 
-		// Calibration: the calibration's data goes to the camera as one block; the link stays up and in step.
+		// Calibration: a standalone calibration finds its nine marks (points 50 pixels apart, 10 mm apart on the
+		// table) on the camera and gives 0.2 mm a pixel; its data then goes to the camera and the link stays up.
 		[Fact]
-		public void CalibrationDataIsSentToCamera()
+		public void StandaloneCalibrationRunsOnCamera()
 		{
 			using (var camera = new SmartCamera.Camera())
 			using (var closer = new Timer { Interval = 200 })
@@ -130,13 +131,26 @@ namespace VisionTests
 				camera.Start();
 				CVision vision = NewVision(false);
 				Assert.True(vision.NetworkCameras[1].Connect(true, false));
-				AddBlob(vision);
-				// A lost step would be told in a message box after the receive times out; it is closed when it shows.
+				// A refusal or a lost step is told in a message box; it is closed when it shows.
 				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
 				closer.Start();
-				vision.CreateCalib("Cal1").SendCalData();
+				CVisionSequence marks = vision.CreateSequence("Marks", "");
+				CCalib calib = vision.CreateCalib("Cal1");
+				for (int i = 0; i < 9; i++)
+				{
+					marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));
+					calib[i + 1].X = 10 * (i % 3);
+					calib[i + 1].Y = 20 - 10 * (i / 3);
+					calib[i + 1].Defined = true;
+				}
+				calib.PointsTaught = true;
+				calib.SaveCalPoints();
+				calib.TargetSequence = "Marks";
+
+				Assert.True(calib.RunCalibration());
+				Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
+				calib.SendCalData();
 				Assert.True(vision.NetworkCameras[1].Connected);
-				Assert.Equal(0, vision.RunSequence(1, "Seq1"));
 			}
 		}
 
