@@ -136,6 +136,10 @@ namespace VisionTests
 				closer.Start();
 				CVisionSequence marks = vision.CreateSequence("Marks", "");
 				CCalib calib = vision.CreateCalib("Cal1");
+				// The camera takes the calibration's settings by its name.
+				calib.CameraOrientation = CCalib.ECameraOrientation.FixedDownward;
+				Assert.Equal(CCalib.ECameraOrientation.FixedDownward, calib.CameraOrientation);
+				calib.CameraOrientation = CCalib.ECameraOrientation.Standalone;
 				for (int i = 0; i < 9; i++)
 				{
 					marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));

@@ -186,10 +186,12 @@ namespace SmartCamera
 
         Item Seq(string name) => m_sequences.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
         static Item Obj(Item seq, string name) => seq?.Objects.Find(o => string.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase));
-        // A VSet/VGet target: a calibration by number, or a sequence by name, or one of its objects ("0": the sequence).
+        // A VSet/VGet target: a calibration by number, or a sequence or else a calibration by name, or one of the sequence's
+        // objects ("0": the sequence or calibration).
         Item Target(string seqOrCal, string obj)
         {
-            Item seq = int.TryParse(seqOrCal, out int cal) && cal > 0 && cal <= m_calibs.Count ? m_calibs[cal - 1] : Seq(seqOrCal);
+            Item seq = int.TryParse(seqOrCal, out int cal) && cal > 0 && cal <= m_calibs.Count ? m_calibs[cal - 1]
+                : Seq(seqOrCal) ?? m_calibs.Find(c => string.Equals(c.Name, seqOrCal, StringComparison.OrdinalIgnoreCase));
             return obj == "0" ? seq : Obj(seq, obj);
         }
 
