@@ -91,6 +91,73 @@ namespace VisionTests
 			}
 		}
 
+		// Statistics: after runs the camera answers the object's found and cycle counts and its result statistics
+		// as the statistics window asks them; a reset of the sequence clears them.
+		[Fact]
+		public void StatisticsOfRunsAreReadAndReset()
+		{
+			using (var camera = new SmartCamera.Camera())
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				CBlob blob = AddBlob(vision);
+				vision.RunSequence(1, "Seq1");
+				blob.ThresholdHigh = 100;
+				vision.RunSequence(1, "Seq1");
+
+				int found = 0, cycles = 0;
+				double mean = 0, max = -1;
+				blob.Sequence.VGet(blob.Name, TeltaVikProps.VP_TOTALFOUND, ref found);
+				blob.Sequence.VGet(blob.Name, TeltaVikProps.VP_TOTALCYCLES, ref cycles);
+				blob.VGet(TeltaVikProps.VP_AREAMEAN, ref mean);
+				blob.VGet(TeltaVikProps.VP_PIXELXMAX, ref max);
+				Assert.Equal(new object[] { 1, 2, 5000.0, 59.5 }, new object[] { found, cycles, mean, max });
+
+				Assert.Equal(0, vision.ResetStats(1, "Seq1", "0"));
+				blob.Sequence.VGet(blob.Name, TeltaVikProps.VP_TOTALCYCLES, ref cycles);
+				Assert.Equal(0, cycles);
+			}
+		}
+
+		// Calibration: a standalone calibration finds its nine marks (points 50 pixels apart, 10 mm apart on the
+		// table) on the camera and gives 0.2 mm a pixel; its data then goes to the camera and the link stays up.
+		[Fact]
+		public void StandaloneCalibrationRunsOnCamera()
+		{
+			using (var camera = new SmartCamera.Camera())
+			using (var closer = new Timer { Interval = 200 })
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				// A refusal or a lost step is told in a message box; it is closed when it shows.
+				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
+				closer.Start();
+				CVisionSequence marks = vision.CreateSequence("Marks", "");
+				CCalib calib = vision.CreateCalib("Cal1");
+				// The camera takes the calibration's settings by its name.
+				calib.CameraOrientation = CCalib.ECameraOrientation.FixedDownward;
+				Assert.Equal(CCalib.ECameraOrientation.FixedDownward, calib.CameraOrientation);
+				calib.CameraOrientation = CCalib.ECameraOrientation.Standalone;
+				for (int i = 0; i < 9; i++)
+				{
+					marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));
+					calib[i + 1].X = 10 * (i % 3);
+					calib[i + 1].Y = 20 - 10 * (i / 3);
+					calib[i + 1].Defined = true;
+				}
+				calib.PointsTaught = true;
+				calib.SaveCalPoints();
+				calib.TargetSequence = "Marks";
+
+				Assert.True(calib.RunCalibration());
+				Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
+				calib.SendCalData();
+				Assert.True(vision.NetworkCameras[1].Connected);
+			}
+		}
+
 		// A camera that needs a newer host than this one is refused.
 		[Fact]
 		public void CameraNeedingNewerHostIsRefused()
