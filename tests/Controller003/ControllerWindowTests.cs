@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using beldaTo;
 using WBPROXYLib;
 using Xunit;
@@ -41,12 +42,24 @@ namespace Controller003Tests
 			Directory.CreateDirectory(Path.Combine(Dir, "system", "english"));
 			File.Copy(Captions(), Path.Combine(Dir, "system", "english", "captions.dat"));
 			ecCore.AppDriveAndPath = Dir;
-			// One virtual connection, as install.sh lays it out.
-			string key = @"HKEY_LOCAL_MACHINE\Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\Controller";
-			Microsoft.Win32.Registry.SetValue(key, "NumConnections", "1");
-			Microsoft.Win32.Registry.SetValue(key, "CurrConnection", "1");
-			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Type", "Virtual");
-			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Name", m_name);
+			// One virtual connection, as install.sh lays it out; afterwards each value is put back, or its key
+			// removed if it was not there (so the next reader sees the registry's files again).
+			string key = @"Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\Controller";
+			foreach ((string sub, string name, string value) in new[] { (key, "NumConnections", "1"), (key, "CurrConnection", "1"), (key + @"\Connection1", "Type", "Virtual"), (key + @"\Connection1", "Name", m_name) })
+			{
+				RegistryKey before = Registry.LocalMachine.OpenSubKey(sub);
+				object old = before?.GetValue(name);
+				before?.Close();
+				using (RegistryKey k = Registry.LocalMachine.CreateSubKey(sub))
+					k.SetValue(name, value);
+				m_undo.Add(() =>
+				{
+					if (before == null)
+						Registry.LocalMachine.DeleteSubKeyTree(sub, false);
+					else
+						using (RegistryKey k = Registry.LocalMachine.CreateSubKey(sub)) { if (old == null) k.DeleteValue(name, false); else k.SetValue(name, old); }
+				});
+			}
 			// The simulator's folders for that controller, under the backslash names its paths use (as tests/SpelCom makes them).
 			string common = Environment.GetEnvironmentVariable("CommonProgramFiles");
 			Environment.SetEnvironmentVariable("CommonProgramFiles", Dir);
@@ -107,6 +120,7 @@ namespace Controller003Tests
 			App.Project.DeleteProject(Path.Combine(Dir, "Cell"));
 			App.MainForm.Dispose();
 			m_answer.Dispose();
+			ecCore.InstanceMutex?.Close();
 			ecCore.AppDriveAndPath = null;
 			m_undo.ForEach(a => a());
 			Directory.Delete(Dir, true);
