@@ -49,6 +49,12 @@ namespace Windows003Tests
 			Directory.SetCurrentDirectory(m_dir);
 			using (System.Diagnostics.Process install = System.Diagnostics.Process.Start("bash", "\"" + Repo("install.sh") + "\" \"" + m_dir + "\""))
 				Assert.True(install.WaitForExit(30000) && install.ExitCode == 0);
+			// The same connection through this process's registry, which keeps the keys it has read.
+			string key = @"HKEY_LOCAL_MACHINE\Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\Controller";
+			Microsoft.Win32.Registry.SetValue(key, "NumConnections", "1");
+			Microsoft.Win32.Registry.SetValue(key, "CurrConnection", "1");
+			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Type", "Virtual");
+			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Name", "Virtual 1");
 			ecCore.AppDriveAndPath = m_dir;
 			Assert.True(m_app.InitApplication("/PROG /NOSPLASH"));
 			m_app.MainForm = new frmMain();
