@@ -125,7 +125,9 @@ namespace beldaTo
 
             b = new byte[100];
 
-            ecCore.GetInfo1((int) optionID, GetOptionsKeyCode(), b);
+            // Refused: no code, which no entry matches (the empty buffer would compare equal to an empty entry).
+            if (ecCore.GetInfo1((int) optionID, GetOptionsKeyCode(), b) < 0)
+                return null;
             string s = System.Text.Encoding.ASCII.GetString(b);
 
             return s;

@@ -232,11 +232,11 @@ namespace Windows003Tests
 			CController.EOptions option = m_app.Controller.Options[off].OptionID;
 			Assert.Equal((int)option, grid.ActiveRow.Cells["OptionID"].Value);
 			Assert.False((bool)grid.ActiveRow.Cells["Enabled"].Value);
-			string refused = null;
+			string refused = null, code = null;
 			m_onModal = f =>
 			{
 				if (f.GetType().Name == "frmEnableOption")
-					((TextBox)Field(f, "txtCode")).Text = "1234-5678";
+					((TextBox)Field(f, "txtCode")).Text = code;
 				else if (f.GetType().Name == "MessageBoxForm")
 					refused = (string)Field(f, "msgbox_text");
 				else
@@ -244,10 +244,16 @@ namespace Windows003Tests
 				f.DialogResult = DialogResult.OK;
 				return true;
 			};
-			setup.GetType().GetMethod("btnEnableOption_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, new object[] { null, EventArgs.Empty });
-			Assert.Equal(beldaNor.CCaptions.GetCaption(4013), refused);
-			Assert.False((bool)grid.ActiveRow.Cells["Enabled"].Value);
-			Assert.False(m_app.Controller.Options[off].Enabled);
+			// A made-up key, and none at all (the refused code is no empty one).
+			foreach (string entered in new[] { "1234-5678", "" })
+			{
+				code = entered;
+				refused = null;
+				setup.GetType().GetMethod("btnEnableOption_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setup, new object[] { null, EventArgs.Empty });
+				Assert.Equal(beldaNor.CCaptions.GetCaption(4013), refused);
+				Assert.False((bool)grid.ActiveRow.Cells["Enabled"].Value);
+				Assert.False(m_app.Controller.Options[off].Enabled);
+			}
 			setup.Dispose();
 		}
 
