@@ -124,7 +124,7 @@ namespace jalmeTix
 				if (index == 0)
 					return "None";
 				else
-					return Vision.Calibs[index].Name;
+					return Vision.get_Calibs(index).Name;
 			}
 			set
 			{
@@ -650,7 +650,7 @@ namespace jalmeTix
 			int calIndex = srcSeq.m_calIndex;
 			// The name is taken from the source's Vision.Calibs and resolved again by name through
 			// the Calibration setter.
-			Calibration = (calIndex == 0 ? "None" : srcSeq.Vision.Calibs[calIndex].Name);
+			Calibration = (calIndex == 0 ? "None" : srcSeq.Vision.get_Calibs(calIndex).Name);
 
 			if (Vision.OffLineMode || cam.CameraType == CNetworkCamera.ECameraType.CompactVision)
 			{
@@ -969,7 +969,7 @@ namespace jalmeTix
 			//          propValue, strValue, defaultValue, persistent, DDL, editStyle, charLimit
 
 			guiPropNumber = m_calIndex;
-			guiPropString = (guiPropNumber == 0) ? "None" : Vision.Calibs[guiPropNumber].Name;
+			guiPropString = (guiPropNumber == 0) ? "None" : Vision.get_Calibs(guiPropNumber).Name;
 			props.Create(TeltaVikProps.VP_CALIBRATION, "Calibration", TeltaVikHelpIDs.VPHID_CALIBRATION,
 						 m_calIndex, guiPropString, 0, true, CGUIProperty.EStyle.DropDown,
 						 CGUIProperty.EEditStyle.AlphaNumeric, 0, "");

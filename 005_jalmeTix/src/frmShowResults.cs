@@ -253,13 +253,13 @@ namespace jalmeTix
 			int cr = visionObject.Sequence.CalIndex;
 			// Index 0 counts as no calibration, and the short-circuit keeps Calibs from being
 			// indexed when CalIndex is zero or negative.
-			if (cr > 0 && visionObject.Vision.Calibs[cr].CalComplete) 
+			if (cr > 0 && visionObject.Vision.get_Calibs(cr).CalComplete) 
 			{
 				isCal = true;
 				// Camera coordinates need only a complete calibration, while robot coordinates
 				// also need a non-Standalone orientation, so isRobotCal is never true without
 				// isCal.
-				if (m_visionObject.Vision.Calibs[visionObject.Sequence.CalIndex].CameraOrientation != CCalib.ECameraOrientation.Standalone)
+				if (m_visionObject.Vision.get_Calibs(visionObject.Sequence.CalIndex).CameraOrientation != CCalib.ECameraOrientation.Standalone)
 				{
 					isRobotCal = true;
 				}

@@ -421,13 +421,13 @@ namespace jalmeTix
 			// units but no values. Camera values need a completed calibration. Robot values need
 			// any orientation other than Standalone.
 			if (sequenceIndex > 0) {
-				if (m_vision.Calibs[sequenceIndex].CameraOrientation != CCalib.ECameraOrientation.Standalone) {
+				if (m_vision.get_Calibs(sequenceIndex).CameraOrientation != CCalib.ECameraOrientation.Standalone) {
 					bRobot = true;
 				}
 				else {
 					bRobot = false;
 				}
-				if (m_vision.Calibs[sequenceIndex].CalComplete) {
+				if (m_vision.get_Calibs(sequenceIndex).CalComplete) {
 					bCamera = true;
 				}
 				else {

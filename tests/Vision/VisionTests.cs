@@ -158,6 +158,42 @@ namespace VisionTests
 			}
 		}
 
+		// Calibration with the robot: a fixed downward camera's nine marks (50 pixels apart) are taught where the robot
+		// was jogged to over each mark (10 mm apart, in the teach order: the middle row right to left); the calibration
+		// gives 0.2 mm a pixel, its data goes to the camera, and a sequence using it reads its marks in robot coordinates.
+		[Fact]
+		public void FixedDownwardCalibrationGivesRobotCoordinates()
+		{
+			using (var camera = new SmartCamera.Camera())
+			using (var closer = new Timer { Interval = 200 })
+			{
+				camera.Start();
+				CVision vision = NewVision(false);
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
+				closer.Start();
+				CVisionSequence marks = vision.CreateSequence("Marks", "");
+				CCalib calib = vision.CreateCalib("Cal1");
+				calib.CameraOrientation = CCalib.ECameraOrientation.FixedDownward;
+				for (int i = 0; i < 9; i++)
+				{
+					marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));
+					calib[i + 1].X = 10 * (i / 3 == 1 ? 2 - i % 3 : i % 3);
+					calib[i + 1].Y = 20 - 10 * (i / 3);
+				}
+				calib.PointsTaught = true;
+				calib.SaveCalPoints();
+				calib.TargetSequence = "Marks";
+
+				Assert.True(calib.RunCalibration());
+				Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
+				calib.SendCalData();
+				marks.Calibration = "Cal1";
+				Assert.Equal(0, vision.RunSequence(1, "Marks"));
+				Assert.Equal(new[] { 20.0, 10.0 }, new[] { Math.Round(marks[6].get_RobotX(1), 3), Math.Round(marks[6].get_RobotY(1), 3) });
+			}
+		}
+
 		// A camera that needs a newer host than this one is refused.
 		[Fact]
 		public void CameraNeedingNewerHostIsRefused()

@@ -27,14 +27,14 @@ namespace SmartCamera
             Snapshot = 36, GetNetParms = 37, SetNetParms = 38, FileExists = 40, ArmStrobe = 41, SetTimeDate = 42, GetDontCarePixels = 44,
             GetDiags = 43, SetDontCarePixels = 45, SendVideo2 = 49, GetChannelParms = 51, GetFileTime = 54, SendVideo3 = 63;
         // Property codes it uses; every other code is kept and given back as it was sent.
-        internal const int P_ABORTONFAIL = 100, P_ACCEPT = 200, P_CAPTION = 5000, P_CENTERX = 5500, P_CENTERY = 5600, P_EDGETHRESHOLD = 6800,
+        internal const int P_ABORTONFAIL = 100, P_ACCEPT = 200, P_CAPTION = 5000, P_CALIBRATION = 2700, P_CENTERX = 5500, P_CENTERY = 5600, P_EDGETHRESHOLD = 6800,
             P_EDGETYPE = 6900, P_FOUNDCOLOR = 7800, P_GRAPHICS = 8100, P_MAXAREA = 9700, P_MINAREA = 10200, P_MODELOK = 10900,
             P_MODELORGX = 11100, P_MODELORGY = 11200, P_MWIN = 11300, P_MWHEIGHT = 11400, P_MWLEFT = 11500, P_MWTOP = 11600, P_MWWIDTH = 11700,
             P_NUMTOFIND = 12000, P_POLARITY = 15100, P_RADIUS = 15200, P_SWHEIGHT = 20200, P_SWLEFT = 20300, P_SWTOP = 20400, P_SWWIDTH = 20500,
             P_SIZETOFIND = 21700, P_THRESHOLDCOLOR = 23200, P_THRESHOLDHIGH = 23300, P_THRESHOLDLOW = 23400, P_SWIN = 30400, P_SETNAME = 30500;
         // Its own error codes: no such sequence/object, command not known, another project, no model.
         public const int ErrName = 20010, ErrCommand = 20011, ErrProject = 20002, ErrModel = 20012;
-        // Names of the properties a project file (.vis) holds, for the codes above.
+        // Names of the properties a project file (.vis) holds, for the codes above (a point's X and Y: its window's corner).
         static readonly Dictionary<string, int> VisNames = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase) {
             { "AbortSeqOnFail", P_ABORTONFAIL }, { "Accept", P_ACCEPT }, { "Caption", P_CAPTION }, { "CenterX", P_CENTERX }, { "CenterY", P_CENTERY },
             { "EdgeThreshold", P_EDGETHRESHOLD }, { "EdgeType", P_EDGETYPE }, { "FoundColor", P_FOUNDCOLOR }, { "Graphics", P_GRAPHICS },
@@ -42,7 +42,8 @@ namespace SmartCamera
             { "ModelWinHeight", P_MWHEIGHT }, { "ModelWinLeft", P_MWLEFT }, { "ModelWinTop", P_MWTOP }, { "ModelWinWidth", P_MWWIDTH },
             { "NumberToFind", P_NUMTOFIND }, { "Polarity", P_POLARITY }, { "Radius", P_RADIUS }, { "SearchWinHeight", P_SWHEIGHT },
             { "SearchWinLeft", P_SWLEFT }, { "SearchWinTop", P_SWTOP }, { "SearchWinWidth", P_SWWIDTH }, { "SizeToFind", P_SIZETOFIND },
-            { "ThresholdColor", P_THRESHOLDCOLOR }, { "ThresholdHigh", P_THRESHOLDHIGH }, { "ThresholdLow", P_THRESHOLDLOW } };
+            { "ThresholdColor", P_THRESHOLDCOLOR }, { "ThresholdHigh", P_THRESHOLDHIGH }, { "ThresholdLow", P_THRESHOLDLOW },
+            { "X", P_SWLEFT }, { "Y", P_SWTOP } };
 
         internal class Item
         {
@@ -185,6 +186,14 @@ namespace SmartCamera
         internal static double D(string s) => double.Parse(s, CultureInfo.InvariantCulture);
 
         Item Seq(string name) => m_sequences.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
+        /// <summary>The data of the calibration the object's sequence uses (its Calibration property), or null.</summary>
+        internal byte[] CalData(Item o)
+        {
+            Item seq = m_sequences.Find(s => s.Objects.Contains(o));
+            string cal = seq != null && seq.Props.TryGetValue(P_CALIBRATION, out string v) ? v : "";
+            return (int.TryParse(cal, out int n) ? n > 0 && n <= m_calibs.Count ? m_calibs[n - 1] : null
+                : m_calibs.Find(c => string.Equals(c.Name, cal, StringComparison.OrdinalIgnoreCase)))?.CalData;
+        }
         static Item Obj(Item seq, string name) => seq?.Objects.Find(o => string.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase));
         // A VSet/VGet target: a calibration by number, or a sequence or else a calibration by name, or one of the sequence's
         // objects ("0": the sequence or calibration).
@@ -395,8 +404,8 @@ namespace SmartCamera
         }
 
         /// <summary>
-        /// Loads the project file put as \userdisk\ProjectN\*.vis ("key=value" lines; SequenceN/Name, SequenceN/StepM/Name and
-        /// ObjectType, and the properties by name) and, unless told not to, the models put as {sequence}_{object}.mdl.
+        /// Loads the project file put as \userdisk\ProjectN\*.vis ("key=value" lines; CalibN/Name, SequenceN/Name and Calibration,
+        /// SequenceN/StepM/Name and ObjectType, and the properties by name) and, unless told not to, the models put as {sequence}_{object}.mdl.
         /// </summary>
         bool LoadProjectFile(string project, bool noLoadModels)
         {
@@ -410,11 +419,15 @@ namespace SmartCamera
                 if (eq > 0) values[line.Substring(0, eq)] = line.Substring(eq + 1).TrimEnd('\r').Replace(@"\n", "\n").Replace(@"\\", @"\");
             }
             m_sequences.Clear();
+            m_calibs.Clear();
             int Count(string key) => values.TryGetValue(key, out string v) ? int.Parse(v) : 0;
+            for (int c = 1; c <= Count("CalibCount"); c++)
+                m_calibs.Add(new Item { Name = values["Calib" + c + "/Name"] });
             for (int s = 1; s <= Count("SequenceCount"); s++)
             {
                 string sect = "Sequence" + s + "/";
                 Item seq = CreateSequence(values[sect + "Name"]);
+                if (values.TryGetValue(sect + "Calibration", out string cal)) seq.Props[P_CALIBRATION] = cal;
                 for (int m = 1; m <= Count(sect + "StepCount"); m++)
                 {
                     string step = sect + "Step" + m + "/";

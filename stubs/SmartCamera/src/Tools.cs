@@ -75,6 +75,14 @@ namespace SmartCamera
             o.Cycles++;
             if (found) o.Found++;
             if (!found || !Fields.TryGetValue(o.Type, out int[] fields)) return lines;
+            byte[] cal = cam.CalData(o);
+            for (int i = o.Type == PolarType || o.Type == PointType || o.Type == LineType ? 0 : 1; cal != null && fields[3] >= 0 && i < lines.Count; i++)
+            {
+                string[] v = lines[i].Split(',');
+                double[] w = World(cal, D(v[fields[0]]), D(v[fields[1]]));
+                for (int k = 0; k < 4; k++) v[fields[3 + k]] = F(w[k]);
+                lines[i] = string.Join(",", v);
+            }
             string[] first = lines[o.Type == PolarType || o.Type == PointType || o.Type == LineType ? 0 : 1].Split(',');
             void Keep(int quantity, double value)
             {
@@ -85,6 +93,25 @@ namespace SmartCamera
                 if (fields[i] >= 0) Keep(Quantities[i], D(first[fields[i]]));
             Keep(S_TIME, watch.ElapsedMilliseconds);
             return lines;
+        }
+
+        /// <summary>
+        /// Camera and robot X, Y of a pixel by a calibration's data: the camera's coordinates are the two surface fits
+        /// (coefficient tables at bytes 920 and 2072, 12 x 12, terms x^(i-1) y^(j-1) for i + j <= 4), the robot's the
+        /// 3 x 3 link matrix (bytes 48-119) times (camera x, camera y, 1).
+        /// </summary>
+        static double[] World(byte[] cal, double x, double y)
+        {
+            double Fit(int at)
+            {
+                double z = 0;
+                for (int j = 1; j <= 3; j++)
+                    for (int i = 1; i <= 4 - j; i++) z += BitConverter.ToDouble(cal, at + 8 * (12 * j + i)) * Math.Pow(x, i - 1) * Math.Pow(y, j - 1);
+                return z;
+            }
+            double cx = Fit(920), cy = Fit(2072);
+            double Link(int row) => BitConverter.ToDouble(cal, 48 + 24 * row) * cx + BitConverter.ToDouble(cal, 56 + 24 * row) * cy + BitConverter.ToDouble(cal, 64 + 24 * row);
+            return new[] { cx, cy, Link(0), Link(1) };
         }
 
         /// <summary>A statistic of the object's runs for a VGet code (null: not a statistic, or never measured).</summary>

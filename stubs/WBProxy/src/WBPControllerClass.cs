@@ -336,7 +336,7 @@ namespace WBPROXYLib
         public int SpelGetHOFS(int MnpNo, out object JointPls) => GetObj("HOFS" + MnpNo, out JointPls);
         public int SpelSetHOFS(int MnpNo, object JointPls) => Put("HOFS" + MnpNo, JointPls);
 
-        // ---- robot configuration: any model name is taken; the robot moves as the one type it reports, Cartesian (2) ----
+        // ---- robot configuration: any model name is taken; the robot moves as the one type it reports, Cartesian (2), of four joints ----
         public int SpelSetManipulator(int MnpNo, string MnpModelName, string MnpName, string MnpSirialNo, int IgnoreAmp) =>
             MnpNo < 1 || MnpNo > 16 ? VController.ErrArg : Do(() => V.Mnp[MnpNo] = new object[] { MnpModelName, MnpName, MnpSirialNo, 2 });
         public int SpelGetManipulator(int MnpNo, out string MnpModelName, out string MnpName, out string MnpSirialNo, out int Type)
@@ -355,7 +355,7 @@ namespace WBPROXYLib
             MnpInfo = ms.ToArray();
             return 0;
         }
-        public int SpelGetJointExist(int MnpNo, out int JointFlg) { JointFlg = Val("Joints" + MnpNo, 0, 0x3F); return Robot(MnpNo); }
+        public int SpelGetJointExist(int MnpNo, out int JointFlg) { JointFlg = Val("Joints" + MnpNo, 0, 0x0F); return Robot(MnpNo); }
         public int SpelSetJointExist(int MnpNo, int JointFlg) => Put("Joints" + MnpNo, JointFlg);
         public int SpelGetDefaultArch(int MnpNo, out object Flg) { Flg = null; return VController.ErrNoModel; }
         public int SpelGetDefaultHORDR(int MnpNo, out object Step) { Step = null; return VController.ErrNoModel; }
