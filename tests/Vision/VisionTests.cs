@@ -128,32 +128,13 @@ namespace VisionTests
 			using (var camera = new SmartCamera.Camera())
 			using (var closer = new Timer { Interval = 200 })
 			{
-				camera.Start();
-				CVision vision = NewVision(false);
-				Assert.True(vision.NetworkCameras[1].Connect(true, false));
-				// A refusal or a lost step is told in a message box; it is closed when it shows.
-				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
-				closer.Start();
-				CVisionSequence marks = vision.CreateSequence("Marks", "");
+				CVision vision = CameraVision(camera, closer);
 				CCalib calib = vision.CreateCalib("Cal1");
 				// The camera takes the calibration's settings by its name.
 				calib.CameraOrientation = CCalib.ECameraOrientation.FixedDownward;
 				Assert.Equal(CCalib.ECameraOrientation.FixedDownward, calib.CameraOrientation);
 				calib.CameraOrientation = CCalib.ECameraOrientation.Standalone;
-				for (int i = 0; i < 9; i++)
-				{
-					marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));
-					calib[i + 1].X = 10 * (i % 3);
-					calib[i + 1].Y = 20 - 10 * (i / 3);
-					calib[i + 1].Defined = true;
-				}
-				calib.PointsTaught = true;
-				calib.SaveCalPoints();
-				calib.TargetSequence = "Marks";
-
-				Assert.True(calib.RunCalibration());
-				Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
-				calib.SendCalData();
+				NineMarksCalibrated(vision, calib, i => i % 3);
 				Assert.True(vision.NetworkCameras[1].Connected);
 			}
 		}
@@ -167,31 +148,46 @@ namespace VisionTests
 			using (var camera = new SmartCamera.Camera())
 			using (var closer = new Timer { Interval = 200 })
 			{
-				camera.Start();
-				CVision vision = NewVision(false);
-				Assert.True(vision.NetworkCameras[1].Connect(true, false));
-				closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
-				closer.Start();
-				CVisionSequence marks = vision.CreateSequence("Marks", "");
+				CVision vision = CameraVision(camera, closer);
 				CCalib calib = vision.CreateCalib("Cal1");
 				calib.CameraOrientation = CCalib.ECameraOrientation.FixedDownward;
-				for (int i = 0; i < 9; i++)
-				{
-					marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));
-					calib[i + 1].X = 10 * (i / 3 == 1 ? 2 - i % 3 : i % 3);
-					calib[i + 1].Y = 20 - 10 * (i / 3);
-				}
-				calib.PointsTaught = true;
-				calib.SaveCalPoints();
-				calib.TargetSequence = "Marks";
-
-				Assert.True(calib.RunCalibration());
-				Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
-				calib.SendCalData();
+				CVisionSequence marks = NineMarksCalibrated(vision, calib, i => i / 3 == 1 ? 2 - i % 3 : i % 3);
 				marks.Calibration = "Cal1";
 				Assert.Equal(0, vision.RunSequence(1, "Marks"));
 				Assert.Equal(new[] { 20.0, 10.0 }, new[] { Math.Round(marks[6].get_RobotX(1), 3), Math.Round(marks[6].get_RobotY(1), 3) });
 			}
+		}
+
+		// The vision connected to the camera; a refusal or a lost step is told in a message box, closed when it shows.
+		CVision CameraVision(SmartCamera.Camera camera, Timer closer)
+		{
+			camera.Start();
+			CVision vision = NewVision(false);
+			Assert.True(vision.NetworkCameras[1].Connect(true, false));
+			closer.Tick += (s, e) => { foreach (Form f in new System.Collections.ArrayList(Application.OpenForms)) f.Close(); };
+			closer.Start();
+			return vision;
+		}
+
+		// The sequence "Marks" of nine points 50 pixels apart, taught 10 mm apart (column of the i-th point taught),
+		// calibrated to 0.2 mm a pixel and the data sent to the camera.
+		static CVisionSequence NineMarksCalibrated(CVision vision, CCalib calib, Func<int, int> column)
+		{
+			CVisionSequence marks = vision.CreateSequence("Marks", "");
+			for (int i = 0; i < 9; i++)
+			{
+				marks.CreateObject(EObjectTypes.V_POINT).UpdateSearchWin(new CVisWindow(100 + 50 * (i % 3), 100 + 50 * (i / 3), 1, 1));
+				calib[i + 1].X = 10 * column(i);
+				calib[i + 1].Y = 20 - 10 * (i / 3);
+				calib[i + 1].Defined = true;
+			}
+			calib.PointsTaught = true;
+			calib.SaveCalPoints();
+			calib.TargetSequence = "Marks";
+			Assert.True(calib.RunCalibration());
+			Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
+			calib.SendCalData();
+			return marks;
 		}
 
 		// A camera that needs a newer host than this one is refused.
