@@ -80,6 +80,12 @@ namespace beldaTo
 				if (m_tasksRunning != wasRunning)
 					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new CController.ControllerEventArgs
 						{ EventID = m_tasksRunning ? CController.EControllerEvent.TasksRunning : CController.EControllerEvent.AllTasksStopped });
+				// Likewise that the tasks were paused or go on again.
+				bool wasPaused = m_paused;
+				m_paused = Array.Exists(m_taskData, t => t.Status == ETaskStatus.Pause);
+				if (m_paused != wasPaused)
+					AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new CController.ControllerEventArgs
+						{ EventID = m_paused ? CController.EControllerEvent.Pause : CController.EControllerEvent.Continue });
 			}
 			fields = @params.Split(',');
 			if ((eventID != 4 && eventID != 5 && eventID != 9) || fields.Length < 4)
@@ -171,7 +177,7 @@ namespace beldaTo
 		/// Reads the details of each task that has a state: Int32 status, type, function ID and
 		/// line number, Int64 UTC FILETIME start time, then the name (code page 1252) to the end.
 		/// </summary>
-		private int GetTaskStatus()
+		public int GetTaskStatus()
 		{
 			int ret = 0;
 			object data = null;

@@ -490,7 +490,7 @@ namespace beldaTo
             // Returns the buttons to the idle state. Start and program selection come back only
             // under local control, and output goes read-only again. This is also where a wait
             // cursor from Start or Stop is reset to default.
-            case CController.EControllerEvent.None:
+            case CController.EControllerEvent.AllTasksStopped:
             case CController.EControllerEvent.AutoTeachChanged:
                 // Just update button states
                 btnStop.Enabled = false;
@@ -507,26 +507,20 @@ namespace beldaTo
                 ecCore.SetCursor(System.Windows.Forms.Cursors.Default);
                 break;
 
-            case CController.EControllerEvent.AllTasksStopped:
-                break;
-
-            case CController.EControllerEvent.DisconnectDetected:
+            case CController.EControllerEvent.Pause:
                 btnPause.Enabled = false;
-                // Continue is allowed after a disconnect only with the safeguard closed, no error,
+                // Continue is allowed after a pause only with the safeguard closed, no error,
                 // and local control.
                 btnContinue.Enabled = (!AppMain.Controller.SafeguardOn &&
                     !AppMain.Controller.ErrorOn && AppMain.Controller.ControlDevice == CController.EControlDevice.Local);
                 break;
 
-            case CController.EControllerEvent.Pause:
+            case CController.EControllerEvent.Continue:
                 if (AppMain.Controller.ControlDevice == CController.EControlDevice.Local)
                 {
                     btnPause.Enabled = true;
                     btnContinue.Enabled = false;
                 }
-                break;
-
-            case CController.EControllerEvent.Continue:
                 break;
 
             case CController.EControllerEvent.SystemError:
@@ -543,12 +537,12 @@ namespace beldaTo
             case CController.EControllerEvent.ProjectChanged:
                 break;
 
-            case CController.EControllerEvent.SpeedFactorChange:
+            case CController.EControllerEvent.SafeguardOpened:
                 UpdateStatusBar();
                 btnContinue.Enabled = false;
                 break;
 
-            case CController.EControllerEvent.SafeguardOpened:
+            case CController.EControllerEvent.SafeguardClosed:
                 UpdateStatusBar();
                 // Don't allow continue if stop key is pressed while safeguard is still open
                 if (AppMain.Controller.ControlDevice == CController.EControlDevice.Local)
@@ -559,7 +553,7 @@ namespace beldaTo
                 }
                 break;
 
-            case CController.EControllerEvent.SafeguardClosed:
+            case CController.EControllerEvent.TasksRunning:
                 // Stop is enabled for every control device. Pause is enabled only for local
                 // control.
                 btnStop.Enabled = true;
@@ -570,9 +564,6 @@ namespace beldaTo
                 // Mark time to check network cameras so app is not so busy that
                 // it constantly checks cameras (this slows everything down to much)
                 m_connectNetWorkCamerasNow = true;
-                break;
-
-            case CController.EControllerEvent.TasksRunning:
                 break;
 
             case CController.EControllerEvent.MotorOn:
@@ -1052,8 +1043,8 @@ namespace beldaTo
             {
                 btnStart.Enabled = false;
                 btnStop.Enabled = true;
-                btnPause.Enabled = AppMain.Controller.Paused;
-                btnContinue.Enabled = !AppMain.Controller.Paused;
+                btnPause.Enabled = !AppMain.Controller.Paused;
+                btnContinue.Enabled = AppMain.Controller.Paused;
                 btnStart.Enabled = false;
                 btnRobotMgr.Enabled = false;
                 lblProgram.Enabled = false;
@@ -1427,7 +1418,7 @@ namespace beldaTo
                     // than 300 passes means at least about 3 s (301 × 10) between periodic camera
                     // refreshes.
                     delayCount = delayCount + 1;
-                    // m_connectNetWorkCamerasNow is set on SafeguardClosed. It forces a refresh on
+                    // m_connectNetWorkCamerasNow is set when tasks start. It forces a refresh on
                     // the next pass instead of waiting for the counter.
                     if (delayCount > 300 || m_connectNetWorkCamerasNow)
                     {

@@ -423,23 +423,20 @@ namespace beldaTo
             {
                 switch (e.EventID)
                 {
-                    case CController.EControllerEvent.None: Set2None(); break;
-                    case CController.EControllerEvent.Pause: Set2Pause(); break;
-                    case CController.EControllerEvent.Continue: Set2Continue(); break;
-                    case CController.EControllerEvent.SafeguardClosed: Set2SafeguardClosed(); break;
-                    case CController.EControllerEvent.SafeguardOpened: Set2SafeguardOpened(); break;
-                    case CController.EControllerEvent.DisconnectDetected: Set2DisconnectDetected(); break;
-                    case CController.EControllerEvent.SystemError: break;
-                    case CController.EControllerEvent.SpeedFactorChange: Set2SpeedFactorChange(); break;
-                    case CController.EControllerEvent.AllTasksStopped: break;
-                    // TaskAborted is handled the same way as Continue, so a task abort only
+                    case CController.EControllerEvent.AllTasksStopped: Set2None(); break;
+                    case CController.EControllerEvent.Continue: Set2Pause(); break;
+                    case CController.EControllerEvent.SystemError: Set2Continue(); break;
+                    case CController.EControllerEvent.TasksRunning: Set2SafeguardClosed(); break;
+                    case CController.EControllerEvent.SafeguardClosed: Set2SafeguardOpened(); break;
+                    case CController.EControllerEvent.Pause: Set2DisconnectDetected(); break;
+                    case CController.EControllerEvent.SafeguardOpened: Set2SpeedFactorChange(); break;
+                    // TaskAborted is handled the same way as a system error, so a task abort only
                     // disables the Continue button.
                     case CController.EControllerEvent.Breakpoint: break;
                     case CController.EControllerEvent.TaskAborted: Set2Continue(); break;
                     case CController.EControllerEvent.TaskFinished: break;
                     case CController.EControllerEvent.PowerHigh: break;
                     case CController.EControllerEvent.PowerLow: break;
-                    case CController.EControllerEvent.TasksRunning: break;
                 }
             }
         }
@@ -449,7 +446,7 @@ namespace beldaTo
             if (AppMain.Controller.ControlDevice == CController.EControlDevice.Rcs)
             {
                 btnPause.Enabled = false;
-                // After a disconnect under RCS control, Continue is allowed only when neither the
+                // After a pause under RCS control, Continue is allowed only when neither the
                 // safeguard nor an error is on.
                 btnContinue.Enabled = AppMain.Controller.SafeguardOn == false && AppMain.Controller.ErrorOn == false;
                 btnResume.Enabled = false;
@@ -678,15 +675,24 @@ namespace beldaTo
                 CController.STaskData task = AppMain.Controller[i <= 16 ? i : i + 240];
                 System.Data.DataRow row = m_dataTable.Rows[i - 1];
                 bool ended = task.Status == CController.ETaskStatus.Quit;
+                // Only a value that changed is written, so the grid is not redrawn on every update.
+                Action<string, string> set = (col, val) => { if (!Equals(row[col], val)) row[col] = val; };
 
-                row["Name"] = ended ? "" : task.Name;
-                row["Status"] = AppMain.Controller.GetTaskStatusName(task.Status);
-                row["Type"] = ended ? "" : AppMain.Controller.GetTaskTypeName(task.Type);
-                row["Line"] = ended ? "" : task.LineNumber.ToString();
-                row["Function"] = ended ? "" : AppMain.Parser.GetFuncName(task.FuncID);
-                row["Program"] = ended ? "" : AppMain.Parser.GetFileName(task.FuncID);
-                row["Start"] = ended ? "" : task.StartTime.ToString("G");
+                set("Name", ended ? "" : task.Name);
+                set("Status", AppMain.Controller.GetTaskStatusName(task.Status));
+                set("Type", ended ? "" : AppMain.Controller.GetTaskTypeName(task.Type));
+                set("Line", ended ? "" : task.LineNumber.ToString());
+                set("Function", ended ? "" : AppMain.Parser.GetFuncName(task.FuncID));
+                set("Program", ended ? "" : AppMain.Parser.GetFileName(task.FuncID));
+                set("Start", ended ? "" : task.StartTime.ToString("G"));
             }
+        }
+
+        // The main loop's update: the tasks' states as the controller has them now.
+        public new void Update()
+        {
+            AppMain.Controller.GetTaskStatus();
+            UpdateTaskRows();
         }
 
         // --------------------------------------------------------------------------

@@ -118,6 +118,9 @@ namespace Controller003Tests
 			App.Controller.Shutdown();
 			new WBPControllerClass().SpelRemManipulator(1);
 			App.Project.DeleteProject(Path.Combine(Dir, "Cell"));
+			// The windows it opened (the robot manager) go with it, so no later test activates them.
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+				f.Dispose();
 			App.MainForm.Dispose();
 			m_answer.Dispose();
 			ecCore.InstanceMutex?.Close();

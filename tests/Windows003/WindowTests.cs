@@ -110,14 +110,23 @@ namespace Windows003Tests
 			return true;
 		}
 
-		// The project "Cell" with Prog built into the controller and its main running until it waits in sub1.
-		void RunProgram()
+		// The project "Cell" with the program built into the controller.
+		void BuildProject(string prog)
 		{
 			string path = Path.Combine(m_dir, "Cell");
 			Assert.True(CProject.CreateProject(m_app, "", path, "Cell", ""));
-			File.WriteAllText(Path.Combine(path, "Main.prg"), Prog);
+			File.WriteAllText(Path.Combine(path, "Main.prg"), prog);
 			Assert.Equal(0, m_app.Project.Open(path + "\\Cell.sprj"));
 			Assert.True(m_app.Project.Build(false));
+		}
+
+		// A main that starts a second task printing in a loop.
+		const string Looping = "Function main\r\n  Xqt worker\r\nFend\r\nFunction worker\r\n  Do\r\n    Print \"tick\"\r\n    Wait 0.2\r\n  Loop\r\nFend\r\n";
+
+		// Prog built into the controller and its main running until it waits in sub1.
+		void RunProgram()
+		{
+			BuildProject(Prog);
 			string reply = "";
 			Assert.Equal(0, m_app.Controller.ExecSPELCmd("Xqt main", ref reply, false, false, 5000));
 			Assert.True(Until(() => m_app.Controller.ExecSPELCmd("Print gCount", ref reply, false, false, 5000) == 0 && reply.Trim() == "5"));
@@ -261,6 +270,66 @@ namespace Windows003Tests
 				Assert.False(m_app.Controller.Options[off].Enabled);
 			}
 			setup.Dispose();
+		}
+
+		[Fact]
+		public void OperatorWindowStartsPausesContinuesAndStopsMain()
+		{
+			BuildProject(Looping);
+			// Each button is pressed once the window shows what the press before should give:
+			// Start; Pause once the tasks print; Continue once paused; Stop once going on; then close.
+			string[] presses = { "btnStart", "btnPause", "btnContinue", "btnStop", null };
+			int step = 0;
+			DateTime end = DateTime.Now.AddSeconds(30);
+			m_onModal = f =>
+			{
+				if (f.GetType().Name != "frmOperator")
+					return false;
+				Func<string, bool> on = name => ((Button)Field(f, name)).Enabled;
+				AxProgEditLibSh.AxProgedit text = (AxProgEditLibSh.AxProgedit)Field(f, "txtRun");
+				bool ready = step == 0 ? on("btnStart")
+					: step == 1 ? on("btnStop") && on("btnPause") && !on("btnStart") && Enumerable.Range(0, text.GetLineCount() + 1).Any(i => text.GetLine(i) == "tick")
+					: step == 2 ? on("btnContinue") && !on("btnPause")
+					: step == 3 ? on("btnPause") && !on("btnContinue")
+					: on("btnStart") && !on("btnStop") && !m_app.Controller.TasksRunning;
+				if (ready && presses[step] != null)
+				{
+					Button b = (Button)Field(f, presses[step++]);
+					f.BeginInvoke((Action)(() => b.PerformClick()));
+				}
+				else if (ready || DateTime.Now > end)
+				{
+					m_app.Controller.StopAllTasks();
+					f.BeginInvoke((Action)(() => f.Close()));
+				}
+				return true;
+			};
+			m_app.OperatorWindow.ShowDialog();
+			Assert.Equal(4, step);
+			Assert.False(m_app.Controller.TasksRunning);
+			Assert.Empty(m_messages);
+		}
+
+		[Fact]
+		public void TaskManagerListsAndHaltsTheRunningTasks()
+		{
+			BuildProject(Looping);
+			m_app.TaskManager.Show(m_app.MainForm, 0);
+			Form w = Window("frmTaskManager");
+			Infragistics.Win.UltraWinGrid.UltraGrid grid = (Infragistics.Win.UltraWinGrid.UltraGrid)Field(w, "dgTasks");
+			System.Data.DataTable rows = (System.Data.DataTable)Field(w, "m_dataTable");
+			Assert.Equal(0, m_app.Controller.StartTask("main"));
+			// As the main loop updates it.
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return (string)rows.Rows[1]["Name"] == "worker" && (string)rows.Rows[1]["Function"] == "worker"; }));
+			Assert.Equal(m_app.Controller.GetTaskStatusName(CController.ETaskStatus.Run), rows.Rows[1]["Status"]);
+			Assert.InRange(int.Parse((string)rows.Rows[1]["Line"]), 5, 8);
+
+			grid.ActiveRow = grid.Rows[1];
+			((Button)Field(w, "btnHalt")).PerformClick();
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return (string)rows.Rows[1]["Status"] == m_app.Controller.GetTaskStatusName(CController.ETaskStatus.Halt); }));
+			((Button)Field(w, "btnStop")).PerformClick();
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return rows.Rows.Cast<System.Data.DataRow>().All(r => (string)r["Name"] == ""); }));
+			Assert.Empty(m_messages);
 		}
 
 		static IEnumerable<Button> Buttons(Control c) => c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons));

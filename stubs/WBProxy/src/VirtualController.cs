@@ -2,7 +2,7 @@
 // WBPControllerClass connected to it, keeping its state in memory (I/O, memory I/O, robot, points, variables, tasks,
 // settings) and its files in a folder (WBPControllerClass.DataFolder; "\Mounted Volume\X" maps to DataFolder\X).
 // It runs a small command subset (Print, Motor/Power, Go/Move/Jump, Home, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
-// assignment, Wait, Call, Xqt, Reset, the robot settings and point commands of the robot manager, the port settings of
+// assignment, Wait, Call, Xqt, Reset, Do ... Loop, the robot settings and point commands of the robot manager, the port settings of
 // the controller setup; statements joined by ";") from the command interface and, line by line, in the functions of the
 // imported program (.obj, else .prg), where the GUI builder statements also run (GShow/GShowDialog/GClose form,
 // GSet form[.control].property[(index)], value, GGet ..., var, MsgBox prompt[, flags[, title[, var]]], InputBox prompt, title,
@@ -680,6 +680,7 @@ namespace WBPROXYLib
                 fr.Locals[i].Set("", Eval(Regex.Replace(vs[i].Item1, @"^ByRef\s+", "", RegexOptions.IgnoreCase), c));
             }
             lock (c.Frames) c.Frames.Add(fr);
+            var loops = new Stack<int>();
             for (int i = f.Start + 1; i < f.End; i++)
             {
                 fr.Line = i + 1;
@@ -691,7 +692,11 @@ namespace WBPROXYLib
                     c.T.Gate.WaitOne();
                 }
                 if (c.Abort || c.T != null && c.T.Abort) throw new SpelError(ErrAbort);
-                Line(StripComment(f.Lines[i]), c);
+                // Do ... Loop repeats the lines between them until the task is stopped.
+                string ln = StripComment(f.Lines[i]).Trim();
+                if (ln.Equals("Do", StringComparison.OrdinalIgnoreCase)) loops.Push(i);
+                else if (ln.Equals("Loop", StringComparison.OrdinalIgnoreCase) && loops.Count > 0) i = loops.Peek();
+                else Line(ln, c);
             }
             lock (c.Frames) c.Frames.Remove(fr);
         }
