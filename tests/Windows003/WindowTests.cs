@@ -332,6 +332,32 @@ namespace Windows003Tests
 			Assert.Empty(m_messages);
 		}
 
+		[Fact]
+		public void RunWindowStartsAFunctionWithTheParametersGiven()
+		{
+			BuildProject("Global Integer gCount\r\nFunction greet(count As Integer)\r\n  gCount = count\r\nFend\r\n");
+			m_app.RunWindow.Show(m_app.MainForm);
+			Form w = (Form)Field(m_app.RunWindow, "m_theForm");
+			((RadioButton)Field(w, "optFunction")).Checked = true;
+			m_app.RunWindow.UpdateFunctionList();
+			((ComboBox)Field(w, "cmbFunctions")).SelectedItem = "greet";
+			string declared = null;
+			m_onModal = f =>
+			{
+				if (f.GetType().Name != "frmRunParams")
+					return false;
+				declared = ((TextBox)Field(f, "txtDeclare")).Text;
+				((TextBox)Field(f, "txtParams")).Text = "3";
+				f.DialogResult = DialogResult.OK;
+				return true;
+			};
+			// The window is a child of the hidden main window, so its button is pressed by its handler.
+			w.GetType().GetMethod("btnStart_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(w, new object[] { null, EventArgs.Empty });
+			string reply = "";
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return m_app.Controller.ExecSPELCmd("Print gCount", ref reply, false, false, 5000) == 0 && reply.Trim() == "3"; }));
+			Assert.Equal("greet (count As Integer)", declared);
+		}
+
 		static IEnumerable<Button> Buttons(Control c) => c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons));
 	}
 }

@@ -708,6 +708,9 @@ namespace WBPROXYLib
         // 3 finished, 2 aborted (by an error or by Abort); detail the GUI task ID; "task,error".
         internal int StartTask(string name, int gui = 0, string prm = null)
         {
+            // A function started with its arguments: "name(arg, ...)".
+            var call = Regex.Match(name, @"^\s*(\w+)\s*\((.*)\)\s*$");
+            if (call.Success) { name = call.Groups[1].Value; prm = call.Groups[2].Value; }
             Func f;
             try { if (!Program.TryGetValue(name, out f)) return ErrNoFunc; } catch (SpelError e) { return e.Code; }
             VTask t; var c = new Ctx();
