@@ -58,8 +58,20 @@ namespace beldaTo
 				SpelIF.GUIBEvent += GUIBEvent;
 				SpelIF.TaskEvent += TaskEvent;
 				SpelIF.GUIBTaskEvent += GUIBTaskEvent;
+				SpelIF.SystemEvent += SystemEvent;
 			}
 			m_eventHandlersInit = init;
+		}
+
+		// A system event: 3 an error occurred or was reset, "True|False,error,robot,axis". The windows show its message.
+		private void SystemEvent(int eventID, string @params)
+		{
+			string[] fields = @params.Split(',');
+			AppMain.Debugger.LogMsg("System Event: " + eventID.ToString() + "," + @params);
+			if (eventID != 3 || !bool.Parse(fields[0]) || fields.Length < 4)
+				return;
+			AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new CController.ControllerEventArgs
+				{ EventID = CController.EControllerEvent.SystemError, ErrNum = int.Parse(fields[1]), RobotNumber = int.Parse(fields[2]), JointNumber = int.Parse(fields[3]) });
 		}
 
 		// A task changed state (eventID is its ETaskStatus). A breakpoint or halt gives

@@ -285,7 +285,7 @@ namespace beldaTo
         /// Reads an error history file: one entry a line, comma separated: date and time
         /// (yyyy/MM/dd HH:mm:ss), error number, function, line, task, robot, axis, code 1 and
         /// code 2; fields past the error number may be missing. first and last get the earliest and
-        /// latest times; an unreadable file gives an empty history.
+        /// latest times; an unreadable or empty file gives an empty history, first and last today.
         /// </summary>
         public static void ReadHistoryFile(string path, ref SErrHist[] history, ref DateTime first, ref DateTime last)
         {
@@ -310,6 +310,7 @@ namespace beldaTo
                 if (entries.Count == 0 || err.dateTime > last) last = err.dateTime;
                 entries.Add(err);
             }
+            if (entries.Count == 0) first = last = DateTime.Today;
             history = entries.ToArray();
         }
 

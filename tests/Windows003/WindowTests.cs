@@ -263,6 +263,67 @@ namespace Windows003Tests
 			setup.Dispose();
 		}
 
+		[Fact]
+		public void SystemHistoryOpensOnAControllerWithNoHistory()
+		{
+			// The virtual controller restarted: the errors of earlier tests are gone.
+			Assert.Equal(0, m_app.Controller.SpelIF.SpelResetVirtualController());
+			m_app.SystemHistory.Show(m_app.MainForm);
+			Form w = Window("frmSystemHistory");
+			Assert.Equal(DateTime.Today, ((DateTimePicker)Field(w, "dateTimeFrom")).Value);
+			Assert.Equal(0, ((System.Data.DataTable)Field(w, "m_dataTable")).Rows.Count);
+		}
+
+		[Fact]
+		public void IOLabelsSavedWithTheProjectServeAProgram()
+		{
+			string path = Path.Combine(m_dir, "Cell");
+			Assert.True(CProject.CreateProject(m_app, "", path, "Cell", ""));
+			File.WriteAllText(Path.Combine(path, "Main.prg"), "Function main\r\n  On GripClose\r\n  Wait Sw(PartPresent) = 0\r\nFend\r\n");
+			Assert.Equal(0, m_app.Project.Open(path + "\\Cell.sprj"));
+			m_app.Project.InputBitLabels.Add(new SIOLabel { Index = 3, Label = "PartPresent", Description = "" });
+			m_app.Project.OutputBitLabels.Add(new SIOLabel { Index = 5, Label = "GripClose", Description = "" });
+			Assert.True(m_app.Project.SaveIOLabels());
+			Assert.True(m_app.Project.Build(false));
+			string reply = "";
+			Assert.Equal(0, m_app.Controller.ExecSPELCmd("Xqt main", ref reply, false, false, 5000));
+			Assert.True(Until(() => m_app.Controller.ExecSPELCmd("Print Oport(5)", ref reply, false, false, 5000) == 0 && reply.Trim() == "1"));
+		}
+
+		[Fact]
+		public void UserErrorOfAProgramShowsItsMessage()
+		{
+			string path = Path.Combine(m_dir, "Cell");
+			Assert.True(CProject.CreateProject(m_app, "", path, "Cell", ""));
+			File.WriteAllText(Path.Combine(path, "Main.prg"), "Function main\r\n  Error 8000\r\nFend\r\n");
+			Assert.Equal(0, m_app.Project.Open(path + "\\Cell.sprj"));
+			// Entered in the user error editor and saved with the project.
+			m_app.UserErrorEditor.Show(m_app.MainForm);
+			// A child of the hidden main window: its Load is raised here, and the grid's cell change.
+			Form editor = (Form)Field(m_app.UserErrorEditor, "m_theForm");
+			editor.GetType().GetMethod("frmUserErrors_Load", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
+			System.Data.DataRow row = ((System.Data.DataTable)Field(editor, "m_dataTable")).Rows.Cast<System.Data.DataRow>().Single(r => (int)r["Error"] == 8000);
+			row["Label"] = "GripFail";
+			row["Message"] = "Gripper did not close";
+			editor.GetType().GetMethod("dgErrors_CellChange", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(editor, new object[] { null, null });
+			Assert.True(m_app.UserErrorEditor.Save());
+			Assert.True(m_app.Project.Build(false));
+			string reply = "";
+			List<string> shown = new List<string>();
+			m_onModal = f =>
+			{
+				if (f.GetType().Name != "MessageBoxForm")
+					return false;
+				shown.Add((string)Field(f, "msgbox_text"));
+				f.DialogResult = DialogResult.OK;
+				return true;
+			};
+			Assert.Equal(0, m_app.Controller.ExecSPELCmd("Xqt main", ref reply, false, false, 5000));
+			// A box shows the error's message (caption 19 formats it with the number).
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return shown.Contains(m_app.Controller.MakeErrMsg(8000)); }));
+			Assert.Equal("Gripper did not close", m_app.Controller.GetErrorMsg(8000));
+		}
+
 		static IEnumerable<Button> Buttons(Control c) => c.Controls.OfType<Button>().Concat(c.Controls.Cast<Control>().SelectMany(Buttons));
 	}
 }

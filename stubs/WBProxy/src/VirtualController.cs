@@ -2,13 +2,14 @@
 // WBPControllerClass connected to it, keeping its state in memory (I/O, memory I/O, robot, points, variables, tasks,
 // settings) and its files in a folder (WBPControllerClass.DataFolder; "\Mounted Volume\X" maps to DataFolder\X).
 // It runs a small command subset (Print, Motor/Power, Go/Move/Jump, Home, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
-// assignment, Wait, Call, Xqt, Reset, the robot settings and point commands of the robot manager, the port settings of
-// the controller setup; statements joined by ";") from the command interface and, line by line, in the functions of the
-// imported program (.obj, else .prg), where the GUI builder statements also run (GShow/GShowDialog/GClose form,
+// assignment, Wait, Call, Xqt, Reset, Error n (a user error's message from the project's UserErrors.dat), the robot
+// settings and point commands of the robot manager, the port settings of the controller setup; statements joined by
+// ";") from the command interface and, line by line, in the functions of the imported program (.obj, else .prg),
+// where the GUI builder statements also run (GShow/GShowDialog/GClose form,
 // GSet form[.control].property[(index)], value, GGet ..., var, MsgBox prompt[, flags[, title[, var]]], InputBox prompt, title,
 // default, var). A GUI builder event task gets its arguments as the function's parameters. The robot has six axes that move
 // as they are commanded (joint n = coordinate n, a pulse is one unit); its settings are kept per robot (Robot n selects one).
-// Events go out on a thread of their own, in order.
+// Events go out on a thread of their own, in order; a task's error also as a system event (3, "True,error,robot,axis").
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -266,7 +267,7 @@ namespace WBPROXYLib
             return r;
         }
 
-        // ---- expressions: numbers, "strings", variables and array elements, Sw/Oport/MemSw/Abs/Int, SFree(axis), HomeDef, XYLimDef,
+        // ---- expressions: numbers, "strings", variables and array elements, I/O labels (their port), Sw/Oport/MemSw/Abs/Int, SFree(axis), HomeDef, XYLimDef,
         // Arm/Tool/Ecp, TargetOK(point), + - * / Mod, comparisons, And/Or/Not ----
         sealed class Expr
         {
@@ -338,12 +339,32 @@ namespace WBPROXYLib
                     case "xylimdef": return vc.Defined("xylim", out _) ? -1.0 : 0.0;
                     case "arm": case "tool": case "ecp": return (double)vc.Current(s.ToLowerInvariant());
                 }
+                if (vc.FindVar(c, s) == null && args.Count == 0 && IOLabel(s) is int port) return (double)port;
                 var var = vc.FindVar(c, s) ?? throw new SpelError(ErrNoVar);
                 var val = var.Get(var.Key(args.Select(a => (int)Num(a)).ToArray()));
                 return var.TypeName == "String" ? (object)val : Num(val);
             }
         }
         internal object Eval(string s, Ctx c) => new Expr(this, c, s).All();
+
+        // The project's env files on the controller: key=value lines. An I/O label (IOLabels.dat "<Group>Labels/<Type>n/Label")
+        // stands for its port; a user error (UserErrors.dat "Labeln/Error") has its message.
+        static Dictionary<string, string> Env(string file)
+        {
+            var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase); var path = Path.Combine(ProjectDir, file);
+            if (File.Exists(path)) foreach (var l in File.ReadAllLines(path)) { int i = l.IndexOf('='); if (i > 0) d[l.Substring(0, i).Trim()] = l.Substring(i + 1); }
+            return d;
+        }
+        static int? IOLabel(string name)
+        {
+            var d = Env("IOLabels.dat"); var k = d.FirstOrDefault(x => x.Key.EndsWith("/Label", StringComparison.OrdinalIgnoreCase) && x.Value.Trim().Equals(name, StringComparison.OrdinalIgnoreCase)).Key;
+            return k != null && d.TryGetValue(k.Substring(0, k.Length - 5) + "Index", out var v) ? int.Parse(v) : (int?)null;
+        }
+        internal static string UserError(int code)
+        {
+            var d = Env("UserErrors.dat"); var k = d.FirstOrDefault(x => x.Key.EndsWith("/Error", StringComparison.OrdinalIgnoreCase) && x.Value.Trim() == code.ToString()).Key;
+            return k != null && d.TryGetValue(k.Substring(0, k.Length - 5) + "Message", out var m) ? m : null;
+        }
         int Int(string s, Ctx c) => (int)Num(Eval(s, c));
 
         internal double[] Point(string s, Ctx c)
@@ -450,6 +471,8 @@ namespace WBPROXYLib
                 case "xqt":
                     int e = StartTask(rest.Trim('"', ' ')); if (e != 0) throw new SpelError(e);
                     return;
+                case "error":
+                    throw new SpelError(Int(rest, c));
                 case "reset":
                     lock (Sync) { ErrCode = ErrJoint = 0; }
                     return;
@@ -721,7 +744,7 @@ namespace WBPROXYLib
                 if (gui != 0) Raise(x => x.OnGUIBTask(err == 0 ? 3 : 2, gui, $"{t.Id},{(err == ErrAbort ? 0 : err)}"));
                 lock (Sync) { Tasks[t.Id] = null; if (err != 0 && err != ErrAbort) { ErrCode = err; ErrHist.Add($"{Now:yyyy/MM/dd HH:mm:ss},{err},{at?.F.Name},{at?.Line ?? 0},{t.Id}"); } }
                 if (err == ErrAbort) TaskEvent(2, t.Id, t.Name);
-                else if (err != 0) TaskEvent(9, t.Id, $"{where},{err},0,0");
+                else if (err != 0) { Raise(x => x.OnSystem(3, $"True,{err},{Robot},0")); TaskEvent(9, t.Id, $"{where},{err},0,0"); }
                 else TaskEvent(3, t.Id, t.Name);
             }) { IsBackground = true, Name = "Task " + t.Id }.Start();
             return 0;

@@ -44,6 +44,7 @@ namespace WBPROXYLib
         internal void OnDisplay(int code, int detail, string msg) => DisplayEvent?.Invoke(code, detail, msg);
         internal void OnTask(int code, int detail, string msg) => TaskEvent?.Invoke(code, detail, msg);
         internal void OnRobot(int code, string msg) => RobotEvent?.Invoke(code, msg);
+        internal void OnSystem(int code, string msg) => SystemEvent?.Invoke(code, msg);
         internal void OnEndAsyncCmd(string msg) => EndAsyncCmdEvent?.Invoke(msg);
         internal void OnEndAsyncMotCmd(string msg) => EndAsyncMotCmdEvent?.Invoke(msg);
         internal void OnGUIB(string msg) => GUIBEvent?.Invoke(msg);
@@ -113,7 +114,7 @@ namespace WBPROXYLib
             lock (V.Sync) V.Clock = DateTime.FromFileTimeUtc(BitConverter.ToInt64(b, 0)).ToLocalTime() - DateTime.Now;
             return 0;
         }
-        public int SpelGetErrMsg(int ErrCode, int LangID, out string ErrMsg) => VController.Messages.TryGetValue(ErrCode, out ErrMsg) ? 0 : VController.ErrArg;
+        public int SpelGetErrMsg(int ErrCode, int LangID, out string ErrMsg) => VController.Messages.TryGetValue(ErrCode, out ErrMsg) || (ErrMsg = VController.UserError(ErrCode)) != null ? 0 : VController.ErrArg;
         public int SpelGetUsbSpeed(out int UsbSpeed) { UsbSpeed = Val("UsbSpeed", 0, 0); return 0; }
         public int SpelSetUsbSpeed(int UsbSpeed) => Put("UsbSpeed", UsbSpeed);
 
