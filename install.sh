@@ -26,7 +26,8 @@ reg install "MIVOLIX RC+ 5.0=$root"
 reg controller NumConnections=1 CurrConnection=1
 reg controller/connection1 Type=Virtual "Name=$name"
 # The robot models: "<common program files>\MivolixRC\EPR"; Mono has no common program files folder, so "\MivolixRC\EPR".
-mkdir -p /MivolixRC/EPR
+# Beside it "InitVC", the template a new virtual controller connection is made from (Setup > Communication, Add).
+mkdir -p /MivolixRC/EPR /MivolixRC/InitVC
 obj="C:\\MivolixRC50\\Simulator\\$name"
 for link in "$obj" "$obj\\Project" "$obj\\PCSystem" "$obj\\InitFileSrc.txt" "C:\\MivolixRC\\Virtual\\Mounted Volume"; do
   target="$PWD/${link//\\//}"

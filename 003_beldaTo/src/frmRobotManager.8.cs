@@ -577,19 +577,19 @@ namespace beldaTo
         }
 
         /// <summary>
-        /// Only sets the result and marks the form as closing. Any teaching happens where the
-        /// dialog result is handled.
+        /// Only marks the form as closing and sets the result (setting it closes the dialog at once,
+        /// so the closing mark comes first). Any teaching happens where the dialog result is handled.
         /// </summary>
         private void btnTeachPoint_Click(System.Object sender, System.EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
             m_closing = true;
+            this.DialogResult = DialogResult.OK;
         }
 
         private void btnCancel_Click(System.Object sender, System.EventArgs e)
         {
-            this.DialogResult = DialogResult.Cancel;
             m_closing = true;
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void dgPoints_AfterCellUpdate(System.Object sender, System.EventArgs e)
@@ -664,6 +664,26 @@ namespace beldaTo
             li = (beldaNor.SListItem)cmbTeachPoints.SelectedItem;
             dgPoints.ActiveRowIndex = li.Value;
             tabRobotManager.SelectedTab = tabRobotManager.Tabs[2];
+        }
+
+        /// <summary>
+        /// The chosen jog mode goes to the controller with the current local. Joint mode (1) names
+        /// the jog buttons after the joints (+X jogs as +J1, +Y as +J2, ... +W as +J6); the other
+        /// modes name them after the axes again.
+        /// </summary>
+        private void cmbJogMode_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        {
+            string[] axes = { "X", "Y", "Z", "U", "V", "W" };
+
+            Robot.JogMode = ((beldaNor.SListItem)cmbJogMode.SelectedItem).Value;
+            Robot.Controller.SetJogMode(Robot.JogMode, Robot.Local.CurrentLocal);
+            foreach (Button b in new Button[] { btnJogUp, btnJogDown, btnJogLeft, btnJogRight, btnJogZPlus, btnJogZMinus,
+                btnJogUPlus, btnJogUMinus, btnJogVPlus, btnJogVMinus, btnJogWPlus, btnJogWMinus })
+            {
+                int axis = b.Text.Length == 2 ? Array.IndexOf(axes, b.Text.Substring(1)) : int.Parse(b.Text.Substring(2)) - 1;
+                b.Text = b.Text.Substring(0, 1) + (Robot.JogMode == 1 ? "J" + (axis + 1) : axes[axis]);
+            }
+            AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.RobotMgrUpdatePosition);
         }
 
         /// <summary>

@@ -330,6 +330,7 @@ namespace beldaTo
 			btnHome.Click += new System.EventHandler(btnHome_Click);
 			btnReset.Click += new System.EventHandler(btnReset_Click);
 			btnMcal.Click += new System.EventHandler(btnMcal_Click);
+			cmbJogMode.SelectedIndexChanged += new System.EventHandler(cmbJogMode_SelectedIndexChanged);
 			cmbSpeed.SelectedIndexChanged += new System.EventHandler(cmbSpeed_SelectedIndexChanged);
 			cmbLocal.SelectedIndexChanged += new System.EventHandler(cmbLocal_SelectedIndexChanged);
 			cmbTool.SelectedIndexChanged += new System.EventHandler(cmbTool_SelectedIndexChanged);

@@ -181,6 +181,99 @@ namespace Controller003Tests
 			}
 		}
 
+		// Robot manager jog page: joint mode names the jog buttons after the joints; in local mode a medium step (the
+		// controller's own jog distance) goes along the chosen local's axes, and the position shows in that local.
+		[Fact]
+		public void MediumStepInLocalJogModeFollowsLocal()
+		{
+			m_p.Command("Motor On");
+			m_p.Command("Go XY(100, 0, 0, 0)");
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			ComboBox mode = ConnectedProgram.Field<beldaNor.ecComboBox>(f, "cmbJogMode"), local = ConnectedProgram.Field<beldaNor.ecComboBox>(f, "cmbLocal");
+			Action<int> jogMode = m => mode.SelectedItem = mode.Items.Cast<beldaNor.SListItem>().First(i => i.Value == m);
+			try
+			{
+				beldaNor.ecPointEditor locals = ConnectedProgram.Field<beldaNor.ecPointEditor>(f, "dgLocals");
+				beldaNor.CRobotPoint l1 = locals[0];
+				l1.Defined = true;
+				l1.X = 100;
+				l1.U = 90;
+				locals[0] = l1;
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveLocals"));
+				Button plusX = ConnectedProgram.Field<Button>(f, "btnJogLeft");
+				jogMode(1);
+				Assert.Equal("+J1", plusX.Text);
+				jogMode(3);
+				local.SelectedItem = 1;
+				ConnectedProgram.Field<RadioButton>(f, "optJogDistMedium").Checked = true;
+				var left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+				ConnectedProgram.Call(f, "btnJog_MouseDown", plusX, left);
+				ConnectedProgram.Call(f, "btnJog_MouseUp", plusX, left);
+				m_p.App.CmdQue.ProcessCmds();
+				float[] world = new float[13], inLocal = new float[13];
+				Assert.Equal(0, m_p.App.Controller.GetCurrPos(0, 0, world));
+				Assert.Equal(0, m_p.App.Controller.GetCurrPos(0, 1, inLocal));
+				Assert.Equal(new[] { 100.0, 1, 1, 0 }, new[] { world[0], world[1], inLocal[0], inLocal[1] }.Select(v => Math.Round(v, 3)));
+			}
+			finally
+			{
+				jogMode(0);
+				local.SelectedItem = 0;
+				m_p.Command("LocalClr 1");
+				f.Close();
+				m_p.Command("Motor Off");
+			}
+		}
+
+		// Tool wizard: the reference point taught from the wizard's robot manager (its jog page) at two U angles
+		// defines the tool on the controller.
+		[Fact]
+		public void ToolWizardDefinesToolFromTwoTaughtPoints()
+		{
+			m_p.Command("Motor On");
+			string[] at = { "Go XY(10, 0, 0, 0)", "Go XY(20, -10, 0, 90)" };
+			int taught = 0;
+			Form w = ConnectedProgram.Window("frmToolWizard", ("AppMain", m_p.App));
+			DateTime end = DateTime.Now.AddSeconds(30);
+			var steps = new Timer { Interval = 200 };
+			steps.Tick += (s, e) =>
+			{
+				if (Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"))
+					return;
+				Form rm = Application.OpenForms.OfType<frmRobotManager>().FirstOrDefault(x => x.Modal);
+				Form top = rm ?? w;
+				Button next = ConnectedProgram.Field<Button>(w, "btnNext"), teach = ConnectedProgram.Field<Button>(w, "btnTeach"), finish = ConnectedProgram.Field<Button>(w, "btnFinish");
+				Button click = rm != null ? ConnectedProgram.Field<Button>(rm, "btnTeachPoint") : finish.Enabled ? finish : teach.Enabled ? teach : next.Enabled ? next : null;
+				if (DateTime.Now > end)
+					top.DialogResult = DialogResult.Cancel;
+				if (DateTime.Now > end || click == null)
+					return;
+				if (rm != null)
+				{
+					// The point is taught once the robot manager shows its jog page.
+					if (!ConnectedProgram.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(rm, "tabRobotManager").SelectedTab.TabPage.Contains(ConnectedProgram.Field<Control>(rm, "gboxJogging")))
+						return;
+					m_p.Command(at[taught++ % 2]);
+				}
+				steps.Stop();
+				top.BeginInvoke((Action)(() => { steps.Start(); click.PerformClick(); }));
+			};
+			steps.Start();
+			try
+			{
+				Assert.Equal(DialogResult.OK, w.ShowDialog());
+				Assert.Equal(2, taught);
+				Assert.StartsWith("TLSET 1,XY(10,0,", m_p.Command("TLSET 1").Trim());
+			}
+			finally
+			{
+				steps.Dispose();
+				m_p.Command("TLCLR 1");
+				m_p.Command("Motor Off");
+			}
+		}
+
 		// Controller setup: the page opens on the virtual controller without a box; a TCP/IP port saved reads back.
 		[Fact]
 		public void NetworkPortSavedInSetupReadsBack()

@@ -27,7 +27,7 @@ namespace Infragistics.Win.UltraWinTabStrip
             var tabs = owner.Tabs.List;
             var r = new Rectangle[tabs.Count];
             int x = 2;
-            for (int i = 0; i < tabs.Count; i++)
+            foreach (int i in Enumerable.Range(0, tabs.Count).OrderBy(i => tabs[i].Position))
             {
                 if (!tabs[i].Visible) continue;
                 int w = tabs[i].FixedWidth > 0 ? tabs[i].FixedWidth : owner.TabSize.Width > 0 ? owner.TabSize.Width
@@ -93,6 +93,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private bool visible = true, enabled = true;
         private int fixedWidth;
         internal UltraTabControl Control;
+        internal int Position;
         public UltraTab() { }
         public string Key { get; set; }
         public string Text { get => text; set { text = value; Control?.Relayout(); } }
@@ -101,12 +102,13 @@ namespace Infragistics.Win.UltraWinTabControl
         public bool Visible { get => visible; set { visible = value; Control?.Relayout(); } }
         public bool Enabled { get => enabled; set { enabled = value; Control?.Relayout(); } }
         public int FixedWidth { get => fixedWidth; set { fixedWidth = value; Control?.Relayout(); } }
-        /// <summary>Moves this tab next to another one.</summary>
+        /// <summary>Shows this tab next to another one in the header row; its index in Tabs stays.</summary>
         public void Reposition(UltraTab tab, RelativePosition position)
         {
-            var list = Control.Tabs.List;
-            list.Remove(this);
-            list.Insert(list.IndexOf(tab) + (position == RelativePosition.After ? 1 : 0), this);
+            var order = Control.Tabs.List.OrderBy(t => t.Position).ToList();
+            order.Remove(this);
+            order.Insert(order.IndexOf(tab) + (position == RelativePosition.After ? 1 : 0), this);
+            for (int i = 0; i < order.Count; i++) order[i].Position = i;
             Control.Relayout();
         }
     }
@@ -115,7 +117,7 @@ namespace Infragistics.Win.UltraWinTabControl
     {
         private readonly UltraTabControl owner;
         internal UltraTabsCollection(UltraTabControl owner) : base(t => t.Key) { this.owner = owner; }
-        internal override void Inserted(UltraTab item) { item.Control = owner; owner.TabAdded(item); }
+        internal override void Inserted(UltraTab item) { item.Control = owner; item.Position = Count; owner.TabAdded(item); }
     }
 
     public class UltraTabPageControl : Panel { public UltraTabPageControl() { } }

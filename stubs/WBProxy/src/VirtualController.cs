@@ -133,6 +133,8 @@ namespace WBPROXYLib
                 if (!restart) { Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); RobotSet = new Dictionary<string, double[]>(); Preserved = new List<Var>(); }
                 Points = new Dictionary<int, double[]>(); Labels = new Dictionary<int, string>(); Robot = 1;
                 if (!restart) Settings["setcom1"] = new object[] { "9600,8,1,N,CRLF,NONE,NONE,0" };
+                // Step jog distances of jog groups 0 (short), 1 (medium) and 2 (long), one per joint; group 3 jogs continuously.
+                if (!restart) for (int g = 0; g < 3; g++) Settings["JogRate" + g] = new object[] { Enumerable.Repeat(new[] { 0.1, 1, 10 }[g], 6).ToArray() };
                 Globals = new List<Var>(); Funcs = null; Tasks = new VTask[33]; BPs = new HashSet<long>(); ErrHist = new List<string>();
                 jogAxis = -1;
             }
@@ -570,6 +572,8 @@ namespace WBPROXYLib
                     v = d.Item5.Length == 0 ? (args.Count == 2 ? Point(args[1].Item1, c) : throw new SpelError(ErrSyntax)) : Values(args.Skip(1), d.Item5, c);
                     lock (Sync) RobotSet[list + n] = v;
                 }
+                // A definition set or cleared is a robot parameter change (robot event 3) to the connected programs.
+                if (kw == d.Item2 || args.Count > 1) Raise(x => x.OnRobot(3, d.Item1.ToUpperInvariant()));
                 return true;
             }
             if (Singles.TryGetValue(kw, out var counts))
@@ -786,7 +790,7 @@ namespace WBPROXYLib
             {
                 if (cmd == 1) { jogAxis = code / 2; jogDir = code % 2 == 0 ? 1 : -1; jogT = DateTime.Now; return 0; }
                 Settings.TryGetValue("JogRate" + JogGroup, out var rate);
-                Pos[code / 2] += (code % 2 == 0 ? 1 : -1) * (rate == null ? 0 : ((double[])rate[0])[code / 2]);
+                Move(code / 2, (code % 2 == 0 ? 1 : -1) * (rate == null ? 0 : ((double[])rate[0])[code / 2]));
             }
             Raise(x => x.OnEndAsyncMotCmd($"0,0,{code / 2 + 1}"), client);
             return 0;
@@ -798,9 +802,27 @@ namespace WBPROXYLib
             {
                 if (jogAxis < 0) return;
                 var now = DateTime.Now;
-                Pos[jogAxis] += jogDir * 10 * (SpeedLevel + 1) * (now - jogT).TotalSeconds;
+                Move(jogAxis, jogDir * 10 * (SpeedLevel + 1) * (now - jogT).TotalSeconds);
                 jogT = now;
             }
+        }
+        // In jog mode 3 (local) X and Y go along the jog local's axes, turned by its U about Z.
+        void Move(int axis, double d)
+        {
+            var mode = Settings.TryGetValue("JogMode", out var m) ? m : new object[] { 0, 0 };
+            if (axis > 1 || (int)mode[0] != 3 || !RobotSet.TryGetValue($"{Robot}/local/{mode[1]}", out var l)) { Pos[axis] += d; return; }
+            double a = l[3] * Math.PI / 180;
+            Pos[0] += d * (axis == 0 ? Math.Cos(a) : -Math.Sin(a));
+            Pos[1] += d * (axis == 0 ? Math.Sin(a) : Math.Cos(a));
+        }
+        // A world position in local n's coordinates (none for local 0 or an undefined one).
+        internal double[] InLocal(double[] p, int n)
+        {
+            double[] l;
+            lock (Sync) if (!RobotSet.TryGetValue($"{Robot}/local/{n}", out l)) return p;
+            double a = -l[3] * Math.PI / 180, x = p[0] - l[0], y = p[1] - l[1];
+            p[0] = x * Math.Cos(a) - y * Math.Sin(a); p[1] = x * Math.Sin(a) + y * Math.Cos(a); p[2] -= l[2]; p[3] -= l[3];
+            return p;
         }
         internal bool StopJog() { Advance(); lock (Sync) { bool was = jogAxis >= 0; jogAxis = -1; return was; } }
 

@@ -307,8 +307,8 @@ namespace WBPROXYLib
         }
 
         // ---- robot: position, jog, speed ----
-        public int SpelGetCurrPos(int DispMode, int LocalNo, out object PositionInfo) { PositionInfo = V.Position(11); return 0; }
-        public int SpelGetCurrPos2(int DispMode, int LocalNo, ref object PositionInfo) { PositionInfo = V.Position(19); return 0; }
+        public int SpelGetCurrPos(int DispMode, int LocalNo, out object PositionInfo) { PositionInfo = DispMode == 0 ? V.InLocal(V.Position(11), LocalNo) : V.Position(11); return 0; }
+        public int SpelGetCurrPos2(int DispMode, int LocalNo, ref object PositionInfo) { PositionInfo = DispMode == 0 ? V.InLocal(V.Position(19), LocalNo) : V.Position(19); return 0; }
         public int SpelGetRealPos(int DispMode, int LocalNo, ref object PositionInfo) => SpelGetCurrPos2(DispMode, LocalNo, ref PositionInfo);
         /// <summary>The virtual robot carries no load, so its torque is 0.</summary>
         public int SpelGetRealTorque(int JointNo, ref double Torque) { Torque = 0; return 0; }
