@@ -188,6 +188,8 @@ namespace beldaTo
 			Box(ultraTabPageControl14, out gboxPlanes);
 			Put(gboxPlanes, lblPlanes = new ecLabel(), 16, 20, 444, 32);
 			Put(gboxPlanes, dgPlanes = new ecPointEditor(), 16, 56, 444, 194);
+			// Locals, tools, ECPs and planes are numbered from 1: editor row i - 1 shows number i.
+			foreach (ecPointEditor g in new[] { dgLocals, dgTools, dgECPs, dgPlanes }) g.FirstPointNumber = 1;
 
 			// Weight
 			Box(ultraTabPageControl9, out gboxWeight);
