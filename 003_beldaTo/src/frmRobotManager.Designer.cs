@@ -188,6 +188,8 @@ namespace beldaTo
 			Box(ultraTabPageControl14, out gboxPlanes);
 			Put(gboxPlanes, lblPlanes = new ecLabel(), 16, 20, 444, 32);
 			Put(gboxPlanes, dgPlanes = new ecPointEditor(), 16, 56, 444, 194);
+			// Locals, tools, ECPs and planes are numbered from 1: editor row i - 1 shows number i.
+			foreach (ecPointEditor g in new[] { dgLocals, dgTools, dgECPs, dgPlanes }) g.FirstPointNumber = 1;
 
 			// Weight
 			Box(ultraTabPageControl9, out gboxWeight);
@@ -330,6 +332,7 @@ namespace beldaTo
 			btnHome.Click += new System.EventHandler(btnHome_Click);
 			btnReset.Click += new System.EventHandler(btnReset_Click);
 			btnMcal.Click += new System.EventHandler(btnMcal_Click);
+			cmbJogMode.SelectedIndexChanged += new System.EventHandler(cmbJogMode_SelectedIndexChanged);
 			cmbSpeed.SelectedIndexChanged += new System.EventHandler(cmbSpeed_SelectedIndexChanged);
 			cmbLocal.SelectedIndexChanged += new System.EventHandler(cmbLocal_SelectedIndexChanged);
 			cmbTool.SelectedIndexChanged += new System.EventHandler(cmbTool_SelectedIndexChanged);
