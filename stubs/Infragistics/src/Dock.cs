@@ -281,8 +281,8 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>Where unpinned tabs would sit; the docking area shows its own tab instead, so this stays empty.</summary>
     public class UnpinnedTabArea : Control { public UltraDockManager Owner { get; set; } }
 
-    /// <summary>Host of flown-out panes; the docking area opens in place instead, so this stays empty.</summary>
-    public class AutoHideControl : Control { public UltraDockManager Owner { get; set; } }
+    /// <summary>Host of flown-out panes; the docking area opens in place instead, so this stays empty and hidden.</summary>
+    public class AutoHideControl : Control { public AutoHideControl() { Visible = false; } public UltraDockManager Owner { get; set; } }
 }
 
 namespace Infragistics.Win.UltraWinStatusBar
