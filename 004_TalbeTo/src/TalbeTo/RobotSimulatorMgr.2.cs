@@ -601,6 +601,7 @@ namespace TalbeTo
 			{
 				m_pSimulatorForm.PlaybackControlSetMaxTime(pInfo->m_dblEndTime, pInfo->m_dblSampleTime, pInfo->lfSamplingDataLength);
 				m_pSimulatorForm.PlaybackControlSetSamplingValueText(pInfo->m_dblSampleTime);
+				m_pSimulatorForm.PlaybackControlSetIsFilename(pInfo->m_dblEndTime > 0d);
 			}
 			if (GetSimulatorMode() == SimulatorMode.Playback)
 			{

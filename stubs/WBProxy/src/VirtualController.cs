@@ -804,6 +804,19 @@ namespace WBPROXYLib
         }
         internal bool StopJog() { Advance(); lock (Sync) { bool was = jogAxis >= 0; jogAxis = -1; return was; } }
 
+        // Motion log: while recording, every RecordPeriod ms a line "<time ms> <six joints>" goes to "<file>_<robot>.jpos".
+        const int RecordPeriod = 50;
+        Timer recorder;
+        internal void Record(string file)
+        {
+            lock (Sync) { recorder?.Dispose(); recorder = null; }
+            if (file == null) return;
+            string path = file + "_" + Robot + ".jpos";
+            File.WriteAllText(path, "");
+            int n = 0;
+            lock (Sync) recorder = new Timer(_ => { lock (Sync) File.AppendAllText(path, string.Join(" ", new[] { (double)n++ * RecordPeriod }.Concat(Position(6)).Select(v => v.ToString(CultureInfo.InvariantCulture))) + Environment.NewLine); }, null, 0, RecordPeriod);
+        }
+
         internal double[] Position(int n)
         {
             Advance();

@@ -522,7 +522,7 @@ namespace WBPROXYLib
         public int SpelSimSetCollisionDetection(int MnpNo, int JointNo) => Do(() => { V.ErrCode = VController.ErrCollision; V.ErrJoint = JointNo; });
         public int SpelSimSetPlaybackFile(string FileName) => Put("PlaybackFile", FileName);
         public int SpelSimResetPlaybackFile() { lock (V.Sync) V.Settings.Remove("PlaybackFile"); return 0; }
-        public int SpelSimSetPlaybackRecord(int RecordMode) => Put("PlaybackRecord", RecordMode);
+        public int SpelSimSetPlaybackRecord(int RecordMode) { Put("PlaybackRecord", RecordMode); V.Record(RecordMode != 0 ? Val<string>("PlaybackFile", 0, null) : null); return 0; }
         public int SpelSimGetPlaybackRecord(out int RecordMode) { RecordMode = Val("PlaybackRecord", 0, 0); return 0; }
 
         // ---- replies to a task's GUI requests: kept per task ----
