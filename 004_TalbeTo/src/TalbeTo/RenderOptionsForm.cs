@@ -291,8 +291,9 @@ namespace TalbeTo
 		private void OnRenderOptionsFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// Only a close started by the user is turned into a hide, so the same instance and its
-			// check box state can be shown again; shutdown and owner closes still dispose it.
-			if (e.CloseReason == CloseReason.UserClosing)
+			// check box state can be shown again; shutdown and owner closes still dispose it. Shown
+			// modally, the close itself only hides it (cancelling it would leave its owner disabled).
+			if (e.CloseReason == CloseReason.UserClosing && !Modal)
 			{
 				e.Cancel = true;
 				Hide();
