@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinDock;
 using Microsoft.Win32;
 using RobotWorld;
 using SimulatorLib;
@@ -124,6 +127,81 @@ namespace SimulatorTests
 				}
 				Assert.False(pInfo->bIsPlaying);
 				Assert.Equal(100d, pInfo->m_dblCurrentTime);
+			}
+		}
+
+		// With Record on, the controller writes the motion log the simulator named, which then
+		// loads for playback.
+		[Fact]
+		public void RecordedMotionLoadsAsLog()
+		{
+			using (RobotSimulatorMgr mgr = Connect(new RobotSimulatorMgr()))
+			{
+				mgr.ProjectOpen(Path.Combine(m_projectDir, "Project.sprj"), null);
+				mgr.SetPlaybackFilename("Rec", false);
+				Assert.Equal(0, mgr.SetPlaybackRecordingFlag(true));
+				System.Threading.Thread.Sleep(300);
+				Assert.Equal(0, mgr.SetPlaybackRecordingFlag(false));
+				mgr.SetPlaybackFilename("Rec", false);
+				PLAYBACK_INFO* pInfo = mgr.GetCurrentPlaybackInfo();
+				Assert.Equal(50d, pInfo->m_dblSampleTime);
+				Assert.True(pInfo->m_dblEndTime >= 100d);
+			}
+		}
+
+		// The simulator window as Tools > Simulator shows it, in the main window.
+		static Form ShowWindow(RobotSimulatorMgr mgr, Form parent)
+		{
+			beldaNor.CCaptions.File = Path.Combine(Core003.Ui.Repo(), "003_beldaTo", "res", "captions");
+			beldaNor.CCaptions.Initialize();
+			parent.Show();
+			mgr.SimulatorFormShow(EFormExecType.AllFunction, parent, true);
+			Application.DoEvents();
+			return parent.MdiChildren[0];
+		}
+
+		// The docked panes fill the window as laid out: the object tree's pane is what shows all
+		// down the left side (nothing covers its lower part).
+		[Fact]
+		public void TreePaneShowsDownTheLeftSide()
+		{
+			using (Form parent = new Form { IsMdiContainer = true })
+			using (RobotSimulatorMgr mgr = new RobotSimulatorMgr())
+			{
+				Form form = ShowWindow(mgr, parent);
+				for (int y = 40; y < form.ClientSize.Height - 5; y += 20)
+				{
+					Assert.IsType<WindowDockingArea>(form.GetChildAtPoint(new Point(20, y), GetChildAtPointSkip.Invisible));
+				}
+			}
+		}
+
+		// Closing the render options (the view choices) gives the program back, enabled.
+		[Fact]
+		public void RenderOptionsCloseLeavesProgramEnabled()
+		{
+			using (Form parent = new Form { IsMdiContainer = true })
+			using (RobotSimulatorMgr mgr = new RobotSimulatorMgr())
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				RobotSimulatorForm form = (RobotSimulatorForm)ShowWindow(mgr, parent);
+				int closes = 0;
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms)
+					{
+						if (f is RenderOptionsForm && f.Visible)
+						{
+							if (++closes > 50) f.Dispose(); else f.Close();
+							return;
+						}
+					}
+				};
+				timer.Start();
+				form.GetRenderButton().PerformClick();
+				timer.Stop();
+				Assert.InRange(closes, 1, 50);
+				Assert.True(parent.Enabled);
 			}
 		}
 
