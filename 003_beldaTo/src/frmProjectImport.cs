@@ -2579,7 +2579,7 @@ namespace beldaTo
 		{
 			if (m_loading) return;
 			// Keeps only the drive letter and colon, for example "C:\" becomes "C:", so the root
-			// becomes "C:\MivolixRC50".
+			// becomes the install folder on that drive, e.g. "C:\MivolixRC50".
 			m_currDrive = cmbDrives.Drive.Substring(0, 2);
 			projectList.RootDir = m_currDrive + m_currAppDir;
 		}
@@ -2598,7 +2598,7 @@ namespace beldaTo
 			switch (m_srcProjectType)
 			{
 				case 1:	// EPSONRC
-					m_currAppDir = @"\MivolixRC50";
+					m_currAppDir = ecCore.AppDir;
 					projectList.ProjectFileExtension = "sprj";
 					break;
 
@@ -2768,7 +2768,8 @@ namespace beldaTo
 						string name = Path.GetFileName(file);
 						bool projectFile = string.Compare(Path.GetFileNameWithoutExtension(name), m_srcProjectName, true) == 0
 							&& (string.Compare(Path.GetExtension(name), ".sprj", true) == 0 || string.Compare(Path.GetExtension(name), ".wsp", true) == 0);
-						if (projectFile || chkEntireProject.Checked || chkListFiles.CheckedItems.Contains(name)
+						// The file list is filled only on the files page; a project imported without it is imported whole.
+						if (projectFile || chkEntireProject.Checked || chkListFiles.Items.Count == 0 || chkListFiles.CheckedItems.Contains(name)
 							|| (chkIOLabels.Checked && string.Compare(name, "IOLabels.dat", true) == 0)
 							|| (chkUserErrors.Checked && string.Compare(name, "UserErrors.dat", true) == 0))
 						{
@@ -2830,7 +2831,7 @@ namespace beldaTo
 		{
 			if (m_loading) return;
 			m_currDestDrive = cmbDestDrive.Drive.Substring(0, 2);
-			destProjectList.RootDir = m_currDestDrive + @"\MivolixRC50";
+			destProjectList.RootDir = m_currDestDrive + ecCore.AppDir;
 		}
 
 		private void destProjectList_Click(object sender, System.EventArgs e)

@@ -561,6 +561,15 @@ namespace ActiveX
                 box.Font = textFont;
             box.SelectAll();
             box.SelectionFont = textFont;
+            // Mono keeps the old line layout for the caret after a font change over the text (a click past a
+            // line's end then types on the next line, or fails): the text is read back in as RTF to lay it out anew.
+            int length = box.TextLength;
+            box.Rtf = box.Rtf;
+            if (box.TextLength > length)
+            {
+                box.Select(length, box.TextLength - length);
+                box.SelectedText = "";
+            }
             box.Select(ss, sl);
             busy--;
             margin.Invalidate();
