@@ -183,6 +183,38 @@ namespace Project003Tests
 			}
 		}
 
+		// Project > Import of a project on the PC: the install folder's projects are listed and the one chosen comes in whole.
+		[Fact]
+		public void ImportedProjectComesInWithItsFiles()
+		{
+			string src = Path.Combine(m_dir, "Projects", "Cell");
+			Assert.True(CProject.CreateProject(m_app, "", src, "Cell", ""));
+			File.WriteAllText(Path.Combine(src, "Pick.prg"), Good.Replace("main", "pick"));
+			Assert.Equal(0, m_app.Project.Open(src + "\\Cell.sprj"));
+			m_app.Project.AddProgramFile("Pick", false);
+			m_app.Project.Close(true);
+			using (var frm = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo.frmProjectImport"), true))
+			{
+				frm.GetType().GetField("AppMain").SetValue(frm, m_app);
+				frm.Show();
+				Func<string, Control> find = name => frm.Controls.Find(name, true)[0];
+				Action<string> click = name => frm.GetType().GetMethod(name + "_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+				((RadioButton)find("optPC")).Checked = true;
+				click("btnNext");
+				TreeView source = (TreeView)find("projectList").Controls.Find("treeProjects", true)[0];
+				source.SelectedNode = source.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Cell");
+				click("btnNext");
+				TreeView dest = (TreeView)find("destProjectList").Controls.Find("treeProjects", true)[0];
+				dest.SelectedNode = dest.Nodes[0];
+				find("txtProjectName").Text = "Cell2";
+				click("btnNext");
+				click("btnImport");
+			}
+			Assert.Equal("Cell2", m_app.Project.Name);
+			Assert.Equal(new[] { "Main", "Pick" }, m_app.Project.ProgramFiles.Select(f => f.Name));
+			Assert.True(File.Exists(Path.Combine(m_dir, "Projects", "Cell2", "Pick.prg")));
+		}
+
 		[Fact]
 		public void StepHaltsTaskAtNextLineAndEndReleasesEditor()
 		{
