@@ -452,11 +452,18 @@ namespace beldaTo
 			return ret;
 		}
 
-		// A robot parameter changed on the controller: the robot's data is read again when next shown.
+		// A robot parameter changed on the controller: the robot's data is read again when next shown, and
+		// the windows get the controller event of its name (TLSET: TlsetChanged, LOCAL: LocalChanged, ...).
+		// The tools are read at once: the robot manager's tools page shows them without reading.
 		public void ProcessRobotParameterChange(string parameter)
 		{
 			AppMain.Debugger.LogMsg("Robot parameter changed: " + parameter);
 			AppMain.Robot.ResetDataRcvd();
+			if (Enum.TryParse(parameter + "Changed", true, out EControllerEvent changed))
+			{
+				AppMain.Robot.Tool.Read();
+				AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new ControllerEventArgs { EventID = changed });
+			}
 		}
 	}
 }

@@ -72,7 +72,8 @@ namespace beldaTo
 
 			// Jog and teach
 			p = ultraTabPageControl2;
-			Put(p, gboxJogging = new ecGroupBox(), 8, 4, 392, 232);
+			// The jog group holds the jog distances too: the point-teaching modes size their page to its bottom.
+			Put(p, gboxJogging = new ecGroupBox(), 8, 4, 392, 310);
 			Put(gboxJogging, lblMode = new ecLabel(), 8, 20, 60, 16);
 			Put(gboxJogging, cmbJogMode = new ecComboBox(), 72, 16, 100, 21);
 			Put(gboxJogging, lblSpeed = new ecLabel(), 184, 20, 56, 16);
@@ -101,7 +102,7 @@ namespace beldaTo
 				jogButtons[i].MouseDown += new MouseEventHandler(btnJog_MouseDown);
 				jogButtons[i].MouseUp += new MouseEventHandler(btnJog_MouseUp);
 			}
-			Put(p, gboxJogDist = new ecGroupBox(), 8, 240, 392, 72);
+			Put(gboxJogging, gboxJogDist = new ecGroupBox(), 0, 236, 392, 72);
 			ecRadioButton[] optJogDist = {
 				Put(gboxJogDist, optJogDistContinuous = new ecRadioButton(), 8, 16, 92, 20), Put(gboxJogDist, optJogDistLong = new ecRadioButton(), 104, 16, 92, 20),
 				Put(gboxJogDist, optJogDistMedium = new ecRadioButton(), 200, 16, 92, 20), Put(gboxJogDist, optJogDistShort = new ecRadioButton(), 296, 16, 88, 20) };
@@ -294,13 +295,14 @@ namespace beldaTo
 			tabRobotManager.SharedControlsPage = ultraTabSharedControlsPage1;
 
 			// The form: the tab control, and the prompt and buttons that only the point-teaching
-			// modes show (frmRobotManager_Load places them).
-			Put(this, tabRobotManager, 4, 4, 600, 470);
+			// modes show (frmRobotManager_Load places them). Those modes narrow the tab control by
+			// the 78 of its tab column, so it is that much wider than its pages' 600.
+			Put(this, tabRobotManager, 4, 4, 678, 470);
 			Put(this, lblPrompt = new ecLabel(), 4, 478, 600, 32).Visible = false;
 			Put(this, btnTeachPoint = new ecButton(), 200, 514, 96, 26).Visible = false;
 			Put(this, btnCancel = new ecButton(), 304, 514, 96, 26, "Cancel").Visible = false;
 			btnCancel.CaptionID = 2;
-			ClientSize = new Size(608, 478);
+			ClientSize = new Size(686, 478);
 			KeyPreview = true;
 			foreach (FieldInfo f in GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
 				if (f.GetValue(this) is Control c) c.Name = f.Name;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -237,6 +238,7 @@ namespace Controller003Tests
 			m_p.Command("Motor On");
 			string[] at = { "Go XY(10, 0, 0, 0)", "Go XY(20, -10, 0, 90)" };
 			int taught = 0;
+			bool whole = true;
 			Form w = ConnectedProgram.Window("frmToolWizard", ("AppMain", m_p.App));
 			DateTime end = DateTime.Now.AddSeconds(30);
 			var steps = new Timer { Interval = 200 };
@@ -257,6 +259,8 @@ namespace Controller003Tests
 					// The point is taught once the robot manager shows its jog page.
 					if (!ConnectedProgram.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(rm, "tabRobotManager").SelectedTab.TabPage.Contains(ConnectedProgram.Field<Control>(rm, "gboxJogging")))
 						return;
+					// The teaching window shows its position and jog distances whole.
+					whole &= new[] { "gboxCurrPos", "gboxCurrArmOrient", "gboxJogDist" }.All(n => Whole(ConnectedProgram.Field<Control>(rm, n)));
 					m_p.Command(at[taught++ % 2]);
 				}
 				steps.Stop();
@@ -267,6 +271,7 @@ namespace Controller003Tests
 			{
 				Assert.Equal(DialogResult.OK, w.ShowDialog());
 				Assert.Equal(2, taught);
+				Assert.True(whole);
 				Assert.StartsWith("TLSET 1,XY(10,0,", m_p.Command("TLSET 1").Trim());
 			}
 			finally
@@ -274,6 +279,97 @@ namespace Controller003Tests
 				steps.Dispose();
 				m_p.Command("TLCLR 1");
 				m_p.Command("Motor Off");
+			}
+		}
+
+		// A control lies whole inside each of its parents' client areas, up to the form.
+		static bool Whole(Control c)
+		{
+			Rectangle r = c.RectangleToScreen(c.ClientRectangle);
+			for (Control p = c.Parent; p != null; p = p.Parent)
+				if (!p.RectangleToScreen(p.ClientRectangle).Contains(r))
+					return false;
+			return true;
+		}
+
+		// Robot manager: a tool defined on the controller (as the tool wizard defines it) shows on the open manager's
+		// tools page.
+		[Fact]
+		public void ToolDefinedOnControllerShowsOnToolsPage()
+		{
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			try
+			{
+				beldaNor.ecPointEditor tools = ConnectedProgram.Field<beldaNor.ecPointEditor>(f, "dgTools");
+				Assert.False(tools[1].Defined);
+				m_p.Command("TLSET 2, XY(3, 4, 0, 0)");
+				for (DateTime end = DateTime.Now.AddSeconds(10); !tools[1].Defined && DateTime.Now < end; System.Threading.Thread.Sleep(50))
+				{
+					Application.DoEvents();
+					m_p.App.CmdQue.ProcessCmds();
+				}
+				Assert.Equal(new[] { 3.0, 4.0 }, new[] { tools[1].X, tools[1].Y });
+			}
+			finally
+			{
+				m_p.Command("TLCLR 2");
+				f.Close();
+			}
+		}
+
+		// Controller alarms: Change on the controller page, pressed before a row is clicked, offers the battery's
+		// installation date.
+		[Fact]
+		public void AlarmChangeBeforeRowClickOpensEditor()
+		{
+			Form f = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo.frmControllerAlarms2"), m_p.App);
+			Exception thrown = null;
+			bool offered = false;
+			var answer = new Timer { Interval = 100 };
+			answer.Tick += (s, e) =>
+			{
+				foreach (frmControllerAlarmChange2 c in Application.OpenForms.OfType<frmControllerAlarmChange2>().Where(c => c.Modal).ToArray())
+				{
+					offered = c.InstallationDate != default(DateTime);
+					c.DialogResult = DialogResult.Cancel;
+				}
+			};
+			// The window's Shown handler runs its own loop: the steps come from a timer.
+			var steps = new Timer { Interval = 200 };
+			steps.Tick += (s, e) =>
+			{
+				if (!f.Visible)
+					return;
+				steps.Stop();
+				TreeView tree = ConnectedProgram.Field<TreeView>(f, "treeAlarms");
+				tree.SelectedNode = tree.Nodes["Controller"].Nodes["ControllerGeneral"];
+				answer.Start();
+				try { ConnectedProgram.Field<Button>(f, "btnChange").PerformClick(); }
+				catch (Exception x) { thrown = x; }
+				f.Close();
+			};
+			steps.Start();
+			var stop = new Timer { Interval = 20000 };
+			stop.Tick += (s, e) =>
+			{
+				stop.Stop();
+				f.GetType().GetField("m_close", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, true);
+				f.Close();
+			};
+			stop.Start();
+			try
+			{
+				f.ShowDialog();
+				Assert.Null(thrown);
+				Assert.True(offered);
+			}
+			finally
+			{
+				stop.Dispose();
+				steps.Dispose();
+				answer.Dispose();
+				f.Dispose();
 			}
 		}
 

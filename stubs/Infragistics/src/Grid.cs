@@ -468,8 +468,8 @@ namespace Infragistics.Win.UltraWinGrid
             base.DataSource = null;
             if (boundTable != table)
             {
-                if (boundTable != null) { boundTable.TableClearing -= TableClearing; boundTable.Columns.CollectionChanged -= ColumnsChanged; }
-                if ((boundTable = table) != null) { table.TableClearing += TableClearing; table.Columns.CollectionChanged += ColumnsChanged; }
+                if (boundTable != null) { boundTable.TableClearing -= TableClearing; boundTable.RowChanged -= TableRowChanged; boundTable.Columns.CollectionChanged -= ColumnsChanged; }
+                if ((boundTable = table) != null) { table.TableClearing += TableClearing; table.RowChanged += TableRowChanged; table.Columns.CollectionChanged += ColumnsChanged; }
             }
             if (!same)
             {
@@ -502,6 +502,13 @@ namespace Infragistics.Win.UltraWinGrid
             PendingValue = null;
             if (IsCurrentCellInEditMode) CancelEdit();
             CurrentCell = null;
+        }
+
+        // As the bound list's position, the first row of a grid without an active row becomes active when rows come
+        // (a refilled table shows its first row active); Mono's DataGridView leaves the current cell unset.
+        private void TableRowChanged(object sender, DataRowChangeEventArgs e)
+        {
+            if (e.Action == DataRowAction.Add && CurrentCell == null && base.Rows.Count > 0) ActiveRow = RowOf(base.Rows[0]);
         }
 
         // Columns added to the bound table become the band's columns, as the bound list reports them.
