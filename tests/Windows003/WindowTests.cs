@@ -320,15 +320,15 @@ namespace Windows003Tests
 			System.Data.DataTable rows = (System.Data.DataTable)Field(w, "m_dataTable");
 			Assert.Equal(0, m_app.Controller.StartTask("main"));
 			// As the main loop updates it.
-			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return (string)rows.Rows[1]["Name"] == "worker" && (string)rows.Rows[1]["Function"] == "worker"; }));
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return rows.Rows[1]["Name"] as string == "worker" && rows.Rows[1]["Function"] as string == "worker"; }));
 			Assert.Equal(m_app.Controller.GetTaskStatusName(CController.ETaskStatus.Run), rows.Rows[1]["Status"]);
 			Assert.InRange(int.Parse((string)rows.Rows[1]["Line"]), 5, 8);
 
 			grid.ActiveRow = grid.Rows[1];
 			((Button)Field(w, "btnHalt")).PerformClick();
-			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return (string)rows.Rows[1]["Status"] == m_app.Controller.GetTaskStatusName(CController.ETaskStatus.Halt); }));
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return rows.Rows[1]["Status"] as string == m_app.Controller.GetTaskStatusName(CController.ETaskStatus.Halt); }));
 			((Button)Field(w, "btnStop")).PerformClick();
-			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return rows.Rows.Cast<System.Data.DataRow>().All(r => (string)r["Name"] == ""); }));
+			Assert.True(Until(() => { m_app.ProcessCmdsAndUpdate(); return rows.Rows.Cast<System.Data.DataRow>().All(r => r["Name"] as string == ""); }));
 			Assert.Empty(m_messages);
 		}
 
