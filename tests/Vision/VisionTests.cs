@@ -207,4 +207,89 @@ namespace VisionTests
 			}
 		}
 	}
+
+	// The program's robot interface, the virtual robot behind it; after each robot command the camera's picture shows the
+	// mark where the camera sees it from the robot's X, Y, U.
+	class RobotScene : RealProxy
+	{
+		readonly IRCIF3 m_rcif;
+		readonly Controller003Tests.ConnectedProgram m_p;
+		readonly byte[] m_image;
+		readonly Func<double, double, double, System.Drawing.Point> m_seen;
+
+		public RobotScene(IRCIF3 rcif, Controller003Tests.ConnectedProgram p, SmartCamera.Camera camera, Func<double, double, double, System.Drawing.Point> seen) : base(typeof(IRCIF3))
+		{
+			m_rcif = rcif;
+			m_p = p;
+			m_seen = seen;
+			m_image = (byte[])typeof(SmartCamera.Camera).GetField("Image", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(camera);
+		}
+
+		public override IMessage Invoke(IMessage msg)
+		{
+			var call = (IMethodCallMessage)msg;
+			object[] args = call.Args;
+			object value = call.MethodBase.Invoke(m_rcif, args);
+			if (call.MethodName == "ExecRobotCmd")
+			{
+				double[] at = Array.ConvertAll(m_p.Command("PRINT CX(P*),CY(P*),CU(P*)").Split(' '), double.Parse);
+				System.Drawing.Point mark = m_seen(at[0], at[1], at[2] * Math.PI / 180);
+				for (int i = 0; i < m_image.Length; i++)
+					m_image[i] = Math.Abs(i % 640 - mark.X) <= 4 && Math.Abs(i / 640 - mark.Y) <= 4 ? (byte)50 : (byte)128;
+			}
+			return new ReturnMessage(value, args, args.Length, call.LogicalCallContext, call);
+		}
+	}
+
+	[Collection("Core003")]
+	public class RobotCalibrationTests : IClassFixture<Controller003Tests.ConnectedProgram>
+	{
+		readonly Controller003Tests.ConnectedProgram m_p;
+		public RobotCalibrationTests(Controller003Tests.ConnectedProgram p) { m_p = p; }
+
+		// A camera on the robot's J2 calibrated with the virtual robot: the mark's place (50, 30) taught, the robot jumps to
+		// the nine taught points around it (10 mm apart) and the camera, 0.2 mm a pixel, sees the mark move; the calibration
+		// gives 0.2 mm a pixel, and the sequence using it, run with the robot elsewhere and turned, reads the mark at (50, 30).
+		[Fact]
+		public void MobileCalibrationGivesRobotCoordinates()
+		{
+			using (var camera = new SmartCamera.Camera())
+			{
+				camera.Start();
+				m_p.Command("MOTOR ON");
+				CVision vision = new CVision { ProjectDir = m_p.Dir + "/", ProjectName = "proj", ProjectGUID = "guid-1" };
+				// The mark in the camera's frame (the robot's, turned by U) is 5 pixels a mm from the picture's middle.
+				vision.RCIF = (IRCIF3)new RobotScene(m_p.App.VisionGuide.Vision.RCIF, m_p, camera, (x, y, u) => new System.Drawing.Point(
+					(int)Math.Round(320 + 5 * (Math.Cos(u) * (50 - x) + Math.Sin(u) * (30 - y))),
+					(int)Math.Round(240 - 5 * (-Math.Sin(u) * (50 - x) + Math.Cos(u) * (30 - y))))).GetTransparentProxy();
+				vision.OffLineMode = false;
+				vision.NetworkCameras.Add(new CNetworkCamera(vision) { IPAddress = "127.0.0.1", ProjectGUID = vision.ProjectGUID });
+				Assert.True(vision.NetworkCameras[1].Connect(true, false));
+				CVisionSequence mark = vision.CreateSequence("Mark", "");
+				((CBlob)mark.CreateObject(EObjectTypes.V_BLOB)).ThresholdHigh = 100;
+				mark[1].UpdateSearchWin(new CVisWindow(0, 0, 640, 480));
+				CCalib calib = vision.CreateCalib("Cal1");
+				calib.CameraOrientation = CCalib.ECameraOrientation.MobileJ2;
+				calib.MotionDelay = 0;
+				calib[0].X = 50;
+				calib[0].Y = 30;
+				for (int i = 0; i < 9; i++)
+				{
+					calib[i + 1].X = 50 - 10 * (i % 3 - 1);
+					calib[i + 1].Y = 30 - 10 + 10 * (i / 3);
+					calib[i + 1].Defined = true;
+				}
+				calib.PointsTaught = true;
+				calib.SaveCalPoints();
+				calib.TargetSequence = "Mark";
+				Assert.True(calib.RunCalibration());
+				Assert.Equal(new[] { 0.2, 0.2 }, new[] { Math.Round(calib.XmmPerPixel, 3), Math.Round(calib.YmmPerPixel, 3) });
+				calib.SendCalData();
+				mark.Calibration = "Cal1";
+				Assert.Equal(0, vision.RCIF.ExecRobotCmd("GO XY(45, 33, 0, 90, 0, 0)", false, false, 5000));
+				Assert.Equal(0, vision.RunSequence(1, "Mark"));
+				Assert.Equal(new[] { 50.0, 30.0 }, new[] { Math.Round(mark[1].get_RobotX(1), 3), Math.Round(mark[1].get_RobotY(1), 3) });
+			}
+		}
+	}
 }

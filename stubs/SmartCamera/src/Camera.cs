@@ -27,7 +27,7 @@ namespace SmartCamera
             Snapshot = 36, GetNetParms = 37, SetNetParms = 38, FileExists = 40, ArmStrobe = 41, SetTimeDate = 42, GetDontCarePixels = 44,
             GetDiags = 43, SetDontCarePixels = 45, SendVideo2 = 49, GetChannelParms = 51, GetFileTime = 54, SendVideo3 = 63;
         // Property codes it uses; every other code is kept and given back as it was sent.
-        internal const int P_ABORTONFAIL = 100, P_ACCEPT = 200, P_CAPTION = 5000, P_CALIBRATION = 2700, P_CENTERX = 5500, P_CENTERY = 5600, P_EDGETHRESHOLD = 6800,
+        internal const int P_CAMORIENTATION = 3400, P_ABORTONFAIL = 100, P_ACCEPT = 200, P_CAPTION = 5000, P_CALIBRATION = 2700, P_CENTERX = 5500, P_CENTERY = 5600, P_EDGETHRESHOLD = 6800,
             P_EDGETYPE = 6900, P_FOUNDCOLOR = 7800, P_GRAPHICS = 8100, P_MAXAREA = 9700, P_MINAREA = 10200, P_MODELOK = 10900,
             P_MODELORGX = 11100, P_MODELORGY = 11200, P_MWIN = 11300, P_MWHEIGHT = 11400, P_MWLEFT = 11500, P_MWTOP = 11600, P_MWWIDTH = 11700,
             P_NUMTOFIND = 12000, P_POLARITY = 15100, P_RADIUS = 15200, P_SWHEIGHT = 20200, P_SWLEFT = 20300, P_SWTOP = 20400, P_SWWIDTH = 20500,
@@ -67,6 +67,7 @@ namespace SmartCamera
         public byte Grey = 128;
 
         internal byte[] Image;
+        internal double[] Pose = new double[6];     // the robot's x, y, z, u, j4, j6 sent with the last run
         string m_projectGUID = "", m_project = "1";
         readonly List<Item> m_sequences = new List<Item>(), m_calibs = new List<Item>();
         readonly Dictionary<string, byte[]> m_files = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
@@ -186,13 +187,13 @@ namespace SmartCamera
         internal static double D(string s) => double.Parse(s, CultureInfo.InvariantCulture);
 
         Item Seq(string name) => m_sequences.Find(s => string.Equals(s.Name, name, StringComparison.OrdinalIgnoreCase));
-        /// <summary>The data of the calibration the object's sequence uses (its Calibration property), or null.</summary>
-        internal byte[] CalData(Item o)
+        /// <summary>The calibration the object's sequence uses (its Calibration property), or null.</summary>
+        internal Item Cal(Item o)
         {
             Item seq = m_sequences.Find(s => s.Objects.Contains(o));
             string cal = seq != null && seq.Props.TryGetValue(P_CALIBRATION, out string v) ? v : "";
             return (int.TryParse(cal, out int n) ? n > 0 && n <= m_calibs.Count ? m_calibs[n - 1] : null
-                : m_calibs.Find(c => string.Equals(c.Name, cal, StringComparison.OrdinalIgnoreCase)))?.CalData;
+                : m_calibs.Find(c => string.Equals(c.Name, cal, StringComparison.OrdinalIgnoreCase)));
         }
         static Item Obj(Item seq, string name) => seq?.Objects.Find(o => string.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase));
         // A VSet/VGet target: a calibration by number, or a sequence or else a calibration by name, or one of the sequence's
@@ -305,6 +306,7 @@ namespace SmartCamera
                     if (seq == null || (cmd == RunObject && obj == null)) { link.Write(ErrName.ToString()); break; }
                     m_showModel = null;
                     m_newVideo = true;
+                    Pose = a.Skip(cmd == RunObject ? 3 : 2).Take(6).Select(D).ToArray();
                     List<string> lines = cmd == RunObject ? Tools.Run(this, obj, out bool found) : Tools.RunSequence(this, seq);
                     if (cmd == VRun) { m_pendingSeq = m_sequences.IndexOf(seq) + 1; m_pendingLines = lines; link.Write("0"); break; }
                     link.Write("0," + lines.Count);

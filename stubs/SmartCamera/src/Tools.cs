@@ -75,11 +75,12 @@ namespace SmartCamera
             o.Cycles++;
             if (found) o.Found++;
             if (!found || !Fields.TryGetValue(o.Type, out int[] fields)) return lines;
-            byte[] cal = cam.CalData(o);
+            Item calib = cam.Cal(o);
+            byte[] cal = calib?.CalData;
             for (int i = o.Type == PolarType || o.Type == PointType || o.Type == LineType ? 0 : 1; cal != null && fields[3] >= 0 && i < lines.Count; i++)
             {
                 string[] v = lines[i].Split(',');
-                double[] w = World(cal, D(v[fields[0]]), D(v[fields[1]]));
+                double[] w = World(cal, D(v[fields[0]]), D(v[fields[1]]), Int(calib, P_CAMORIENTATION, 1), cam.Pose);
                 for (int k = 0; k < 4; k++) v[fields[3 + k]] = F(w[k]);
                 lines[i] = string.Join(",", v);
             }
@@ -98,9 +99,10 @@ namespace SmartCamera
         /// <summary>
         /// Camera and robot X, Y of a pixel by a calibration's data: the camera's coordinates are the two surface fits
         /// (coefficient tables at bytes 920 and 2072, 12 x 12, terms x^(i-1) y^(j-1) for i + j <= 4), the robot's the
-        /// 3 x 3 link matrix (bytes 48-119) times (camera x, camera y, 1).
+        /// 3 x 3 link matrix (bytes 48-119) times (camera x, camera y, 1); a camera on the robot (orientation 4-7: on J2, J4,
+        /// J5, J6) has that in its link's frame, which the robot's pose sent with the run turns (by U, less J4 or J6) and moves.
         /// </summary>
-        static double[] World(byte[] cal, double x, double y)
+        static double[] World(byte[] cal, double x, double y, int orientation, double[] pose)
         {
             double Fit(int at)
             {
@@ -111,7 +113,9 @@ namespace SmartCamera
             }
             double cx = Fit(920), cy = Fit(2072);
             double Link(int row) => BitConverter.ToDouble(cal, 48 + 24 * row) * cx + BitConverter.ToDouble(cal, 56 + 24 * row) * cy + BitConverter.ToDouble(cal, 64 + 24 * row);
-            return new[] { cx, cy, Link(0), Link(1) };
+            double a = orientation < 4 ? 0 : (pose[3] - (orientation == 5 ? pose[4] : orientation == 7 ? pose[5] : 0)) * Math.PI / 180;
+            double lx = Link(0), ly = Link(1), ox = orientation < 4 ? 0 : pose[0], oy = orientation < 4 ? 0 : pose[1];
+            return new[] { cx, cy, Math.Cos(a) * lx - Math.Sin(a) * ly + ox, Math.Sin(a) * lx + Math.Cos(a) * ly + oy };
         }
 
         /// <summary>A statistic of the object's runs for a VGet code (null: not a statistic, or never measured).</summary>

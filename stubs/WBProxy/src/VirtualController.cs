@@ -318,11 +318,12 @@ namespace WBPROXYLib
             {
                 string s = Peek; i++;
                 if (s == "(") { var v = Or(); if (!Eat(")")) throw new SpelError(ErrSyntax); return v; }
-                if (s.Equals("TargetOK", StringComparison.OrdinalIgnoreCase) && Eat("("))
+                if (Regex.IsMatch(s, "^(TargetOK|C[XYZU])$", RegexOptions.IgnoreCase) && Eat("("))
                 {
                     int from = i;
                     for (int depth = 1; depth > 0; i++) depth += i == t.Count ? throw new SpelError(ErrSyntax) : t[i] == "(" ? 1 : t[i] == ")" ? -1 : 0;
-                    return vc.Reachable(vc.Point(string.Concat(t.GetRange(from, i - 1 - from)), c)) ? -1.0 : 0.0;
+                    var pt = vc.Point(string.Concat(t.GetRange(from, i - 1 - from)), c);
+                    return s.Length == 2 ? pt["XYZU".IndexOf(char.ToUpperInvariant(s[1]))] : vc.Reachable(pt) ? -1.0 : 0.0;
                 }
                 if (s.StartsWith("\"")) return s.Trim('"');
                 if (s.Length > 0 && (char.IsDigit(s[0]) || s[0] == '.')) return Num(s);
@@ -340,6 +341,8 @@ namespace WBPROXYLib
                     case "homedef": return vc.RobotSet.ContainsKey(vc.Robot + "/homeset") ? -1.0 : 0.0;
                     case "xylimdef": return vc.Defined("xylim", out _) ? -1.0 : 0.0;
                     case "arm": case "tool": case "ecp": return (double)vc.Current(s.ToLowerInvariant());
+                    case "power": return vc.PowerHigh ? 1.0 : 0.0;
+                    case "agl": return vc.Position(6)[(int)Num(args.Single()) - 1];
                 }
                 if (vc.FindVar(c, s) == null && args.Count == 0 && IOLabel(s) is int port) return (double)port;
                 var var = vc.FindVar(c, s) ?? throw new SpelError(ErrNoVar);
@@ -371,7 +374,13 @@ namespace WBPROXYLib
 
         internal double[] Point(string s, Ctx c)
         {
-            s = Regex.Replace(s, @"(\s*/\s*\w+(\([^()]*\))?)+\s*$", "").Trim(); Match m;
+            s = Regex.Replace(Regex.Replace(s, @"\s*@\s*\d+", ""), @"(\s*/\s*\w+(\([^()]*\))?)+\s*$", "").Trim(); Match m;
+            if ((m = Regex.Match(s, @"^(.+?)\s*([-+])\s*([XYZUVW])\s*\(([^()]*)\)$", RegexOptions.IgnoreCase)).Success)
+            {
+                var b = Point(m.Groups[1].Value, c);
+                b["XYZUVW".IndexOf(char.ToUpperInvariant(m.Groups[3].Value[0]))] += (m.Groups[2].Value == "-" ? -1 : 1) * Num(Eval(m.Groups[4].Value, c));
+                return b;
+            }
             if (s == "P*" || s.Equals("Here", StringComparison.OrdinalIgnoreCase)) return (double[])Pos.Clone();
             if ((m = Regex.Match(s, @"^P(\d+)$", RegexOptions.IgnoreCase)).Success) return Points.TryGetValue(int.Parse(m.Groups[1].Value), out var p) ? (double[])p.Clone() : throw new SpelError(ErrNoPoint);
             if ((m = Regex.Match(s, @"^XY\s*\((.*)\)$", RegexOptions.IgnoreCase)).Success)
@@ -445,7 +454,7 @@ namespace WBPROXYLib
                     SetPower(rest.Equals("High", StringComparison.OrdinalIgnoreCase) || OnOff(rest)); return;
                 case "go": case "move": case "jump":
                     if (Mnp.Count == 0) throw new SpelError(ErrNoRobot);
-                    var p = Point(rest, c);
+                    var p = Point(Regex.Replace(rest, @"\s+LimZ\s+.*$", "", RegexOptions.IgnoreCase), c);
                     if (!Motor) throw new SpelError(ErrMotorOff);
                     lock (Sync) Pos = p;
                     return;
