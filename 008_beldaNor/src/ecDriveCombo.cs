@@ -116,7 +116,7 @@ namespace beldaNor
       this.cmbDrives.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
       this.cmbDrives.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cmbDrives.FormattingEnabled = true;
-      this.cmbDrives.Location = new System.Drawing.Point(3, 20);
+      this.cmbDrives.Location = new System.Drawing.Point(0, 0);
       this.cmbDrives.Name = "cmbDrives";
       this.cmbDrives.Size = new System.Drawing.Size(202, 21);
       this.cmbDrives.TabIndex = 0;
@@ -147,9 +147,9 @@ namespace beldaNor
     #endregion
 
     /// <summary>
-    /// Lists the root drives that are ready ("C:\" and so on; "/" on Linux, shown as "//" so that
-    /// every item starts with the two characters Drive returns), then selects the current drive, or
-    /// the first one when none matches.
+    /// Lists the root drives that are ready ("C:\" and so on; "/" on Linux, shown as "/." so that
+    /// every item starts with the two characters Drive returns and a folder "\..." put after them
+    /// stays a path from the root), then selects the current drive, or the first one when none matches.
     /// </summary>
     private void ecDriveCombo_Load(object sender, EventArgs e)
     {
@@ -161,7 +161,7 @@ namespace beldaNor
         if (info.Name != Path.GetPathRoot(info.Name) || !info.IsReady)
           continue;
         driveData = new DriveData();
-        driveData.name = info.Name.Substring(0, Math.Min(2, info.Name.Length)).PadRight(2, Path.DirectorySeparatorChar);
+        driveData.name = info.Name.Substring(0, Math.Min(2, info.Name.Length)).PadRight(2, '.');
         driveData.type = info.DriveType;
         drives.Add(driveData);
         this.cmbDrives.Items.Add(driveData.name);
