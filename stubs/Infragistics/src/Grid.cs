@@ -689,14 +689,22 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
         {
             base.OnCellPainting(e);
-            if (DrawFilter == null || e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= Band.Columns.Count) return;
+            if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0 || e.ColumnIndex >= Band.Columns.Count) return;
+            // A cell's own image (the I/O monitor's lamps) is drawn in the middle of the cell.
+            var image = RowOf(base.Rows[e.RowIndex]).CellIfAny(e.ColumnIndex)?.AppearanceIfAny?.ImageValue;
+            if (DrawFilter == null && image == null) return;
             e.Paint(e.ClipBounds, e.PaintParts);
-            var p = new UIElementDrawParams
+            if (image != null)
+                e.Graphics.DrawImage(image, e.CellBounds.X + (e.CellBounds.Width - image.Width) / 2, e.CellBounds.Y + (e.CellBounds.Height - image.Height) / 2, image.Width, image.Height);
+            if (DrawFilter != null)
             {
-                Graphics = e.Graphics,
-                Element = new CellUIElement { Rect = e.CellBounds, Row = RowOf(base.Rows[e.RowIndex]), Context = Band.Columns[e.ColumnIndex] }
-            };
-            DrawFilter.DrawElement(DrawPhase.AfterDrawElement, ref p);
+                var p = new UIElementDrawParams
+                {
+                    Graphics = e.Graphics,
+                    Element = new CellUIElement { Rect = e.CellBounds, Row = RowOf(base.Rows[e.RowIndex]), Context = Band.Columns[e.ColumnIndex] }
+                };
+                DrawFilter.DrawElement(DrawPhase.AfterDrawElement, ref p);
+            }
             e.Handled = true;
         }
 
