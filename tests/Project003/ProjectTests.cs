@@ -215,6 +215,45 @@ namespace Project003Tests
 			Assert.True(File.Exists(Path.Combine(m_dir, "Projects", "Cell2", "Pick.prg")));
 		}
 
+		// Project > Import of a 3.x / 4.x project: listed from the fixed folder on the chosen drive and converted.
+		[Fact]
+		public void OlderProjectIsListedAndConverted()
+		{
+			string name = "Old" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string src = Path.Combine(Path.GetPathRoot(m_dir), "MivolixRC", "Projects", name);
+			Directory.CreateDirectory(src);
+			try
+			{
+				File.WriteAllText(Path.Combine(src, name + ".pmk"), "[Version]\r\nVersion=4.0\r\n[Programs]\r\nMAIN, 1, True\r\n[Includes]\r\n[Robot 1]\r\nPointFiles=robot1\r\n[Workspace]\r\n");
+				File.WriteAllText(Path.Combine(src, "MAIN.prg"), Good);
+				File.WriteAllText(Path.Combine(src, "robot1.pnt"), "P1=100,200,300,0\r\n");
+				using (var frm = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo.frmProjectImport"), true))
+				{
+					frm.GetType().GetField("AppMain").SetValue(frm, m_app);
+					frm.Show();
+					Func<string, Control> find = n => frm.Controls.Find(n, true)[0];
+					Action<string> click = n => frm.GetType().GetMethod(n + "_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+					((RadioButton)find("optPC")).Checked = true;
+					click("btnNext");
+					((ComboBox)find("cmbProjectType")).SelectedIndex = 1;
+					TreeView source = (TreeView)find("projectList").Controls.Find("treeProjects", true)[0];
+					source.SelectedNode = source.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+					click("btnNext");
+					TreeView dest = (TreeView)find("destProjectList").Controls.Find("treeProjects", true)[0];
+					dest.SelectedNode = dest.Nodes[0];
+					click("btnNext");
+					click("btnImport");
+				}
+			}
+			finally
+			{
+				Directory.Delete(src, true);
+			}
+			Assert.Equal(name, m_app.Project.Name);
+			Assert.Equal(new[] { "MAIN" }, m_app.Project.ProgramFiles.Select(f => f.Name));
+			Assert.True(File.Exists(Path.Combine(m_dir, "Projects", name, "robot1.pts")));
+		}
+
 		[Fact]
 		public void StepHaltsTaskAtNextLineAndEndReleasesEditor()
 		{
