@@ -1,5 +1,6 @@
 // Stand-in for the Infragistics WinForms library, namespaces Infragistics.Win.UltraWinTabControl, .UltraWinTabs and
-// .UltraWinTabStrip: a tab control of panel pages under a drawn header row (no header in the wizard style).
+// .UltraWinTabStrip: a tab control of panel pages under a drawn header row. The program sets a style only on the tab
+// controls it switches from a tree or Next/Back, whose pages fill the whole control: those show no header row.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -181,7 +182,7 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
-        private int HeaderHeight => style == UltraTabControlStyle.Wizard ? 0 : tabSize.Height > 0 ? tabSize.Height : Font.Height + 10;
+        private int HeaderHeight => style != UltraTabControlStyle.Default ? 0 : tabSize.Height > 0 ? tabSize.Height : Font.Height + 10;
         private Rectangle PageBounds => new Rectangle(0, HeaderHeight, Width, Math.Max(0, Height - HeaderHeight));
 
         internal void TabAdded(UltraTab tab)
@@ -215,7 +216,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
         protected override void OnLayout(LayoutEventArgs e)
         {
-            header.Visible = style != UltraTabControlStyle.Wizard;
+            header.Visible = style == UltraTabControlStyle.Default;
             header.SetBounds(0, 0, Width, HeaderHeight);
             var page = selected?.TabPage;
             foreach (Control c in Controls)
