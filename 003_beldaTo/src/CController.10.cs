@@ -454,7 +454,8 @@ namespace beldaTo
 
 		// A robot parameter changed on the controller: the robot's data is read again when next shown, and
 		// the windows get the controller event of its name (TLSET: TlsetChanged, LOCAL: LocalChanged, ...).
-		// The tools are read at once: the robot manager's tools page shows them without reading.
+		// The tools and locals are read at once: the robot manager's tools page and the local wizard's
+		// Finish page show them without reading.
 		public void ProcessRobotParameterChange(string parameter)
 		{
 			AppMain.Debugger.LogMsg("Robot parameter changed: " + parameter);
@@ -462,6 +463,7 @@ namespace beldaTo
 			if (Enum.TryParse(parameter + "Changed", true, out EControllerEvent changed))
 			{
 				AppMain.Robot.Tool.Read();
+				AppMain.Robot.Local.Read();
 				AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new ControllerEventArgs { EventID = changed });
 			}
 		}

@@ -299,7 +299,8 @@ namespace beldaTo
 			// the 78 of its tab column, so it is that much wider than its pages' 600.
 			Put(this, tabRobotManager, 4, 4, 678, 470);
 			Put(this, lblPrompt = new ecLabel(), 4, 478, 600, 32).Visible = false;
-			Put(this, btnTeachPoint = new ecButton(), 200, 514, 96, 26).Visible = false;
+			Put(this, btnTeachPoint = new ecButton(), 200, 514, 96, 26, "Teach...").Visible = false;
+			btnTeachPoint.CaptionID = 1645;
 			Put(this, btnCancel = new ecButton(), 304, 514, 96, 26, "Cancel").Visible = false;
 			btnCancel.CaptionID = 2;
 			ClientSize = new Size(686, 478);

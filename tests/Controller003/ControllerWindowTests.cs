@@ -282,6 +282,62 @@ namespace Controller003Tests
 			}
 		}
 
+		// Local wizard: one origin point taught from the wizard's robot manager (its captioned Teach button) defines the
+		// local, and the Finish page shows the new definition the controller holds.
+		[Fact]
+		public void LocalWizardFinishPageShowsTaughtLocal()
+		{
+			// The step pictures, as the build lays them out.
+			foreach (string n in new[] { "localOrigin", "localX", "localY" })
+				File.Copy(Blank(), ecCore.AppImagePath + n + ".jpg", true);
+			m_p.Command("Motor On");
+			string shown = null, teachCaption = null;
+			Form w = ConnectedProgram.Window("frmLocalWizard", ("AppMain", m_p.App));
+			DateTime end = DateTime.Now.AddSeconds(30);
+			var steps = new Timer { Interval = 200 };
+			steps.Tick += (s, e) =>
+			{
+				if (Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"))
+					return;
+				Form rm = Application.OpenForms.OfType<frmRobotManager>().FirstOrDefault(x => x.Modal);
+				Form top = rm ?? w;
+				Button next = ConnectedProgram.Field<Button>(w, "btnNext"), teach = ConnectedProgram.Field<Button>(w, "btnTeach"), finish = ConnectedProgram.Field<Button>(w, "btnFinish");
+				Button click = rm != null ? ConnectedProgram.Field<Button>(rm, "btnTeachPoint") : finish.Enabled ? finish : teach.Enabled ? teach : next.Enabled ? next : null;
+				if (DateTime.Now > end)
+					top.DialogResult = DialogResult.Cancel;
+				if (DateTime.Now > end || click == null)
+					return;
+				if (rm != null)
+				{
+					if (!ConnectedProgram.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(rm, "tabRobotManager").SelectedTab.TabPage.Contains(ConnectedProgram.Field<Control>(rm, "gboxJogging")))
+						return;
+					m_p.Command("Go XY(30, 5, 0, 0)");
+					teachCaption = click.Text;
+				}
+				if (click == finish)
+					shown = ConnectedProgram.Field<Control>(w, "lblNewDef").Text;
+				steps.Stop();
+				top.BeginInvoke((Action)(() => { steps.Start(); click.PerformClick(); }));
+			};
+			steps.Start();
+			try
+			{
+				Assert.Equal(DialogResult.OK, w.ShowDialog());
+				Assert.StartsWith("LOCAL 1,XY(30,5,", m_p.Command("LOCAL 1").Trim());
+				Assert.StartsWith("XY(30.000, 5.000,", shown);
+				// The teaching window's Teach button has its caption.
+				Assert.NotEmpty(teachCaption);
+			}
+			finally
+			{
+				steps.Dispose();
+				m_p.Command("LocalClr 1");
+				m_p.Command("Motor Off");
+			}
+		}
+
+		static string Blank([CallerFilePath] string file = "") => Path.Combine(Path.GetDirectoryName(file), "..", "..", "003_beldaTo", "res", "blank.jpg");
+
 		// A control lies whole inside each of its parents' client areas, up to the form.
 		static bool Whole(Control c)
 		{

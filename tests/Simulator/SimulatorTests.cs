@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinDock;
@@ -202,6 +204,37 @@ namespace SimulatorTests
 				timer.Stop();
 				Assert.InRange(closes, 1, 50);
 				Assert.True(parent.Enabled);
+			}
+		}
+
+		// The render options show the labels choice as it was left: on at start, off once toggled.
+		[Fact]
+		public void RenderOptionsShowLabelsChoiceAgain()
+		{
+			using (Form parent = new Form { IsMdiContainer = true })
+			using (RobotSimulatorMgr mgr = new RobotSimulatorMgr())
+			using (Timer timer = new Timer { Interval = 100 })
+			{
+				RobotSimulatorForm form = (RobotSimulatorForm)ShowWindow(mgr, parent);
+				List<bool> shown = new List<bool>();
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form f in Application.OpenForms)
+					{
+						if (f is RenderOptionsForm && f.Visible)
+						{
+							shown.Add(((CheckBox)typeof(RenderOptionsForm).GetField("ecCheckBox_RenderLabels", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)).Checked);
+							if (shown.Count > 50) f.Dispose(); else f.Close();
+							return;
+						}
+					}
+				};
+				timer.Start();
+				form.GetRenderButton().PerformClick();
+				form.ToggleRenderOption(ERSimulatorOptions.ERSimOpt_RenderLabels);
+				form.GetRenderButton().PerformClick();
+				timer.Stop();
+				Assert.Equal(new[] { true, false }, shown);
 			}
 		}
 

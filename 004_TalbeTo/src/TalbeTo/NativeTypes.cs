@@ -60,8 +60,8 @@ namespace TalbeTo
 
     /// <summary>
     /// The canvas's flags (bIsShow*, option n at offset n) and the render options dialog's names
-    /// (bRender*) for the same flags; labels (10) and the end-effector path (11) are the
-    /// dialog's own.
+    /// (bRender*) for the same flags; labels (10) follow the layout panel's labels, and the
+    /// end-effector path (11) is the dialog's own.
     /// </summary>
     [StructLayout(LayoutKind.Explicit, Size = 12)]
     public struct GLCANVAS_RENDER_INFO

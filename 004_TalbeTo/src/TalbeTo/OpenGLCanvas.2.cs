@@ -29,6 +29,8 @@ namespace TalbeTo
             {
                 ((byte*)this.m_pRenderInfo)[i] = (byte)((nRenderInfo >> i) & 1);
             }
+            // Labels show at start, as the layout panel draws them.
+            this.m_pRenderInfo->bRenderLabels = 1;
             this.ResetSelectedObjectInfo();
             this.ResetCameraInfo();
             this.ResetGL(pParentForm.GetMainViewPanel().Handle);

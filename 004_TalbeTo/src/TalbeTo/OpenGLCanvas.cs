@@ -152,6 +152,10 @@ namespace TalbeTo
                     this.m_pRenderInfo->bIsShowGrid = (byte)((this.m_pRenderInfo->bIsShowGrid != 0) ? 0 : 1);
                     break;
 
+                case 10:
+                    this.m_pRenderInfo->bRenderLabels = (byte)((this.m_pRenderInfo->bRenderLabels != 0) ? 0 : 1);
+                    break;
+
                 // Unknown option numbers return without repainting.
                 default:
                     return;
