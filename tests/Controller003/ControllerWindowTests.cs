@@ -230,6 +230,46 @@ namespace Controller003Tests
 			}
 		}
 
+		// Drives a wizard as a user would: Finish, else Teach, else Next, whichever is enabled. In the wizard's teaching
+		// robot manager, once it shows its jog page, teach(rm, its Teach button) places the robot and Teach is pressed;
+		// pressing sees each button before it is pressed.
+		static DialogResult DriveWizard(Form w, Action<Form, Button> teach, Action<Button> pressing = null)
+		{
+			DateTime end = DateTime.Now.AddSeconds(30);
+			var steps = new Timer { Interval = 200 };
+			steps.Tick += (s, e) =>
+			{
+				if (Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"))
+					return;
+				Form rm = Application.OpenForms.OfType<frmRobotManager>().FirstOrDefault(x => x.Modal);
+				Form top = rm ?? w;
+				Button next = ConnectedProgram.Field<Button>(w, "btnNext"), teachButton = ConnectedProgram.Field<Button>(w, "btnTeach"), finish = ConnectedProgram.Field<Button>(w, "btnFinish");
+				Button click = rm != null ? ConnectedProgram.Field<Button>(rm, "btnTeachPoint") : finish.Enabled ? finish : teachButton.Enabled ? teachButton : next.Enabled ? next : null;
+				if (DateTime.Now > end)
+					top.DialogResult = DialogResult.Cancel;
+				if (DateTime.Now > end || click == null)
+					return;
+				if (rm != null)
+				{
+					if (!ConnectedProgram.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(rm, "tabRobotManager").SelectedTab.TabPage.Contains(ConnectedProgram.Field<Control>(rm, "gboxJogging")))
+						return;
+					teach(rm, click);
+				}
+				pressing?.Invoke(click);
+				steps.Stop();
+				top.BeginInvoke((Action)(() => { steps.Start(); click.PerformClick(); }));
+			};
+			steps.Start();
+			try
+			{
+				return w.ShowDialog();
+			}
+			finally
+			{
+				steps.Dispose();
+			}
+		}
+
 		// Tool wizard: the reference point taught from the wizard's robot manager (its jog page) at two U angles
 		// defines the tool on the controller.
 		[Fact]
@@ -240,43 +280,20 @@ namespace Controller003Tests
 			int taught = 0;
 			bool whole = true;
 			Form w = ConnectedProgram.Window("frmToolWizard", ("AppMain", m_p.App));
-			DateTime end = DateTime.Now.AddSeconds(30);
-			var steps = new Timer { Interval = 200 };
-			steps.Tick += (s, e) =>
+			try
 			{
-				if (Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"))
-					return;
-				Form rm = Application.OpenForms.OfType<frmRobotManager>().FirstOrDefault(x => x.Modal);
-				Form top = rm ?? w;
-				Button next = ConnectedProgram.Field<Button>(w, "btnNext"), teach = ConnectedProgram.Field<Button>(w, "btnTeach"), finish = ConnectedProgram.Field<Button>(w, "btnFinish");
-				Button click = rm != null ? ConnectedProgram.Field<Button>(rm, "btnTeachPoint") : finish.Enabled ? finish : teach.Enabled ? teach : next.Enabled ? next : null;
-				if (DateTime.Now > end)
-					top.DialogResult = DialogResult.Cancel;
-				if (DateTime.Now > end || click == null)
-					return;
-				if (rm != null)
+				Assert.Equal(DialogResult.OK, DriveWizard(w, (rm, teach) =>
 				{
-					// The point is taught once the robot manager shows its jog page.
-					if (!ConnectedProgram.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(rm, "tabRobotManager").SelectedTab.TabPage.Contains(ConnectedProgram.Field<Control>(rm, "gboxJogging")))
-						return;
 					// The teaching window shows its position and jog distances whole.
 					whole &= new[] { "gboxCurrPos", "gboxCurrArmOrient", "gboxJogDist" }.All(n => Whole(ConnectedProgram.Field<Control>(rm, n)));
 					m_p.Command(at[taught++ % 2]);
-				}
-				steps.Stop();
-				top.BeginInvoke((Action)(() => { steps.Start(); click.PerformClick(); }));
-			};
-			steps.Start();
-			try
-			{
-				Assert.Equal(DialogResult.OK, w.ShowDialog());
+				}));
 				Assert.Equal(2, taught);
 				Assert.True(whole);
 				Assert.StartsWith("TLSET 1,XY(10,0,", m_p.Command("TLSET 1").Trim());
 			}
 			finally
 			{
-				steps.Dispose();
 				m_p.Command("TLCLR 1");
 				m_p.Command("Motor Off");
 			}
@@ -293,36 +310,17 @@ namespace Controller003Tests
 			m_p.Command("Motor On");
 			string shown = null, teachCaption = null;
 			Form w = ConnectedProgram.Window("frmLocalWizard", ("AppMain", m_p.App));
-			DateTime end = DateTime.Now.AddSeconds(30);
-			var steps = new Timer { Interval = 200 };
-			steps.Tick += (s, e) =>
-			{
-				if (Application.OpenForms.Cast<Form>().Any(x => x.GetType().Name == "MessageBoxForm"))
-					return;
-				Form rm = Application.OpenForms.OfType<frmRobotManager>().FirstOrDefault(x => x.Modal);
-				Form top = rm ?? w;
-				Button next = ConnectedProgram.Field<Button>(w, "btnNext"), teach = ConnectedProgram.Field<Button>(w, "btnTeach"), finish = ConnectedProgram.Field<Button>(w, "btnFinish");
-				Button click = rm != null ? ConnectedProgram.Field<Button>(rm, "btnTeachPoint") : finish.Enabled ? finish : teach.Enabled ? teach : next.Enabled ? next : null;
-				if (DateTime.Now > end)
-					top.DialogResult = DialogResult.Cancel;
-				if (DateTime.Now > end || click == null)
-					return;
-				if (rm != null)
-				{
-					if (!ConnectedProgram.Field<Infragistics.Win.UltraWinTabControl.UltraTabControl>(rm, "tabRobotManager").SelectedTab.TabPage.Contains(ConnectedProgram.Field<Control>(rm, "gboxJogging")))
-						return;
-					m_p.Command("Go XY(30, 5, 0, 0)");
-					teachCaption = click.Text;
-				}
-				if (click == finish)
-					shown = ConnectedProgram.Field<Control>(w, "lblNewDef").Text;
-				steps.Stop();
-				top.BeginInvoke((Action)(() => { steps.Start(); click.PerformClick(); }));
-			};
-			steps.Start();
 			try
 			{
-				Assert.Equal(DialogResult.OK, w.ShowDialog());
+				Assert.Equal(DialogResult.OK, DriveWizard(w, (rm, teach) =>
+				{
+					m_p.Command("Go XY(30, 5, 0, 0)");
+					teachCaption = teach.Text;
+				}, click =>
+				{
+					if (click == ConnectedProgram.Field<Button>(w, "btnFinish"))
+						shown = ConnectedProgram.Field<Control>(w, "lblNewDef").Text;
+				}));
 				Assert.StartsWith("LOCAL 1,XY(30,5,", m_p.Command("LOCAL 1").Trim());
 				Assert.StartsWith("XY(30.000, 5.000,", shown);
 				// The teaching window's Teach button has its caption.
@@ -330,7 +328,6 @@ namespace Controller003Tests
 			}
 			finally
 			{
-				steps.Dispose();
 				m_p.Command("LocalClr 1");
 				m_p.Command("Motor Off");
 			}

@@ -178,38 +178,10 @@ namespace SimulatorTests
 			}
 		}
 
-		// Closing the render options (the view choices) gives the program back, enabled.
+		// The render options (the view choices) show the labels choice as it was left: on at start, off once toggled;
+		// closing them gives the program back, enabled.
 		[Fact]
-		public void RenderOptionsCloseLeavesProgramEnabled()
-		{
-			using (Form parent = new Form { IsMdiContainer = true })
-			using (RobotSimulatorMgr mgr = new RobotSimulatorMgr())
-			using (Timer timer = new Timer { Interval = 100 })
-			{
-				RobotSimulatorForm form = (RobotSimulatorForm)ShowWindow(mgr, parent);
-				int closes = 0;
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form f in Application.OpenForms)
-					{
-						if (f is RenderOptionsForm && f.Visible)
-						{
-							if (++closes > 50) f.Dispose(); else f.Close();
-							return;
-						}
-					}
-				};
-				timer.Start();
-				form.GetRenderButton().PerformClick();
-				timer.Stop();
-				Assert.InRange(closes, 1, 50);
-				Assert.True(parent.Enabled);
-			}
-		}
-
-		// The render options show the labels choice as it was left: on at start, off once toggled.
-		[Fact]
-		public void RenderOptionsShowLabelsChoiceAgain()
+		public void RenderOptionsShowLabelsChoiceAgainAndCloseLeavesProgramEnabled()
 		{
 			using (Form parent = new Form { IsMdiContainer = true })
 			using (RobotSimulatorMgr mgr = new RobotSimulatorMgr())
@@ -235,6 +207,7 @@ namespace SimulatorTests
 				form.GetRenderButton().PerformClick();
 				timer.Stop();
 				Assert.Equal(new[] { true, false }, shown);
+				Assert.True(parent.Enabled);
 			}
 		}
 
