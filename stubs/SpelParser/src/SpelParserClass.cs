@@ -16,8 +16,8 @@ namespace SPELPARSERMODLib
 {
     public class SpelParserClass
     {
-        // Error numbers of this stand-in.
-        const int ERR_STRING = 1, ERR_PAREN = 2, ERR_FUNCTION = 3, ERR_ORDER = 4, ERR_FILE = 5, ERR_COUNT = 6;
+        // Error numbers of this stand-in: the controller's (syntax error, file not found, argument out of range), which have its messages.
+        const int ERR_STRING = 2001, ERR_PAREN = 2001, ERR_FUNCTION = 2001, ERR_ORDER = 2001, ERR_FILE = 2005, ERR_COUNT = 2007;
         static readonly string[] Words = { "Function", "Fend", "Global", "Preserve", "ByRef", "As" };
         // Colours (the editor's colour numbers) of comments, strings and numbers; words stay plain.
         const int COMMENT_COLOR = 2, STRING_COLOR = 5, NUMBER_COLOR = 1;

@@ -1,6 +1,7 @@
 // Stand-in for the virtual robot controller behind the controller proxy (WBPROXYLib): one controller, shared by every
 // WBPControllerClass connected to it, keeping its state in memory (I/O, memory I/O, robot, points, variables, tasks,
-// settings) and its files in a folder (WBPControllerClass.DataFolder; "\Mounted Volume\X" maps to DataFolder\X).
+// settings) and its files in a folder (WBPControllerClass.DataFolder; "\Mounted Volume\X" maps to DataFolder\X), where its
+// configuration (settings, manipulators and their settings) is also written when it changes and read when it starts.
 // It runs a small command subset (Print, Motor/Power, Go/Move/Jump, Home, On/Off/Out, MemOn/MemOff, SetSw, Speed/Accel,
 // assignment, Wait, Call, Xqt, Reset, Do ... Loop, Error n (a user error's message from the project's UserErrors.dat), the
 // robot settings and point commands of the robot manager, the port settings of the controller setup; statements joined by
@@ -16,6 +17,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -123,7 +125,7 @@ namespace WBPROXYLib
             new Thread(() => { foreach (var a in events.GetConsumingEnumerable()) { try { a(); } catch (Exception) { } } }) { IsBackground = true, Name = "Controller events" }.Start();
         }
 
-        // A restart keeps what the controller stores (settings, manipulators and their settings, preserved variables).
+        // A start or restart reads the configuration the data folder holds (else it has the defaults); a restart keeps the preserved variables.
         internal void Reset(bool restart = false)
         {
             lock (Sync)
@@ -131,11 +133,13 @@ namespace WBPROXYLib
                 if (Tasks != null) foreach (var t in Tasks.Where(t => t != null)) { t.Abort = true; t.Gate.Set(); }
                 In = new uint[24]; OutBits = new uint[24]; Mem = new uint[8]; Pos = new double[6];
                 Motor = PowerHigh = ProjectOpen = false; Mode = 1; ErrCode = ErrJoint = 0; Speed = 5; SpeedLevel = 0; JogGroup = 0; Accel = new[] { 10, 10 };
-                if (!restart) { Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); RobotSet = new Dictionary<string, double[]>(); Preserved = new List<Var>(); }
+                Settings = new Dictionary<string, object[]>(); Mnp = new Dictionary<int, object[]>(); RobotSet = new Dictionary<string, double[]>();
+                if (!restart) Preserved = new List<Var>();
                 Points = new Dictionary<int, double[]>(); Labels = new Dictionary<int, string>(); Robot = 1;
-                if (!restart) Settings["setcom1"] = new object[] { "9600,8,1,N,CRLF,NONE,NONE,0" };
+                Settings["setcom1"] = new object[] { "9600,8,1,N,CRLF,NONE,NONE,0" };
                 // Step jog distances of jog groups 0 (short), 1 (medium) and 2 (long), one per joint; group 3 jogs continuously.
-                if (!restart) for (int g = 0; g < 3; g++) Settings["JogRate" + g] = new object[] { Enumerable.Repeat(new[] { 0.1, 1, 10 }[g], 6).ToArray() };
+                for (int g = 0; g < 3; g++) Settings["JogRate" + g] = new object[] { Enumerable.Repeat(new[] { 0.1, 1, 10 }[g], 6).ToArray() };
+                if (File.Exists(ConfigFile(Folder))) Use(ReadConfig(Folder));
                 Globals = new List<Var>(); Funcs = null; Tasks = new VTask[33]; BPs = new HashSet<long>(); ErrHist = new List<string>();
                 jogAxis = -1;
             }
@@ -155,6 +159,11 @@ namespace WBPROXYLib
             return Path.Combine(Folder, p.Trim('\\').Replace('\\', Path.DirectorySeparatorChar));
         }
         internal static string ProjectDir => Map("Project");
+        // The configuration file of a data folder (or of a backup of it): settings, manipulators and robot settings.
+        static string ConfigFile(string dir) => Path.Combine(dir, "Config.dat");
+        internal static object[] ReadConfig(string dir) { using (var f = File.OpenRead(ConfigFile(dir))) return (object[])new BinaryFormatter().Deserialize(f); }
+        internal void Use(object[] cfg) { Settings = (Dictionary<string, object[]>)cfg[0]; Mnp = (Dictionary<int, object[]>)cfg[1]; RobotSet = (Dictionary<string, double[]>)cfg[2]; }
+        internal void Save() { lock (Sync) using (var f = File.Create(ConfigFile(Directory.CreateDirectory(Folder).FullName))) new BinaryFormatter().Serialize(f, new object[] { Settings, Mnp, RobotSet }); }
         internal static void CopyDir(string from, string to)
         {
             if (!Directory.Exists(from)) throw new SpelError(ErrFile);
@@ -372,8 +381,10 @@ namespace WBPROXYLib
         }
         int Int(string s, Ctx c) => (int)Num(Eval(s, c));
 
+        // XY(...) with a local attribute ("/1") gives its coordinates in that local.
         internal double[] Point(string s, Ctx c)
         {
+            var local = Regex.Match(s, @"/\s*(\d+)\s*(?=/|$)");
             s = Regex.Replace(Regex.Replace(s, @"\s*@\s*\d+", ""), @"(\s*/\s*\w+(\([^()]*\))?)+\s*$", "").Trim(); Match m;
             if ((m = Regex.Match(s, @"^(.+?)\s*([-+])\s*([XYZUVW])\s*\(([^()]*)\)$", RegexOptions.IgnoreCase)).Success)
             {
@@ -387,7 +398,7 @@ namespace WBPROXYLib
             {
                 var a = SplitTop(m.Groups[1].Value, ",").Select(x => Num(Eval(x.Item1, c))).ToArray();
                 if (a.Length < 4 || a.Length > 6) throw new SpelError(ErrSyntax);
-                var r = new double[6]; a.CopyTo(r, 0); return r;
+                var r = new double[6]; a.CopyTo(r, 0); return local.Success ? ToWorld(r, int.Parse(local.Groups[1].Value)) : r;
             }
             throw new SpelError(ErrSyntax);
         }
@@ -436,9 +447,10 @@ namespace WBPROXYLib
             if (s.Length == 0) return;
             var m = Regex.Match(s, @"^([A-Za-z_]\w*\$?)\s*(.*)$");
             if (!m.Success) throw new SpelError(ErrSyntax);
-            string kw = m.Groups[1].Value.ToLowerInvariant(), rest = m.Groups[2].Value.Trim();
+            // The program sends TLSET and ARMSET as _TLSETEX and _ARMSETEX.
+            string kw = Regex.Replace(m.Groups[1].Value.ToLowerInvariant(), "^_(tlset|armset)ex$", "$1"), rest = m.Groups[2].Value.Trim();
             var args = rest.Length == 0 ? new List<Tuple<string, char>>() : SplitTop(rest, ",");
-            if (RobotSetting(kw, args, c) || PortSetting(kw, rest, c)) return;
+            if (RobotSetting(kw, args, c) || PortSetting(kw, rest, c)) { Save(); return; }
             switch (kw)
             {
                 case "print":
@@ -565,7 +577,8 @@ namespace WBPROXYLib
         }
 
         // ---- robot settings, kept per robot ----
-        // Numbered definitions: set "TLSET n,XY(x,y,z,u,v,w)" (LOCAL, ECPSET, PLANE alike), "BOX n,minX,maxX,minY,maxY,minZ,maxZ[,On|Off]",
+        // Numbered definitions: set "TLSET n,XY(x,y,z,u,v,w)" (LOCAL, ECPSET, PLANE alike; also "LOCAL n,origin,x point,y point,X|Y",
+        // the origin turned in U so that its X or Y axis runs to the X or Y point), "BOX n,minX,maxX,minY,maxY,minZ,maxZ[,On|Off]",
         // "ARMSET n,a,b,c,d,e", "ARCH n,depart,approach"; clear "TLCLR n" (LOCALCLR, ECPCLR, PLANECLR, BOXCLR, ARMCLR). The bare
         // command lists one line per defined entry, written as it is set ("TLSET 1,XY(10,0,0,0,0,0)"); "TLSET n" answers entry n.
         static readonly Tuple<string, string, int, int, int[]>[] Defs = {
@@ -601,7 +614,7 @@ namespace WBPROXYLib
                 else if (args.Count == 1) Print(c, RobotSet.TryGetValue(list + n, out v) ? Definition(d, n, v) : throw new SpelError(ErrNotSet));
                 else
                 {
-                    v = d.Item5.Length == 0 ? (args.Count == 2 ? Point(args[1].Item1, c) : throw new SpelError(ErrSyntax)) : Values(args.Skip(1), d.Item5, c);
+                    v = d.Item5.Length == 0 ? (args.Count == 2 ? Point(args[1].Item1, c) : kw == "local" && args.Count == 5 ? Local3(args, c) : throw new SpelError(ErrSyntax)) : Values(args.Skip(1), d.Item5, c);
                     lock (Sync) RobotSet[list + n] = v;
                 }
                 // A definition set or cleared is a robot parameter change (robot event 3) to the connected programs.
@@ -629,6 +642,13 @@ namespace WBPROXYLib
                         v[j >= 1 && j <= 6 ? j - 1 : throw new SpelError(ErrArg)] = kw == "sfree" ? 1 : 0;
                 }
             return true;
+        }
+        double[] Local3(List<Tuple<string, char>> args, Ctx c)
+        {
+            int axis = Array.FindIndex(new[] { "X", "Y" }, x => x.Equals(args[4].Item1, StringComparison.OrdinalIgnoreCase));
+            if (axis < 0) throw new SpelError(ErrSyntax);
+            double[] o = Point(args[1].Item1, c), p = Point(args[2 + axis].Item1, c);
+            return new[] { o[0], o[1], o[2], Math.Atan2(p[1] - o[1], p[0] - o[0]) * 180 / Math.PI - 90 * axis, 0, 0 };
         }
         static string Definition(Tuple<string, string, int, int, int[]> d, int n, double[] v) =>
             $"{d.Item1.ToUpperInvariant()} {n}," + (d.Item5.Length == 0 ? $"XY({string.Join(",", v.Select(x => Str(x)))})"
@@ -676,7 +696,7 @@ namespace WBPROXYLib
                 {
                     string p = $"Point{i}/"; int n = int.Parse(Get(p + "Number", "-1"));
                     if (n < 0) continue;
-                    Points[n] = "XYZUVW".Select(a => double.Parse(Get(p + a, "0"), CultureInfo.InvariantCulture)).ToArray();
+                    Points[n] = ToWorld("XYZUVW".Select(a => double.Parse(Get(p + a, "0"), CultureInfo.InvariantCulture)).ToArray(), int.Parse(Get(p + "Local", "0")));
                     Labels[n] = Get(p + "Label", "");
                 }
             }
@@ -862,6 +882,15 @@ namespace WBPROXYLib
             lock (Sync) if (!RobotSet.TryGetValue($"{Robot}/local/{n}", out l)) return p;
             double a = -l[3] * Math.PI / 180, x = p[0] - l[0], y = p[1] - l[1];
             p[0] = x * Math.Cos(a) - y * Math.Sin(a); p[1] = x * Math.Sin(a) + y * Math.Cos(a); p[2] -= l[2]; p[3] -= l[3];
+            return p;
+        }
+        // A position in local n's coordinates in world coordinates (as it is for local 0 or an undefined one).
+        internal double[] ToWorld(double[] p, int n)
+        {
+            double[] l;
+            lock (Sync) if (!RobotSet.TryGetValue($"{Robot}/local/{n}", out l)) return p;
+            double a = l[3] * Math.PI / 180, x = p[0], y = p[1];
+            p[0] = l[0] + x * Math.Cos(a) - y * Math.Sin(a); p[1] = l[1] + x * Math.Sin(a) + y * Math.Cos(a); p[2] += l[2]; p[3] += l[3];
             return p;
         }
         internal bool StopJog() { Advance(); lock (Sync) { bool was = jogAxis >= 0; jogAxis = -1; return was; } }

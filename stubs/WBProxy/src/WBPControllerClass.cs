@@ -51,7 +51,7 @@ namespace WBPROXYLib
         internal void OnGUIBTask(int code, int detail, string msg) => GUIBTaskEvent?.Invoke(code, detail, msg);
 
         // ---- stored settings ----
-        static int Put(string key, params object[] v) { lock (V.Sync) V.Settings[key] = v.Select(x => x is Array a ? a.Clone() : x).ToArray(); return 0; }
+        static int Put(string key, params object[] v) { lock (V.Sync) { V.Settings[key] = v.Select(x => x is Array a ? a.Clone() : x).ToArray(); V.Save(); } return 0; }
         static object[] Got(string key) { lock (V.Sync) return V.Settings.TryGetValue(key, out var v) ? v : null; }
         static T Val<T>(string key, int i, T def) { var v = Got(key); return v == null ? def : (T)v[i]; }
         static int GetObj(string key, out object o, object def = null)
@@ -181,8 +181,22 @@ namespace WBPROXYLib
             int e = SpelGetManipulator(MnpNo, out var model, out var name, out var serial, out _);
             return e != 0 ? e : Io(() => File.WriteAllLines(ToPathName, new[] { model, name, serial }));
         }
-        public int SpelBackupSystem(string ToPathName) => Io(() => VController.CopyDir(Directory.CreateDirectory(VController.Folder).FullName, ToPathName));
-        public int SpelRestoreSystem(string FromPathName, int CheckFlg) => Io(() => { VController.CopyDir(FromPathName, VController.Folder); V.Funcs = null; });
+        public int SpelBackupSystem(string ToPathName) => Io(() => { V.Save(); VController.CopyDir(VController.Folder, ToPathName); });
+        /// <summary>A backup holds the data folder's files and configuration. Its controller settings are restored, and as CheckFlg
+        /// names them its robots (1), project (2) and robot maintenance dates (4); a folder with no configuration is no backup.</summary>
+        public int SpelRestoreSystem(string FromPathName, int CheckFlg) => Io(() =>
+        {
+            var b = VController.ReadConfig(FromPathName);
+            bool robot = (CheckFlg & 1) != 0, maint = (CheckFlg & 4) != 0;
+            lock (V.Sync)
+            {
+                var s = ((Dictionary<string, object[]>)b[0]).Where(x => maint || !x.Key.StartsWith("HealthRB")).Concat(V.Settings.Where(x => !maint && x.Key.StartsWith("HealthRB")));
+                V.Use(new[] { s.ToDictionary(x => x.Key, x => x.Value), robot ? b[1] : V.Mnp, robot ? b[2] : V.RobotSet });
+                V.Save();
+            }
+            if ((CheckFlg & 2) != 0 && Directory.Exists(Path.Combine(FromPathName, "Project"))) VController.CopyDir(Path.Combine(FromPathName, "Project"), VController.ProjectDir);
+            V.Funcs = null;
+        });
         /// <summary>The status the status viewer reads: the project's files; CurrentStatus.txt, an env file ("key=value" lines) of the
         /// project name, motor and power, robot 1's model, name, serial number, arm, tool, position, joints (joint n = coordinate n) and
         /// HOFS pulses; ErrorHist.csv, the error history.</summary>
@@ -337,16 +351,21 @@ namespace WBPROXYLib
         public int SpelGetHOFS(int MnpNo, out object JointPls) => GetObj("HOFS" + MnpNo, out JointPls);
         public int SpelSetHOFS(int MnpNo, object JointPls) => Put("HOFS" + MnpNo, JointPls);
 
-        // ---- robot configuration: any model name is taken; the robot moves as the one type it reports, Cartesian (2), of four joints ----
-        public int SpelSetManipulator(int MnpNo, string MnpModelName, string MnpName, string MnpSirialNo, int IgnoreAmp) =>
-            MnpNo < 1 || MnpNo > 16 ? VController.ErrArg : Do(() => V.Mnp[MnpNo] = new object[] { MnpModelName, MnpName, MnpSirialNo, 2 });
+        // ---- robot configuration: any model name is taken; the robot moves as the one type it reports, Cartesian (2), of four joints.
+        // A new robot's inertia, range and home order are zero. ----
+        public int SpelSetManipulator(int MnpNo, string MnpModelName, string MnpName, string MnpSirialNo, int IgnoreAmp) => MnpNo < 1 || MnpNo > 16 ? VController.ErrArg : Do(() =>
+        {
+            V.Mnp[MnpNo] = new object[] { MnpModelName, MnpName, MnpSirialNo, 2 };
+            foreach (var (k, n) in new[] { ("inertia", 2), ("range", 12), ("hordr", 4) }) if (!V.RobotSet.ContainsKey($"{MnpNo}/{k}")) V.RobotSet[$"{MnpNo}/{k}"] = new double[n];
+            V.Save();
+        });
         public int SpelGetManipulator(int MnpNo, out string MnpModelName, out string MnpName, out string MnpSirialNo, out int Type)
         {
             object[] m; lock (V.Sync) V.Mnp.TryGetValue(MnpNo, out m);
             MnpModelName = (string)m?[0]; MnpName = (string)m?[1]; MnpSirialNo = (string)m?[2]; Type = m == null ? 0 : (int)m[3];
             return m == null ? VController.ErrNoRobot : 0;
         }
-        public int SpelRemManipulator(int MnpNo) => Do(() => { V.Mnp.Remove(MnpNo); foreach (var k in V.RobotSet.Keys.Where(k => k.StartsWith(MnpNo + "/")).ToList()) V.RobotSet.Remove(k); });
+        public int SpelRemManipulator(int MnpNo) => Do(() => { V.Mnp.Remove(MnpNo); foreach (var k in V.RobotSet.Keys.Where(k => k.StartsWith(MnpNo + "/")).ToList()) V.RobotSet.Remove(k); V.Save(); });
         public int SpelGetMnpNum(out int MnpNum) { lock (V.Sync) MnpNum = V.Mnp.Count; return 0; }
         /// <summary>Records of 42 bytes: name (16), type (Int16), x, y, z length (doubles).</summary>
         public int SpelEnumRobotTypes(int DUNo, bool IgnoreAmp, out object MnpInfo)
@@ -438,7 +457,19 @@ namespace WBPROXYLib
         public int SpelSetSCSmode(int saveMode) => Put("SCSmode", saveMode);
 
         // ---- maintenance data ----
-        public int SpelGetHealthRBInfoAll(int MnpNo, ref object Setting) => GetObj("HealthRBAll" + MnpNo, out Setting);
+        /// <summary>Records as SpelGetHealthCtrlInfoAll's, for robot part types 1 to 6, each for joints 1 to 7 (the robot's battery is joint 1's).</summary>
+        public int SpelGetHealthRBInfoAll(int MnpNo, ref object Setting)
+        {
+            var ms = new MemoryStream(); var w = new BinaryWriter(ms);
+            for (int i = 0; i < 42; i++)
+            {
+                var d = Got($"HealthRB{MnpNo},{i / 7 + 1},{i % 7 + 1}")?[0] as byte[];
+                int set = d != null && d.Length >= 8 ? 1 : 0;
+                w.Write(set); w.Write(set); w.Write(0); w.Write(set == 1 ? BitConverter.ToInt64(d, 0) : 0L); w.Write(0f); w.Write(0f);
+            }
+            Setting = ms.ToArray();
+            return 0;
+        }
         public int SpelSetHealthRBInfo(int MnpNo, int RobotPartType, int AxisNo, object InstallationDate) => Put($"HealthRB{MnpNo},{RobotPartType},{AxisNo}", InstallationDate);
         /// <summary>A record for each controller part type, 1 to the highest given a date: Int32 enabled and status (1 when it has an
         /// installation date, else 0), warning state 0, Int64 installation date (UTC FILETIME), single consumption rate and months
@@ -481,7 +512,7 @@ namespace WBPROXYLib
             return e;
         }
         public int SpelSimGetManipulator(string SystemFolderPath, int MnpNo, out object MnpData) => SpelGetManipulator2(MnpNo, out MnpData);
-        static int Rename(int MnpNo, int field, string value) => Do(() => { if (!V.Mnp.TryGetValue(MnpNo, out var m)) throw new SpelError(VController.ErrNoRobot); m[field] = value; });
+        static int Rename(int MnpNo, int field, string value) => Do(() => { if (!V.Mnp.TryGetValue(MnpNo, out var m)) throw new SpelError(VController.ErrNoRobot); m[field] = value; V.Save(); });
         public int SpelUpdateUserManipulatorName(int MnpNo, string MnpName) => Rename(MnpNo, 1, MnpName);
         public int SpelUpdateManipulatorSirialNo(int MnpNo, string MnpSirialNo) => Rename(MnpNo, 2, MnpSirialNo);
         static readonly Dictionary<int, byte[]> memsync = new Dictionary<int, byte[]>();

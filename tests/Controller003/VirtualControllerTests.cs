@@ -1,0 +1,85 @@
+using System;
+using System.IO;
+using System.Linq;
+using beldaTo;
+using WBPROXYLib;
+using Xunit;
+
+namespace Controller003Tests
+{
+	[Collection("Core003")]
+	public class VirtualControllerTests : IClassFixture<ConnectedProgram>
+	{
+		readonly ConnectedProgram m_p;
+		public VirtualControllerTests(ConnectedProgram p) { m_p = p; }
+
+		// A robot added through the program is there once the virtual controller has restarted, for a proxy that connects anew.
+		[Fact]
+		public void RobotAddedIsKeptAcrossControllerRestart()
+		{
+			Assert.Equal(0, m_p.App.Controller.SetRobotInfo(2, "Cartesian", "Robot2", "2"));
+			WBPControllerClass c = new WBPControllerClass();
+			try
+			{
+				Assert.Equal(0, m_p.App.Controller.SpelIF.SpelResetVirtualController());
+				string name = "", mac = "";
+				Assert.Equal(0, c.SpelConnectETH2("127.0.0.1", 5000, 0, 511, -1, ref name, ref mac));
+				Assert.Equal(0, c.SpelGetManipulator(2, out string model, out string robot, out _, out _));
+				Assert.Equal(new[] { "Cartesian", "Robot2" }, new[] { model, robot });
+			}
+			finally
+			{
+				c.SpelRemManipulator(2);
+				c.SpelDisconnect2();
+			}
+		}
+
+		// Tools > Controller: a backup restored puts back the RS-232C setting changed after it was taken.
+		[Fact]
+		public void BackupRestoredPutsBackChangedSetting()
+		{
+			string dir = Directory.CreateDirectory(Path.Combine(m_p.Dir, "backup1")).FullName;
+			try
+			{
+				m_p.Command("SETCOM #1, 19200, 8, 1, N, CRLF, NONE, NONE, 0");
+				Assert.Equal(0, m_p.App.Controller.BackupSystem(dir));
+				m_p.Command("SETCOM #1, 38400, 8, 1, N, CRLF, NONE, NONE, 0");
+				Assert.Equal(0, m_p.App.Controller.RestoreSystem(dir, 7));
+				Assert.StartsWith("19200,", m_p.Command("SETCOM #1").Trim());
+			}
+			finally
+			{
+				m_p.Command("SETCOM #1, 9600, 8, 1, N, CRLF, NONE, NONE, 0");
+			}
+		}
+
+		// Robot manager: a point taught with local 1 selected, gone to with Go from elsewhere, brings the robot back to where it
+		// was taught.
+		[Fact]
+		public void PointTaughtInLocalIsReachedByGo()
+		{
+			m_p.Command("Motor On");
+			m_p.Command("LOCAL 1, XY(100, 50, 0, 90, 0, 0)");
+			m_p.Command("Go XY(110, 70, 0, 0)");
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			try
+			{
+				ConnectedProgram.Field<beldaNor.ecComboBox>(f, "cmbLocal").SelectedItem = 1;
+				f.TeachPoint();
+				int point = ((beldaNor.SListItem)ConnectedProgram.Field<beldaNor.ecComboBox>(f, "cmbTeachPoints").SelectedItem).Value;
+				m_p.Command("Go XY(0, 0, 0, 0)");
+				m_p.Command("Go P" + point);
+				float[] world = new float[13];
+				Assert.Equal(0, m_p.App.Controller.GetCurrPos(0, 0, world));
+				Assert.Equal(new[] { 110.0, 70 }, world.Take(2).Select(v => Math.Round(v, 2)));
+			}
+			finally
+			{
+				f.Close();
+				m_p.Command("LocalClr 1");
+				m_p.Command("Motor Off");
+			}
+		}
+	}
+}
