@@ -174,7 +174,8 @@ namespace ActiveX
             if (s < 0)
                 return;
             busy++;
-            int ss = box.SelectionStart, sl = box.SelectionLength;
+            // Mono's SelectionLength counts each line break in the selection twice; the selected text does not.
+            int ss = box.SelectionStart, sl = box.SelectedText.Length;
             var runs = new List<int[]>();
             string text = Parse(f, runs), old = Line(n);
             box.Select(s, old.Length);
@@ -531,8 +532,9 @@ namespace ActiveX
             if (box.ReadOnly)
                 return;
             Snap();
-            int first = CurLine, last = box.GetLineFromCharIndex(box.SelectionStart + box.SelectionLength) + 1;
-            if (last > first && box.SelectionStart + box.SelectionLength == Start(last))
+            // The end from the selected text: Mono's SelectionLength counts each line break in it twice.
+            int end = box.SelectionStart + box.SelectedText.Length, first = CurLine, last = box.GetLineFromCharIndex(end) + 1;
+            if (last > first && end == Start(last))
                 last--;
             busy++;
             for (int n = first; n <= last; n++)
