@@ -23,6 +23,7 @@ namespace SPELPARSERMODLib
         const int COMMENT_COLOR = 2, STRING_COLOR = 5, NUMBER_COLOR = 1;
         static readonly Regex Token = new Regex(@"\G(?:(?<c>'.*)|(?<s>""[^""]*""?)|(?<n>(?:\d+\.?\d*|\.\d+)(?:[eE][+-]?\d+)?)|(?<w>[A-Za-z_]\w*\$?)|(?<p>.))");
         static readonly Regex PointLabel = new Regex(@"^Point\d+/Label=(.+)$", RegexOptions.IgnoreCase);
+        static readonly Regex ProgramFile = new Regex(@"^ProgramFile\d+/Name=(.+)$", RegexOptions.IgnoreCase);
 
         string m_dir = Environment.CurrentDirectory;
         int m_maxPointFiles = 100;
@@ -205,7 +206,7 @@ namespace SPELPARSERMODLib
             return GetFunctionNameInfo(funcName, out funcID, out fileName, out lineNumber, out paramNum, out paramInfo);
         }
 
-        // Function IDs count from 1 over the Function lines of the project's .prg files, the files taken in
+        // Function IDs count from 1 over the Function lines of the project's program files, the files taken in
         // the order of their names (ignoring case). paramInfo holds one 89-byte record per parameter: the
         // name (65 bytes, zero-terminated ASCII), its type, its kind (0 by value, 1 ByRef, 2 ByRef array)
         // and four zero Int32s.
@@ -325,6 +326,18 @@ namespace SPELPARSERMODLib
                 .OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase);
         }
 
+        // The program files the folder's project file (.sprj) lists, in the order of their names (ignoring case);
+        // all of the folder's .prg files when it holds no project file.
+        IEnumerable<string> ProgramFiles()
+        {
+            string[] projects = Directory.Exists(m_dir) ? Directory.GetFiles(m_dir, "*.sprj") : new string[0];
+            if (projects.Length == 0)
+                return ProjectFiles(".prg");
+            return projects.SelectMany(File.ReadAllLines).Select(l => ProgramFile.Match(l)).Where(m => m.Success)
+                .Select(m => Path.Combine(m_dir, Local(m.Groups[1].Value.Trim()))).Where(File.Exists)
+                .OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase);
+        }
+
         IEnumerable<string> Listed(string[] names, string ext)
         {
             return names == null ? ProjectFiles(ext) : names.Select(n => Path.Combine(m_dir, Local(n))).Where(File.Exists);
@@ -350,7 +363,7 @@ namespace SPELPARSERMODLib
         // Function (context: its name) or module (context: the file name).
         void Scan(List<Func> funcs, List<Var> vars)
         {
-            foreach (string path in ProjectFiles(".prg").Concat(Listed(m_includeFiles, ".inc")))
+            foreach (string path in ProgramFiles().Concat(Listed(m_includeFiles, ".inc")))
             {
                 string file = Path.GetFileName(path), func = null;
                 string[] lines = File.ReadAllLines(path);
