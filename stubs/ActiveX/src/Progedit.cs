@@ -482,8 +482,10 @@ namespace ActiveX
         private void OnBoxKeyPress(object sender, KeyPressEventArgs e)
         {
             short k = (short)e.KeyChar;
-            // A character typed on an empty line would take the control's default font.
-            if (!char.IsControl(e.KeyChar) && box.SelectionLength == 0)
+            // A character typed on an empty line would take the control's default font. Only there: a font set for
+            // each character typed makes each a run of its own, which Mono places by the width of the text before it
+            // ("ff" measured as one ligature) but draws one by one, so in "Off 5" the 5 covered the space.
+            if (!char.IsControl(e.KeyChar) && box.SelectionLength == 0 && Line(CurLine).Length == 0)
                 box.SelectionFont = textFont;
             if (box.ReadOnly && (!char.IsControl(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == '\b'))
                 Events?.ReadOnlyEdit(k, Shift());
