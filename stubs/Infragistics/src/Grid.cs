@@ -403,8 +403,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal Tuple<UltraGridCell, object> PendingValue;
         private bool raiseControlEvents, gridKey, editorSawKey, forwarding, refused;
 
-        // Once the handlers refused to end an edit, further moves or leaves (as when their message box gives the focus
-        // back) made before the next keystroke or click in the grid are not tried again, so that the refusal is reported once.
+        // Once the handlers refused to end an edit, further moves and leaves (as when their message box gives the
+        // focus back) are not tried again until the next keystroke or click in the grid: the refusal is reported once.
         private bool Refused => refused && IsCurrentCellInEditMode;
 
         public UltraGrid()
