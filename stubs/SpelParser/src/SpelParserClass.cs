@@ -23,7 +23,7 @@ namespace SPELPARSERMODLib
         const int COMMENT_COLOR = 2, STRING_COLOR = 5, NUMBER_COLOR = 1;
         static readonly Regex Token = new Regex(@"\G(?:(?<c>'.*)|(?<s>""[^""]*""?)|(?<n>(?:\d+\.?\d*|\.\d+)(?:[eE][+-]?\d+)?)|(?<w>[A-Za-z_]\w*\$?)|(?<p>.))");
         static readonly Regex PointLabel = new Regex(@"^Point\d+/Label=(.+)$", RegexOptions.IgnoreCase);
-        static readonly Regex ProgramFile = new Regex(@"^ProgramFile\d+/Name=(.+)$", RegexOptions.IgnoreCase);
+        static readonly Regex ProgramFile = new Regex(@"^ProgramFile(?:(\d+)/Name|Count)=(.+)$", RegexOptions.IgnoreCase);
 
         string m_dir = Environment.CurrentDirectory;
         int m_maxPointFiles = 100;
@@ -326,16 +326,19 @@ namespace SPELPARSERMODLib
                 .OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase);
         }
 
-        // The program files the folder's project file (.sprj) lists, in the order of their names (ignoring case);
-        // all of the folder's .prg files when it holds no project file.
+        // The program files the folder's project file (.sprj) lists (its first ProgramFileCount names), in the order of
+        // their names (ignoring case); all of the folder's .prg files when it holds no project file.
         IEnumerable<string> ProgramFiles()
         {
             string[] projects = Directory.Exists(m_dir) ? Directory.GetFiles(m_dir, "*.sprj") : new string[0];
             if (projects.Length == 0)
                 return ProjectFiles(".prg");
-            return projects.SelectMany(File.ReadAllLines).Select(l => ProgramFile.Match(l)).Where(m => m.Success)
-                .Select(m => Path.Combine(m_dir, Local(m.Groups[1].Value.Trim()))).Where(File.Exists)
-                .OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase);
+            return projects.SelectMany(p =>
+            {
+                List<Match> keys = File.ReadAllLines(p).Select(l => ProgramFile.Match(l)).Where(m => m.Success).ToList();
+                int count = keys.Where(m => !m.Groups[1].Success).Select(m => int.Parse(m.Groups[2].Value)).FirstOrDefault();
+                return keys.Where(m => m.Groups[1].Success && int.Parse(m.Groups[1].Value) <= count).Select(m => m.Groups[2].Value.Trim());
+            }).Select(n => Path.Combine(m_dir, Local(n))).Where(File.Exists).OrderBy(f => Path.GetFileName(f), StringComparer.OrdinalIgnoreCase);
         }
 
         IEnumerable<string> Listed(string[] names, string ext)
