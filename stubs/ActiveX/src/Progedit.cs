@@ -174,7 +174,8 @@ namespace ActiveX
             if (s < 0)
                 return;
             busy++;
-            int ss = box.SelectionStart, sl = box.SelectionLength;
+            // Mono's SelectionLength counts each line break in the selection twice; the selected text does not.
+            int ss = box.SelectionStart, sl = box.SelectedText.Length;
             var runs = new List<int[]>();
             string text = Parse(f, runs), old = Line(n);
             box.Select(s, old.Length);
@@ -481,8 +482,10 @@ namespace ActiveX
         private void OnBoxKeyPress(object sender, KeyPressEventArgs e)
         {
             short k = (short)e.KeyChar;
-            // A character typed on an empty line would take the control's default font.
-            if (!char.IsControl(e.KeyChar) && box.SelectionLength == 0)
+            // A character typed on an empty line would take the control's default font. Only there: a font set for
+            // each character typed makes each a run of its own, which Mono places by the width of the text before it
+            // ("ff" measured as one ligature) but draws one by one, so in "Off 5" the 5 covered the space.
+            if (!char.IsControl(e.KeyChar) && box.SelectionLength == 0 && Line(CurLine).Length == 0)
                 box.SelectionFont = textFont;
             if (box.ReadOnly && (!char.IsControl(e.KeyChar) || e.KeyChar == '\r' || e.KeyChar == '\b'))
                 Events?.ReadOnlyEdit(k, Shift());
@@ -531,8 +534,9 @@ namespace ActiveX
             if (box.ReadOnly)
                 return;
             Snap();
-            int first = CurLine, last = box.GetLineFromCharIndex(box.SelectionStart + box.SelectionLength) + 1;
-            if (last > first && box.SelectionStart + box.SelectionLength == Start(last))
+            // The end from the selected text: Mono's SelectionLength counts each line break in it twice.
+            int end = box.SelectionStart + box.SelectedText.Length, first = CurLine, last = box.GetLineFromCharIndex(end) + 1;
+            if (last > first && end == Start(last))
                 last--;
             busy++;
             for (int n = first; n <= last; n++)
