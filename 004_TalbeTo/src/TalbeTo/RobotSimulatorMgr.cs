@@ -428,11 +428,10 @@ namespace TalbeTo
 			string[] files = Directory.GetFiles(ProjectDirectory, "*.jpos");
 			foreach (string file in files)
 			{
-				// Log files are named <log name>_<suffix>.jpos; the name is the text between the
-				// last backslash and the last underscore. For "C:\Proj\Main_1.jpos" this gives
-				// "Main". Files with no underscore in the file name are skipped, and each name is
-				// queued once.
-				int slashIndex = file.LastIndexOf("\\");
+				// Log files are named <log name>_<suffix>.jpos; the name is the file name up to its
+				// last underscore. For "C:\Proj\Main_1.jpos" this gives "Main". Files with no
+				// underscore in the file name are skipped, and each name is queued once.
+				int slashIndex = file.Length - Path.GetFileName(file).Length - 1;
 				int underscoreIndex = file.LastIndexOf("_");
 				if (underscoreIndex >= 0 && underscoreIndex > slashIndex)
 				{
