@@ -2,12 +2,9 @@
 # Lays out what an installation of the program holds, for the install root $1 (default: the program built in
 # 003_beldaTo/bin/Debug): the registry values an installer writes (the install folder, one virtual controller
 # connection "Virtual 1"; the program stores the rest, the language too, on its first start), the robot model
-# folder, and the folders the simulator keeps for that virtual controller. Mono keeps HKLM in files under
-# $MONO_REGISTRY_PATH (default /etc/mono/registry, so run as root). The virtual controller's paths are
-# "C:\MivolixRC50\Simulator\<name>" and "C:\MivolixRC\Virtual\Mounted Volume", which Mono takes as relative to the
-# folder the program is started from: File.* (with MONO_IOMAP=all) turns the backslashes into folders, Directory.*
-# takes the name as it stands. So run this from the folder the program will be started from: it makes the folders
-# there, and links under the backslash names to them.
+# folder, the template for new virtual controller connections, and the folders the simulator keeps for that
+# virtual controller. Mono keeps HKLM in files under $MONO_REGISTRY_PATH (default /etc/mono/registry, so run as
+# root).
 set -euo pipefail
 root=$(cd "${1:-$(dirname "$0")/003_beldaTo/bin/Debug}" && pwd)
 name="Virtual 1"
@@ -23,16 +20,14 @@ reg() {
   echo "<values>$x</values>" > "$f"
 }
 reg install "MIVOLIX RC+ 5.0=$root"
+# The application path, from which the simulator takes the connections' folders ("<path>\Simulator\<name>") and, by its
+# first two characters (its drive), the virtual controller's "<drive>\MivolixRC\Virtual\Mounted Volume"; "/." makes that drive /.
+reg misc "AppPath=/.$root"
 reg controller NumConnections=1 CurrConnection=1
 reg controller/connection1 Type=Virtual "Name=$name"
 # The robot models: "<common program files>\MivolixRC\EPR"; Mono has no common program files folder, so "\MivolixRC\EPR".
-# Beside it "InitVC", the template a new virtual controller connection is made from (Setup > Communication, Add).
-mkdir -p /MivolixRC/EPR /MivolixRC/InitVC
-obj="C:\\MivolixRC50\\Simulator\\$name"
-for link in "$obj" "$obj\\Project" "$obj\\PCSystem" "$obj\\InitFileSrc.txt" "C:\\MivolixRC\\Virtual\\Mounted Volume"; do
-  target="$PWD/${link//\\//}"
-  case "$link" in *.txt) mkdir -p "${target%/*}"; touch "$target";; *) mkdir -p "$target";; esac
-  ln -sfn "$target" "$link"
-done
-# The simulator window reads and writes that folder's SimObjects.dat under the install root ("<root>\Simulator\<name>").
-mkdir -p "$root/Simulator" && ln -sfn "$PWD/C:/MivolixRC50/Simulator/$name" "$root/Simulator/$name"
+# Beside it "InitVC", the template a new virtual controller connection's folder is made from (Setup > Communication,
+# Add): its InitFileSrc180.txt becomes the connection's InitFileSrc.txt, its Project and PCSystem folders are copied.
+for d in /MivolixRC/InitVC "$root/Simulator/$name"; do mkdir -p "$d/Project" "$d/PCSystem"; done
+touch /MivolixRC/InitVC/InitFileSrc180.txt "$root/Simulator/$name/InitFileSrc.txt"
+mkdir -p /MivolixRC/EPR "/MivolixRC/Virtual/Mounted Volume"
