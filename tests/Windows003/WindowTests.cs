@@ -19,6 +19,7 @@ namespace Windows003Tests
 		const string Prog = "Global Integer gCount\r\nFunction main\r\n  gCount = 5\r\n  Call sub1\r\nFend\r\nFunction sub1\r\n  Wait 600\r\nFend\r\n";
 		readonly string m_dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
 		readonly string m_cwd = Directory.GetCurrentDirectory();
+		const string Misc = @"Software\Ixvomex Mivolix Corporation\MIVOLIX RC+ 5.0\Misc";
 		readonly Timer m_answer = new Timer { Interval = 100 };
 		readonly ecCore m_app = new ecCore();
 		// What a test does with a modal window when it shows; true when it took it. Message boxes it
@@ -55,6 +56,7 @@ namespace Windows003Tests
 			Microsoft.Win32.Registry.SetValue(key, "CurrConnection", "1");
 			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Type", "Virtual");
 			Microsoft.Win32.Registry.SetValue(key + @"\Connection1", "Name", "Virtual 1");
+			Microsoft.Win32.Registry.SetValue(@"HKEY_LOCAL_MACHINE\" + Misc, "AppPath", "/." + m_dir);
 			ecCore.AppDriveAndPath = m_dir;
 			Assert.True(m_app.InitApplication("/PROG /NOSPLASH"));
 			m_app.MainForm = new frmMain();
@@ -80,8 +82,9 @@ namespace Windows003Tests
 			m_answer.Dispose();
 			ecCore.InstanceMutex?.Close();
 			ecCore.AppDriveAndPath = null;
+			// The application path goes again, so the fixtures that lay out the simulator's folders under its default find them.
+			Microsoft.Win32.Registry.LocalMachine.OpenSubKey(Misc, true).DeleteValue("AppPath", false);
 			Directory.SetCurrentDirectory(m_cwd);
-			// The folders install.sh links under '\' names are not followed by Directory.Delete.
 			using (System.Diagnostics.Process rm = System.Diagnostics.Process.Start("rm", "-rf \"" + m_dir + "\""))
 				rm.WaitForExit(30000);
 		}
