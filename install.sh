@@ -20,8 +20,8 @@ reg() {
   echo "<values>$x</values>" > "$f"
 }
 reg install "MIVOLIX RC+ 5.0=$root"
-# The application path, from which the simulator takes the connections' folders ("<path>\Simulator\<name>") and, by its
-# first two characters (its drive), the virtual controller's "<drive>\MivolixRC\Virtual\Mounted Volume"; "/." makes that drive /.
+# The application path: the simulator keeps each connection's folder in "<path>\Simulator\<name>", and the virtual
+# controller's volume in "<drive>\MivolixRC\Virtual\Mounted Volume", <drive> being the path's first two characters ("/.").
 reg misc "AppPath=/.$root"
 reg controller NumConnections=1 CurrConnection=1
 reg controller/connection1 Type=Virtual "Name=$name"
