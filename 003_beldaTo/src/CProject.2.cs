@@ -348,6 +348,8 @@ namespace beldaTo
 				ed.ErrorLine = evt.LineNum;
 			foreach (string cmd in new string[] { "RunStepInto", "RunStepOver", "RunWalk", "RunResume", "RunCallStack" })
 				AppMain.EnableGUICommand(cmd, ed.StepLine > 0);
+			// An open display variables window lists the locals of the call the task halted in.
+			AppMain.DisplayVars.RefreshData();
 		}
 		#endregion
 

@@ -6,9 +6,10 @@ namespace beldaTo
 {
 	/// <summary>
 	/// Run > Display Variables: the global, module and preserved variables of the project in the
-	/// controller with their values, one row for each element of an array. Values follow the
-	/// controller while chkEdit is off; with chkEdit on they can be edited, btnWrite writes the
-	/// changed ones to the controller and btnRead reads them all again.
+	/// controller, and the local ones of the call the task of the active debug view is halted in
+	/// (call stack entry 0), with their values, one row for each element of an array. Values
+	/// follow the controller while chkEdit is off; with chkEdit on they can be edited, btnWrite
+	/// writes the changed ones to the controller and btnRead reads them all again.
 	/// </summary>
 	internal class frmDisplayVars : System.Windows.Forms.Form
 	{
@@ -27,6 +28,8 @@ namespace beldaTo
 			public CController.SVarInfo Info;
 			public int[] Dims;
 			public bool Preserved;
+			/// <summary>The halted task of a local variable, 0 for a global or preserved one.</summary>
+			public int TaskID;
 			public string Value;
 		}
 
@@ -134,6 +137,9 @@ namespace beldaTo
 			dgVars.Rows.Clear();
 			AddVars(DisplayVars.GlobalVarInfo, false);
 			AddVars(DisplayVars.GlobalPreserveVarInfo, true);
+			frmEditor view = AppMain.CurrentChild as frmEditor;
+			if (view != null && view.TaskID > 0)
+				AddVars(AppMain.Controller.GetLocalVarInfo(view.TaskID, 0), false, view.TaskID);
 			ReadValues();
 		}
 
@@ -144,7 +150,7 @@ namespace beldaTo
 				ReadValues();
 		}
 
-		private void AddVars(CController.SVarInfo[] vars, bool preserved)
+		private void AddVars(CController.SVarInfo[] vars, bool preserved, int taskID = 0)
 		{
 			if (vars == null)
 				return;
@@ -157,7 +163,7 @@ namespace beldaTo
 				{
 					string name = dims.Length == 0 ? info.VarName : info.VarName + "(" + string.Join(",", dims) + ")";
 					int row = dgVars.Rows.Add(name, "");
-					dgVars.Rows[row].Tag = new SVarRow { Info = info, Dims = dims.Length == 0 ? null : (int[])dims.Clone(), Preserved = preserved };
+					dgVars.Rows[row].Tag = new SVarRow { Info = info, Dims = dims.Length == 0 ? null : (int[])dims.Clone(), Preserved = preserved, TaskID = taskID };
 				}
 				while (NextElement(dims, ub));
 			}
@@ -183,7 +189,8 @@ namespace beldaTo
 			{
 				SVarRow v = (SVarRow)row.Tag;
 				string value = "";
-				int err = v.Preserved
+				int err = v.TaskID > 0 ? AppMain.Controller.GetLocalVarValue(v.TaskID, 0, v.Info.VarID, v.Info.VarName, v.Dims, ref value)
+					: v.Preserved
 					? AppMain.Controller.GetPreservedVarValue(v.Info.VarID, v.Info.VarName, v.Dims, ref value)
 					: AppMain.Controller.GetGlobalVarValue(v.Info.VarID, v.Info.VarName, v.Dims, ref value);
 				v.Value = err == 0 ? value : AppMain.Controller.GetErrorMsg(err);
@@ -218,7 +225,8 @@ namespace beldaTo
 				string value = Convert.ToString(row.Cells[1].Value);
 				if (value == v.Value)
 					continue;
-				int err = v.Preserved
+				int err = v.TaskID > 0 ? AppMain.Controller.SetLocalVarValue(v.TaskID, 0, v.Info.VarID, v.Info.VarName, v.Dims, value)
+					: v.Preserved
 					? AppMain.Controller.SetPreservedVarValue(v.Info.VarID, v.Info.VarName, v.Dims, value)
 					: AppMain.Controller.SetGlobalVarValue(v.Info.VarID, v.Info.VarName, v.Dims, value);
 				if (err != 0)
