@@ -260,9 +260,9 @@ namespace beldaTo
 					this.m_pointEditor.DisplayMode = ecPointEditor.EDisplayModes.Pts;
 					this.Load();
 					this.m_wasOpen = false;
-					// A form that has not been shown yet normally has a positive size, so the
-					// stored placement is usually applied here.
-					if (this.m_frmPoints.Width <= 0 || this.m_frmPoints.Height <= 0)
+					// With no stored placement (a new project's is 0 x 0) the window takes its
+					// default size.
+					if (this.Window.Width <= 0 || this.Window.Height <= 0)
 					{
 						this.m_frmPoints.SetDefaultSize();
 					}

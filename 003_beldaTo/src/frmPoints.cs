@@ -159,6 +159,9 @@ namespace beldaTo
 				this.dgPoints.ShowT = false;
 				this.dgPoints.Size = new Size(511, 319);
 				this.dgPoints.TabIndex = 0;
+				this.dgPoints.DataChanged += new ecPointEditor.DataChangedEventHandler(this.dgPoints_DataChanged);
+				this.dgPoints.ReadOnlyEdit += new ecPointEditor.ReadOnlyEditEventHandler(this.dgPoints_ReadOnlyEdit);
+				this.dgPoints.AfterCellUpdate += new ecPointEditor.AfterCellUpdateEventHandler(this.dgPoints_AfterCellUpdate);
 				this.AutoScaleMode = AutoScaleMode.None;
 				base.ClientSize = new Size(511, 319);
 				base.Controls.Add(this.dgPoints);
