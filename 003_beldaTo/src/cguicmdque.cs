@@ -422,12 +422,12 @@ namespace beldaTo
 								AppMain.Debugger.UnHighLightStepLines();
 
 								// When neither remote nor operator mode is on, and the start mode
-								// is Auto or Normal with no GUI or test-auto run active, the run
+								// is Auto or Program with no GUI or test-auto run active, the run
 								// GUI is turned off. Otherwise, the runtime forms are closed
 								// unless a GUI run is active.
 								if (!AppMain.RunWindow.RemoteEnabled && !AppMain.RunWindow.OpEnabled)
 								{
-									if ((AppMain.StartMode == ecCore.EStartMode.Auto || AppMain.StartMode == ecCore.EStartMode.Normal) &&
+									if ((AppMain.StartMode == ecCore.EStartMode.Auto || AppMain.StartMode == ecCore.EStartMode.Program) &&
 										!AppMain.RunningGUI && !AppMain.RunningTestAutoMode)
 									{
 										AppMain.SetRunGUI(false);
@@ -480,7 +480,7 @@ namespace beldaTo
 								break;
 
 							case CController.EControllerEvent.EStopOn:
-							case CController.EControllerEvent.TasksRunning:
+							case CController.EControllerEvent.PowerLow:
 							case CController.EControllerEvent.MotorOn:
 							case CController.EControllerEvent.MotorOff:
 							case CController.EControllerEvent.PowerHigh:
@@ -498,7 +498,7 @@ namespace beldaTo
 							case CController.EControllerEvent.SafeguardClosed:
 								break;
 
-							case CController.EControllerEvent.PowerLow:
+							case CController.EControllerEvent.TasksRunning:
 							{
 								AppMain.SetRunGUI(true);
 
