@@ -121,6 +121,11 @@ namespace beldaTo
             ctlGUIBuilder.Paste();
         }
 
+        public override void Undo()
+        {
+            ctlGUIBuilder.Undo();
+        }
+
         public void Reset()
         {
             ctlGUIBuilder.Reset();
@@ -197,13 +202,9 @@ namespace beldaTo
             AppMain.EnableGUICommand("FileSave", m_guiBuilder.Changed);
             AppMain.EnableGUICommand("FileRestore", m_guiBuilder.Changed);
 
-            //Update clipboard tool buttons
+            //Update clipboard and undo tool buttons
             m_activated = true;
-            bool canCopyCut = false, canPaste = false;
-            ctlGUIBuilder.GetClipboardStatus(ref canCopyCut, ref canPaste);
-            AppMain.EnableGUICommand("EditCopy", canCopyCut);
-            AppMain.EnableGUICommand("EditCut", canCopyCut);
-            AppMain.EnableGUICommand("EditPaste", canPaste);
+            UpdateToolbar();
         }
 
         private void frmGUIBuilder_Deactivate(System.Object sender, System.EventArgs e)
@@ -262,6 +263,7 @@ namespace beldaTo
 
             ctlGUIBuilder.GUIBuilder = m_guiBuilder;
             ctlGUIBuilder.ClipboardChanged += new beldaNor.ClipboardChangedEventHandler(ctlGUIBuilder_ClipboardChanged);
+            ctlGUIBuilder.UndoChanged += new beldaNor.UndoEventHandler(ctlGUIBuilder_UndoChanged);
             ctlGUIBuilder.Initialize();
         }
 
@@ -278,6 +280,13 @@ namespace beldaTo
                 AppMain.EnableGUICommand("EditCut", e.CanCopyCut);
                 AppMain.EnableGUICommand("EditPaste", e.CanPaste);
             }
+        }
+
+        private void ctlGUIBuilder_UndoChanged(object sender, UndoEventArgs e)
+        {
+            // Undo is likewise only driven while this window is active.
+            if (m_activated)
+                UpdateToolbar();
         }
     }
 }

@@ -1969,7 +1969,9 @@ namespace renleRio {
                                                                 }
                                                                 else {
                                                                     if ((string.Compare(e.Tool.Key, "NewTimer") == 0)) {
-                                                                        this.SelectToolboxItem(typeof(System.Windows.Forms.Timer));
+                                                                        // A timer has no place on the form: it is added at once, not
+                                                                        // placed by the surface, whose selection takes it as a Control.
+                                                                        ((IDesignerHost)(this.m_hostSurfaceManager.ActiveDesignSurface.GetService(typeof(IDesignerHost)))).CreateComponent(typeof(System.Windows.Forms.Timer));
                                                                     }
                                                                     else {
                                                                         if ((string.Compare(e.Tool.Key, "NewVideoBox") == 0)) {
@@ -2143,7 +2145,12 @@ namespace renleRio {
                                 }
                             }
                         }
-                        if ((isMultSelection == false)) {
+                        // Mono's selection service takes every component as a Control, so a timer
+                        // (non-visual) is shown in the grids without it.
+                        if ((form.Controls[i].ControlType == EGBObjectTypes.G_TIMER)) {
+                            this.hostSurface_SelectionChanged(this, new CHostSurface.SelectionChangedEventArgs { SelectedComponents = selectedControls });
+                        }
+                        else if ((isMultSelection == false)) {
                             selectionService.SetSelectedComponents(((System.Collections.ICollection)(selectedControls)));
                         }
                         break;
