@@ -162,6 +162,8 @@ namespace beldaTo
 				this.dgPoints.DataChanged += new ecPointEditor.DataChangedEventHandler(this.dgPoints_DataChanged);
 				this.dgPoints.ReadOnlyEdit += new ecPointEditor.ReadOnlyEditEventHandler(this.dgPoints_ReadOnlyEdit);
 				this.dgPoints.AfterCellUpdate += new ecPointEditor.AfterCellUpdateEventHandler(this.dgPoints_AfterCellUpdate);
+				this.dgPoints.SelectionChanged += new ecPointEditor.SelectionChangedEventHandler(this.dgPoints_SelectionChanged);
+				this.dgPoints.PointChanged += new ecPointEditor.PointChangedEventHandler(this.dgPoints_PointChanged);
 				this.AutoScaleMode = AutoScaleMode.None;
 				base.ClientSize = new Size(511, 319);
 				base.Controls.Add(this.dgPoints);
