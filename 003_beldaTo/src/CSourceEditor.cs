@@ -54,6 +54,7 @@ namespace beldaTo
           // Setting false never resets Project.Changed; the project stays dirty until it is saved.
           if (value == true)
             Project.Changed = true;
+          Project.AppMain.UpdateSaveAllButtons();
           if (setTitleText)
             SetCaption(m_frmEditors[0]);
         }

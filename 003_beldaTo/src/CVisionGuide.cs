@@ -256,7 +256,7 @@ namespace beldaTo
                 inUse = false;
                 for (int j = 1; j <= m_vision.Sequences.Count; j = j + 1)
                 {
-                    if (m_vision.Sequences[j].Camera == i)
+                    if (m_vision[j].Camera == i)
                     {
                         inUse = true;
                         if (firstCam == 0) firstCam = i;
@@ -788,6 +788,7 @@ namespace beldaTo
         private void m_vision_DataChanged(object sender, jalmeTix.CVision.DataChangedEventArgs e)
         {
             AppMain.Project.Changed = true;
+            AppMain.UpdateSaveAllButtons();
 
             // NetworkCamerasUpdated is cleared only when cameras are configured.
             if (m_vision.NetworkCameras.Count > 0)

@@ -706,7 +706,7 @@ namespace beldaTo
                 {
                     for (i = 1; i <= AppMain.VisionGuide.Vision.Sequences.Count; i++)
                     {
-                        if (AppMain.VisionGuide.Vision.Sequences[i].Camera == cam)
+                        if (AppMain.VisionGuide.Vision[i].Camera == cam)
                         {
                             cmbCamera.Items.Add(new SListItem(cam.ToString(), cam));
 

@@ -1059,10 +1059,10 @@ namespace beldaTo
             cmbCamera.Items.Add(new SListItem(beldaNor.CCaptions.GetCaption(2695), 0));
             for (i = 1; i <= AppMain.VisionGuide.MaxCameras; i++)
             {
-                // Sequences is indexed from 1 here, not from 0.
+                // The vision's indexer counts sequences from 1.
                 for (j = 1; j <= AppMain.VisionGuide.Vision.Sequences.Count; j++)
                 {
-                    if (AppMain.VisionGuide.Vision.Sequences[j].Camera == i)
+                    if (AppMain.VisionGuide.Vision[j].Camera == i)
                     {
                         cmbCamera.Items.Add(new SListItem(Convert.ToString(i), i));
                         break;
