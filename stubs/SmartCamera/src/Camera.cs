@@ -1,8 +1,8 @@
 // Stand-in for the network smart camera, a device that cannot be had here. It listens on loopback (command port
 // 50001, video port 50002) and answers the vision guide's ASCII protocol: a request is "cmd,arg,...\n", a reply is
 // one line (a status, or "status,data"), binary payloads are raw little-endian. It keeps what it is sent (project
-// GUID, sequences, objects, calibrations and their data, properties by code, files, taught models, don't-care masks) and answers
-// from that. Its picture is a uniform grey frame; runs measure that frame (Tools.cs). It identifies itself with the
+// GUID, sequences, objects, calibrations and their data, properties by code, files, taught models, don't-care masks) and each
+// sequence's and object's last results, and answers from that. Its picture is a uniform grey frame; runs measure that frame (Tools.cs). It identifies itself with the
 // model, serial number, firmware and minimum host version it is given, and, when an SSDP port is given, answers
 // SSDP searches on loopback so that the UPnP stand-in finds it.
 using System;
@@ -27,7 +27,7 @@ namespace SmartCamera
             Snapshot = 36, GetNetParms = 37, SetNetParms = 38, FileExists = 40, ArmStrobe = 41, SetTimeDate = 42, GetDontCarePixels = 44,
             GetDiags = 43, SetDontCarePixels = 45, SendVideo2 = 49, GetChannelParms = 51, GetFileTime = 54, SendVideo3 = 63;
         // Property codes it uses; every other code is kept and given back as it was sent.
-        internal const int P_CAMORIENTATION = 3400, P_ABORTONFAIL = 100, P_ACCEPT = 200, P_CAPTION = 5000, P_CALIBRATION = 2700, P_CENTERX = 5500, P_CENTERY = 5600, P_EDGETHRESHOLD = 6800,
+        internal const int P_ANGLEOFFSET = 1500, P_CAMORIENTATION = 3400, P_ABORTONFAIL = 100, P_ACCEPT = 200, P_CAPTION = 5000, P_CALIBRATION = 2700, P_CENTERX = 5500, P_CENTERY = 5600, P_EDGETHRESHOLD = 6800,
             P_EDGETYPE = 6900, P_FOUNDCOLOR = 7800, P_GRAPHICS = 8100, P_MAXAREA = 9700, P_MINAREA = 10200, P_MODELOK = 10900,
             P_MODELORGX = 11100, P_MODELORGY = 11200, P_MWIN = 11300, P_MWHEIGHT = 11400, P_MWLEFT = 11500, P_MWTOP = 11600, P_MWWIDTH = 11700,
             P_NUMTOFIND = 12000, P_POLARITY = 15100, P_RADIUS = 15200, P_SWHEIGHT = 20200, P_SWLEFT = 20300, P_SWTOP = 20400, P_SWWIDTH = 20500,
@@ -36,7 +36,7 @@ namespace SmartCamera
         public const int ErrName = 20010, ErrCommand = 20011, ErrProject = 20002, ErrModel = 20012;
         // Names of the properties a project file (.vis) holds, for the codes above (a point's X and Y: its window's corner).
         static readonly Dictionary<string, int> VisNames = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase) {
-            { "AbortSeqOnFail", P_ABORTONFAIL }, { "Accept", P_ACCEPT }, { "Caption", P_CAPTION }, { "CenterX", P_CENTERX }, { "CenterY", P_CENTERY },
+            { "AbortSeqOnFail", P_ABORTONFAIL }, { "Accept", P_ACCEPT }, { "AngleOffset", P_ANGLEOFFSET }, { "Caption", P_CAPTION }, { "CenterX", P_CENTERX }, { "CenterY", P_CENTERY },
             { "EdgeThreshold", P_EDGETHRESHOLD }, { "EdgeType", P_EDGETYPE }, { "FoundColor", P_FOUNDCOLOR }, { "Graphics", P_GRAPHICS },
             { "MaxArea", P_MAXAREA }, { "MinArea", P_MINAREA }, { "ModelOrgX", P_MODELORGX }, { "ModelOrgY", P_MODELORGY },
             { "ModelWinHeight", P_MWHEIGHT }, { "ModelWinLeft", P_MWLEFT }, { "ModelWinTop", P_MWTOP }, { "ModelWinWidth", P_MWWIDTH },
@@ -57,6 +57,7 @@ namespace SmartCamera
             public byte[] CalData;              // a calibration's data block as sent
             public int Cycles, Found;           // statistics: runs, and runs in which it was found
             public readonly Dictionary<int, List<double>> Stats = new Dictionary<int, List<double>>();    // first result's values by quantity
+            public List<string> Results;        // the last run's result lines (a sequence's: its own line, then its objects')
         }
 
         public string Address = "127.0.0.1";
@@ -196,11 +197,11 @@ namespace SmartCamera
                 : m_calibs.Find(c => string.Equals(c.Name, cal, StringComparison.OrdinalIgnoreCase)));
         }
         static Item Obj(Item seq, string name) => seq?.Objects.Find(o => string.Equals(o.Name, name, StringComparison.OrdinalIgnoreCase));
-        // A VSet/VGet target: a calibration by number, or a sequence or else a calibration by name, or one of the sequence's
+        // A VSet/VGet target: a sequence by number or by name, or else a calibration by name, or one of the sequence's
         // objects ("0": the sequence or calibration).
         Item Target(string seqOrCal, string obj)
         {
-            Item seq = int.TryParse(seqOrCal, out int cal) && cal > 0 && cal <= m_calibs.Count ? m_calibs[cal - 1]
+            Item seq = int.TryParse(seqOrCal, out int n) && n > 0 && n <= m_sequences.Count ? m_sequences[n - 1]
                 : Seq(seqOrCal) ?? m_calibs.Find(c => string.Equals(c.Name, seqOrCal, StringComparison.OrdinalIgnoreCase));
             return obj == "0" ? seq : Obj(seq, obj);
         }
@@ -279,7 +280,7 @@ namespace SmartCamera
                 case VGet:
                     obj = Target(a[1], a[2]);
                     int code = int.Parse(a[4]);
-                    string stat = obj == null ? null : Tools.Stat(obj, code);
+                    string stat = obj == null ? null : Tools.Stat(obj, code) ?? Tools.Result(obj, code, int.Parse(a[3]));
                     if (code == P_MODELOK && obj != null) link.Write("0," + (obj.Model != null ? 1 : 0));
                     else if (stat != null) link.Write("0," + stat);
                     else if (obj != null && obj.Props.TryGetValue(code, out string value)) link.Write("0," + value);
@@ -407,7 +408,8 @@ namespace SmartCamera
 
         /// <summary>
         /// Loads the project file put as \userdisk\ProjectN\*.vis ("key=value" lines; CalibN/Name, SequenceN/Name and Calibration,
-        /// SequenceN/StepM/Name and ObjectType, and the properties by name) and, unless told not to, the models put as {sequence}_{object}.mdl.
+        /// SequenceN/StepM/Name and ObjectType, the properties by name, an edge's or line's corners) and, unless told not to, the models put
+        /// as {sequence}_{object}.mdl.
         /// </summary>
         bool LoadProjectFile(string project, bool noLoadModels)
         {
@@ -437,6 +439,10 @@ namespace SmartCamera
                     foreach (var kv in values.Where(kv => kv.Key.StartsWith(step, StringComparison.OrdinalIgnoreCase)))
                         if (VisNames.TryGetValue(kv.Key.Substring(step.Length), out int code))
                             obj.Props[code] = kv.Value == "True" ? "1" : kv.Value == "False" ? "0" : kv.Value;
+                    // An edge's or line's window is kept as its corners X1, Y1 (1 when not saved) and X2, Y2 (inclusive, 100).
+                    int Corner(string name, int unsaved) => values.TryGetValue(step + name, out string v) ? int.Parse(v) : unsaved;
+                    if (obj.Type == Tools.EdgeType || obj.Type == Tools.LineType)
+                        Set(obj, P_SWIN, string.Join(",", Corner("X1", 1), Corner("Y1", 1), Corner("X2", 100) - Corner("X1", 1) + 1, Corner("Y2", 100) - Corner("Y1", 1) + 1));
                     if (!noLoadModels && m_files.TryGetValue(dir + seq.Name + "_" + obj.Name + ".mdl", out byte[] model))
                         Tools.ReadModel(obj, model);
                     seq.Objects.Add(obj);

@@ -1,8 +1,8 @@
 // Part of the smart camera stand-in: the measurements it makes on its picture for the vision objects it is asked
 // to run (blob, correlation and geometric model search, edge, polar, point, line, frame, image op), the models it
 // teaches, and the video, histogram and model edges it sends. Results come in the reply lines the vision guide
-// reads; the camera has no calibration, so camera and robot coordinates are 0. Each object keeps the statistics of
-// its runs (first result).
+// reads; the camera has no calibration, so camera and robot coordinates are 0. Each object keeps its last result lines
+// and the statistics of its runs (first result).
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -16,7 +16,7 @@ namespace SmartCamera
 {
     internal static class Tools
     {
-        const int Corr = 1, BlobType = 2, EdgeType = 3, PolarType = 4, LineType = 5, PointType = 6, FrameType = 7, ImageOp = 8, Geo = 11;
+        internal const int Corr = 1, BlobType = 2, EdgeType = 3, PolarType = 4, LineType = 5, PointType = 6, FrameType = 7, ImageOp = 8, Geo = 11;
 
         static double Num(Item o, int code, double def) =>
             o.Props.TryGetValue(code, out string v) && double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out double d) ? d : def;
@@ -52,6 +52,7 @@ namespace SmartCamera
                     abortStep = i + 1;
             }
             lines.Insert(0, Join(allFound ? 1 : 0, watch.ElapsedMilliseconds, abortStep));
+            seq.Results = lines;
             return lines;
         }
 
@@ -71,7 +72,7 @@ namespace SmartCamera
         internal static List<string> Run(Camera cam, Item o, out bool found)
         {
             var watch = Stopwatch.StartNew();
-            List<string> lines = Measure(cam, o, watch, out found);
+            List<string> lines = o.Results = Measure(cam, o, watch, out found);
             o.Cycles++;
             if (found) o.Found++;
             if (!found || !Fields.TryGetValue(o.Type, out int[] fields)) return lines;
@@ -116,6 +117,29 @@ namespace SmartCamera
             double a = orientation < 4 ? 0 : (pose[3] - (orientation == 5 ? pose[4] : orientation == 7 ? pose[5] : 0)) * Math.PI / 180;
             double lx = Link(0), ly = Link(1), ox = orientation < 4 ? 0 : pose[0], oy = orientation < 4 ? 0 : pose[1];
             return new[] { cx, cy, Math.Cos(a) * lx - Math.Sin(a) * ly + ox, Math.Sin(a) * lx + Math.Cos(a) * ly + oy };
+        }
+
+        // Result codes: those of Quantities (at the same places), and all found, found, number found, time.
+        static readonly int[] ResultCodes = { 13400, 14200, 700, 3500, 4300, 16600, 17400, 16100, 19300, 1900, 9000, 12600 };
+        const int R_ALLFOUND = 600, R_FOUND = 7700, R_NUMFOUND = 11900, R_TIME = 23500;
+
+        /// <summary>
+        /// A result of the last run for a VGet code and result number (null: not a result, or not run): a sequence's all
+        /// found and time from its line, an object's from the result lines it sent (time and count from its header).
+        /// </summary>
+        internal static string Result(Item o, int code, int result)
+        {
+            if (o.Results == null) return null;
+            string[] head = o.Results[0].Split(',');
+            if (o.Type == 12) return code == R_ALLFOUND ? head[0] : code == R_TIME ? head[1] : null;
+            if (!Fields.TryGetValue(o.Type, out int[] fields)) return null;
+            bool single = o.Type == PolarType || o.Type == PointType || o.Type == LineType;
+            List<string[]> lines = o.Results.Skip(single ? 0 : 1).Select(l => l.Split(',')).ToList();
+            int found = o.Type == LineType ? 5 : 1, at = Array.IndexOf(ResultCodes, code);
+            if (code == R_NUMFOUND) return lines.Count(l => l[found] != "0").ToString();
+            if (code == R_TIME) return !single ? head[7] : o.Type == PolarType ? head[14] : null;
+            if (result < 1 || result > lines.Count) return null;
+            return code == R_FOUND ? lines[result - 1][found] : at >= 0 && fields[at] >= 0 ? lines[result - 1][fields[at]] : null;
         }
 
         /// <summary>A statistic of the object's runs for a VGet code (null: not a statistic, or never measured).</summary>
@@ -310,8 +334,8 @@ namespace SmartCamera
                 }
             }
             found = o.Model != null && score >= Int(o, P_ACCEPT, 700);
-            return Join(Text(o, P_CAPTION), found ? 1 : 0, cx, cy, found ? cx : 0, found ? cy : 0, (double)angle, 0.0, 0.0, 0.0, 0.0, 0.0, radius, 0.0,
-                watch.ElapsedMilliseconds, score, Tail(o));
+            return Join(Text(o, P_CAPTION), found ? 1 : 0, cx, cy, found ? cx : 0, found ? cy : 0, (double)angle, 0.0, 0.0, 0.0, 0.0, 0.0, radius,
+                Num(o, P_ANGLEOFFSET, 0), watch.ElapsedMilliseconds, score, Tail(o));
         }
 
         /// <summary>Teaches the model: the model window's pixels (a polar object: its ring); kept as the model file too.</summary>
