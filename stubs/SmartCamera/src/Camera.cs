@@ -2,9 +2,9 @@
 // 50001, video port 50002) and answers the vision guide's ASCII protocol: a request is "cmd,arg,...\n", a reply is
 // one line (a status, or "status,data"), binary payloads are raw little-endian. It keeps what it is sent (project
 // GUID, sequences, objects, calibrations and their data, properties by code, files, taught models, don't-care masks) and each
-// sequence's and object's last results, and answers from that. Its picture is a uniform grey frame; runs measure that frame (Tools.cs). It identifies itself with the
-// model, serial number, firmware and minimum host version it is given, and, when an SSDP port is given, answers
-// SSDP searches on loopback so that the UPnP stand-in finds it.
+// sequence's and object's last results, and answers from that. Its picture is a uniform grey frame; runs measure that frame
+// (Tools.cs). It identifies itself with the model, serial number, firmware and minimum host version it is given, and,
+// when an SSDP port is given, answers SSDP searches on loopback so that the UPnP stand-in finds it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
