@@ -40,7 +40,8 @@ namespace VisionTests
 
 				bool found = false;
 				double x = 0;
-				Assert.Equal(0, vision.VGet("Seq1", blob.Name, TeltaVikProps.VP_FOUND, 1, ref found));
+				// Result 0 (the current result) as SpelNetLib's VGet with no result number asks it.
+				Assert.Equal(0, vision.VGet("Seq1", blob.Name, TeltaVikProps.VP_FOUND, 0, ref found));
 				Assert.Equal(0, vision.VGet("Seq1", blob.Name, TeltaVikProps.VP_PIXELX, 1, ref x));
 				Assert.Equal(new object[] { true, blob.get_PixelX(1) }, new object[] { found, x });
 			}

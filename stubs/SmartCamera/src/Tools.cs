@@ -121,15 +121,17 @@ namespace SmartCamera
 
         // Result codes: those of Quantities (at the same places), and all found, found, number found, time.
         static readonly int[] ResultCodes = { 13400, 14200, 700, 3500, 4300, 16600, 17400, 16100, 19300, 1900, 9000, 12600 };
-        const int R_ALLFOUND = 600, R_FOUND = 7700, R_NUMFOUND = 11900, R_TIME = 23500;
+        const int R_ALLFOUND = 600, R_CURRENT = 6600, R_FOUND = 7700, R_NUMFOUND = 11900, R_TIME = 23500;
 
         /// <summary>
-        /// A result of the last run for a VGet code and result number (null: not a result, or not run): a sequence's all
-        /// found and time from its line, an object's from the result lines it sent (time and count from its header).
+        /// A result of the last run for a VGet code and result number (0: the object's CurrentResult; null: not a result, or
+        /// not run): a sequence's all found and time from its line, an object's from the result lines it sent (time and count
+        /// from its header).
         /// </summary>
         internal static string Result(Item o, int code, int result)
         {
             if (o.Results == null) return null;
+            if (result == 0) result = Int(o, R_CURRENT, 1);
             string[] head = o.Results[0].Split(',');
             if (o.Type == 12) return code == R_ALLFOUND ? head[0] : code == R_TIME ? head[1] : null;
             if (!Fields.TryGetValue(o.Type, out int[] fields)) return null;
