@@ -87,6 +87,7 @@ namespace beldaTo
 					{
 						this.Project.Changed = true;
 					}
+					this.Project.AppMain.UpdateSaveAllButtons();
 					if ((Enum.Equals(flag, isOpen) == true))
 					{
 						this.SetCaption();
