@@ -1151,6 +1151,9 @@ namespace beldaNor
 			InitGrid();
 			LoadGrid(!keepActiveRow);
 
+			// The points read are no change: the indexer's DataChanged is held back while they are put in.
+			DataChangedEventHandler dataChanged = DataChanged;
+			DataChanged = null;
 			point = new CRobotPoint();
 			count = env.EnvGetValue("NumberOfPoints", 0);
 			for (int i = 1; i <= count; i++)
@@ -1162,6 +1165,7 @@ namespace beldaNor
 					this[row] = point;
 				}
 			}
+			DataChanged = dataChanged;
 			env.EnvCloseFile();
 
 			UpdateDisplay();
