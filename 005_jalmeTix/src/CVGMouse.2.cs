@@ -17,7 +17,6 @@ namespace jalmeTix
 			m_movingObject = false;
 			m_sizingWindow = false;
 			m_activeStepNumber = obj.StepNumber;
-			m_vision.CurrentSequence.CurrentObject = obj;
 			if (m_showModel == false)
 			{
 				obj.Mode = CVisionObject.EMode.ActiveDesign;
