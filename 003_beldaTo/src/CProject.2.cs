@@ -240,7 +240,8 @@ namespace beldaTo
 				foreach (CSourceEditor f in Sources()) { f.IsCompiled = true; f.SendToController = false; }
 				foreach (CPointFile f in PointFiles) f.SendToController = false;
 				RebuildRequired = ClearControllerProject = SendGUIFileToController = SendVisFileToController = false;
-				BuildComplete = ControllerFilesUpToDate = NetworkCamerasUpdated = true;
+				BuildComplete = ControllerFilesUpToDate = true;
+				NetworkCamerasUpdated = NetworkCamerasUpdated || !AppMain.VisionGuide.Enabled || AppMain.VisionGuide.UpdateNetworkCameraFiles(true, false) == 0;
 				SaveProjectFile();
 				AppMain.EnableProjectBuild(false);
 				AppMain.MainForm.UpdateExplorerFunctions();

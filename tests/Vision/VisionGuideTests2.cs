@@ -57,4 +57,34 @@ namespace VisionTests
 			}
 		}
 	}
+
+	// Project > Build with the vision guide never opened.
+	[Collection("Core003")]
+	public class VisionBuildTests : IClassFixture<ConnectedProgram>
+	{
+		readonly ConnectedProgram m_p;
+		public VisionBuildTests(ConnectedProgram p) { m_p = p; }
+
+		// A project whose saved vision file holds a sequence on camera 1 (the camera stand-in, which has no project):
+		// after Project > Build, VRun of that sequence (as a program's VRun calls it) runs on the camera.
+		[Fact]
+		public void BuildSendsTheVisionProjectToTheCameras()
+		{
+			using (var camera = new SmartCamera.Camera())
+			{
+				camera.Start();
+				m_p.App.VisionGuide.Enabled = true;
+				m_p.App.VisionGuide.OpenProject();
+				CVision vision = m_p.App.VisionGuide.Vision;
+				vision.OffLineMode = true;
+				vision.NetworkCameras.Add(new CNetworkCamera(vision) { IPAddress = "127.0.0.1", ProjectGUID = vision.ProjectGUID });
+				vision.CreateSequence("S1", "").CreateObject(EObjectTypes.V_BLOB);
+				Assert.True(vision.Save());
+				vision.OffLineMode = false;
+
+				Assert.True(m_p.App.Project.Build(false));
+				Assert.Equal(0, vision.VRun(1, "S1"));
+			}
+		}
+	}
 }
