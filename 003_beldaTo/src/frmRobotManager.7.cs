@@ -694,7 +694,10 @@ namespace beldaTo
 		private void frmRobotManager_Activated(object sender, System.EventArgs e)
 		{
 			if (IsMdiChild) {
-				
+				// Under Mono the form is activated in the middle of its Load when the Load closes another
+				// child (the point file's window), before the jog page is filled; the Load reads the position.
+				if (m_loading)
+					return;
 				UpdateGuiCmds();
 				UpdateCurrPos();
 				if (RefreshSettingsOnActivate) {
