@@ -621,22 +621,27 @@ namespace beldaTo
 					for(ii = 0; ii < 7; ++ii)
 					{
 						ReadRobotHealthInfo(binRead, ref jointHealthInfo[ii].Belt);
+						jointHealthInfo[ii].Belt.PartType = ERobotPartType.TimingBelt;
 					}
 					for(ii = 0; ii < 7; ++ii)
 					{
 						ReadRobotHealthInfo(binRead, ref jointHealthInfo[ii].Grease);
+						jointHealthInfo[ii].Grease.PartType = ERobotPartType.Grease;
 					}
 					for(ii = 0; ii < 7; ++ii)
 					{
 						ReadRobotHealthInfo(binRead, ref jointHealthInfo[ii].Motor);
+						jointHealthInfo[ii].Motor.PartType = ERobotPartType.Motor;
 					}
 					for(ii = 0; ii < 7; ++ii)
 					{
 						ReadRobotHealthInfo(binRead, ref jointHealthInfo[ii].Gear);
+						jointHealthInfo[ii].Gear.PartType = ERobotPartType.Gear;
 					}
 					for(ii = 0; ii < 7; ++ii)
 					{
 						ReadRobotHealthInfo(binRead, ref jointHealthInfo[ii].Ballspline);
+						jointHealthInfo[ii].Ballspline.PartType = ERobotPartType.BallScrewSpline;
 					}
 				}
 			}

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -61,7 +62,7 @@ namespace WBPROXYLib
             return o == null ? VController.ErrNotSet : 0;
         }
         static int Do(Action a) { try { lock (V.Sync) a(); return 0; } catch (SpelError e) { return e.Code; } }
-        static int Io(Action a) { try { a(); return 0; } catch (SpelError e) { return e.Code; } catch (IOException) { return VController.ErrFile; } catch (UnauthorizedAccessException) { return VController.ErrFile; } }
+        static int Io(Action a) { try { a(); return 0; } catch (SpelError e) { return e.Code; } catch (IOException) { return VController.ErrFile; } catch (UnauthorizedAccessException) { return VController.ErrFile; } catch (SerializationException) { return VController.ErrFile; } catch (InvalidCastException) { return VController.ErrFile; } }
         static int[] Idx(object dims) => dims is Array a && a.Length > 0 ? a.Cast<object>().Select(Convert.ToInt32).ToArray() : null;
 
         // ---- session ----
@@ -457,15 +458,17 @@ namespace WBPROXYLib
         public int SpelSetSCSmode(int saveMode) => Put("SCSmode", saveMode);
 
         // ---- maintenance data ----
-        /// <summary>Records as SpelGetHealthCtrlInfoAll's, for robot part types 1 to 6, each for joints 1 to 7 (the robot's battery is joint 1's).</summary>
+        /// <summary>Records as SpelGetHealthCtrlInfoAll's, for robot part types 1 to 6, each for joints 1 to 7 (the robot's battery is joint 1's);
+        /// enabled are the parts of the robot's four joints, its battery once.</summary>
         public int SpelGetHealthRBInfoAll(int MnpNo, ref object Setting)
         {
+            int axes = Robot(MnpNo) == 0 ? 4 : 0;
             var ms = new MemoryStream(); var w = new BinaryWriter(ms);
             for (int i = 0; i < 42; i++)
             {
                 var d = Got($"HealthRB{MnpNo},{i / 7 + 1},{i % 7 + 1}")?[0] as byte[];
                 int set = d != null && d.Length >= 8 ? 1 : 0;
-                w.Write(set); w.Write(set); w.Write(0); w.Write(set == 1 ? BitConverter.ToInt64(d, 0) : 0L); w.Write(0f); w.Write(0f);
+                w.Write(i % 7 < axes && (i == 0 || i >= 7) ? 1 : 0); w.Write(set); w.Write(0); w.Write(set == 1 ? BitConverter.ToInt64(d, 0) : 0L); w.Write(0f); w.Write(0f);
             }
             Setting = ms.ToArray();
             return 0;
