@@ -594,6 +594,7 @@ namespace beldaTo
       {
         AppMain.Project.SaveProjectFile();
         AppMain.VisionGuide.OpenProject();
+        AppMain.EnableGUICommand("ToolsVision", AppMain.VisionGuide.Enabled);
       }
 
 			AppMain.ShowGUICommand("ToolsVision", AppMain.VisionGuide.Enabled);

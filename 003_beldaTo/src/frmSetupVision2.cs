@@ -728,6 +728,7 @@ namespace beldaTo
 				AppMain.EnableProjectBuild(true);
 				AppMain.Project.SaveProjectFile();
 				AppMain.VisionGuide.OpenProject();
+				AppMain.EnableGUICommand("ToolsVision", AppMain.VisionGuide.Enabled);
 			}
 			AppMain.ShowGUICommand("ToolsVision", AppMain.VisionGuide.Enabled);
 			AppMain.RunWindow.UpdateControls();

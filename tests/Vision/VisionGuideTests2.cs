@@ -53,6 +53,10 @@ namespace VisionTests
 					Assert.Equal(step - 1, objects.SelectedIndex);
 					Assert.Equal(Enumerable.Range(0, props.Count).Select(i => props[i].ValueText), Enumerable.Range(0, props.Count).Select(i => grid.get_Value(i)));
 				}
+				// A line's corner set alone (as typed in the grid) moves the window the object is run in.
+				seq[4].Y2 = 400;
+				Assert.Equal(0, vision.RunObject(1, "S1", seq[4].Name, false, false));
+				Assert.Equal(400, seq[4].SearchWin.Y2);
 				m_p.App.VisionGuide.Close();
 			}
 		}

@@ -31,7 +31,8 @@ namespace SmartCamera
             P_EDGETYPE = 6900, P_FOUNDCOLOR = 7800, P_GRAPHICS = 8100, P_MAXAREA = 9700, P_MINAREA = 10200, P_MODELOK = 10900,
             P_MODELORGX = 11100, P_MODELORGY = 11200, P_MWIN = 11300, P_MWHEIGHT = 11400, P_MWLEFT = 11500, P_MWTOP = 11600, P_MWWIDTH = 11700,
             P_NUMTOFIND = 12000, P_POLARITY = 15100, P_RADIUS = 15200, P_SWHEIGHT = 20200, P_SWLEFT = 20300, P_SWTOP = 20400, P_SWWIDTH = 20500,
-            P_SIZETOFIND = 21700, P_THRESHOLDCOLOR = 23200, P_THRESHOLDHIGH = 23300, P_THRESHOLDLOW = 23400, P_SWIN = 30400, P_SETNAME = 30500;
+            P_SIZETOFIND = 21700, P_THRESHOLDCOLOR = 23200, P_THRESHOLDHIGH = 23300, P_THRESHOLDLOW = 23400, P_SWIN = 30400, P_SETNAME = 30500,
+            P_X1 = 24700, P_X2 = 24800, P_Y1 = 25400, P_Y2 = 25500;
         // Its own error codes: no such sequence/object, command not known, another project, no model.
         public const int ErrName = 20010, ErrCommand = 20011, ErrProject = 20002, ErrModel = 20012;
         // Names of the properties a project file (.vis) holds, for the codes above (a point's X and Y: its window's corner).
@@ -396,10 +397,21 @@ namespace SmartCamera
             return seq;
         }
 
-        /// <summary>Keeps a property as sent; names rename the item, windows are split into their four values.</summary>
+        /// <summary>
+        /// Keeps a property as sent; names rename the item, windows are split into their four values, and an edge's or line's
+        /// corner X1, Y1, X2 or Y2 (inclusive) moves its search window, the other three corners kept.
+        /// </summary>
         void Set(Item item, int code, string value)
         {
             if (code == P_SETNAME) { item.Name = value; return; }
+            int corner = item.Type == Tools.EdgeType || item.Type == Tools.LineType ? Array.IndexOf(new[] { P_X1, P_Y1, P_X2, P_Y2 }, code) : -1;
+            if (corner >= 0)
+            {
+                System.Drawing.Rectangle w = Tools.Win(item, false);
+                int[] c = { w.Left, w.Top, w.Right - 1, w.Bottom - 1 };
+                c[corner] = (int)D(value);
+                Set(item, P_SWIN, string.Join(",", c[0], c[1], c[2] - c[0] + 1, c[3] - c[1] + 1));
+            }
             int[] parts = code == P_SWIN ? new[] { P_SWLEFT, P_SWTOP, P_SWWIDTH, P_SWHEIGHT } : code == P_MWIN ? new[] { P_MWLEFT, P_MWTOP, P_MWWIDTH, P_MWHEIGHT } : null;
             if (parts == null) { item.Props[code] = value; return; }
             string[] v = value.Split(',');
@@ -440,9 +452,9 @@ namespace SmartCamera
                         if (VisNames.TryGetValue(kv.Key.Substring(step.Length), out int code))
                             obj.Props[code] = kv.Value == "True" ? "1" : kv.Value == "False" ? "0" : kv.Value;
                     // An edge's or line's window is kept as its corners X1, Y1 (1 when not saved) and X2, Y2 (inclusive, 100).
-                    int Corner(string name, int unsaved) => values.TryGetValue(step + name, out string v) ? int.Parse(v) : unsaved;
                     if (obj.Type == Tools.EdgeType || obj.Type == Tools.LineType)
-                        Set(obj, P_SWIN, string.Join(",", Corner("X1", 1), Corner("Y1", 1), Corner("X2", 100) - Corner("X1", 1) + 1, Corner("Y2", 100) - Corner("Y1", 1) + 1));
+                        foreach ((string name, int code, string unsaved) in new[] { ("X1", P_X1, "1"), ("Y1", P_Y1, "1"), ("X2", P_X2, "100"), ("Y2", P_Y2, "100") })
+                            Set(obj, code, values.TryGetValue(step + name, out string v) ? v : unsaved);
                     if (!noLoadModels && m_files.TryGetValue(dir + seq.Name + "_" + obj.Name + ".mdl", out byte[] model))
                         Tools.ReadModel(obj, model);
                     seq.Objects.Add(obj);

@@ -24,7 +24,7 @@ namespace SmartCamera
         static string Text(Item o, int code) => o.Props.TryGetValue(code, out string v) ? v : "";
 
         // The search or model window as set (default 1,1,100,100 and the middle half of it).
-        static Rectangle Win(Item o, bool model)
+        internal static Rectangle Win(Item o, bool model)
         {
             Rectangle s = new Rectangle(Int(o, P_SWLEFT, 1), Int(o, P_SWTOP, 1), Int(o, P_SWWIDTH, 100), Int(o, P_SWHEIGHT, 100));
             return !model ? s : new Rectangle(Int(o, P_MWLEFT, s.Left + s.Width / 4), Int(o, P_MWTOP, s.Top + s.Height / 4),
