@@ -94,6 +94,11 @@ namespace TalbeTo
 			m_pUpdateDrawThread.IsBackground = true;
 			m_pUpdateDrawThread.Start();
 			SetSimulatorMode(SimulatorMode.Sync);
+			if (ProjectOpened)
+			{
+				// A project opened before the connect listed no logs: list them now, as ProjectOpen does.
+				m_pSimulatorForm.PlaybackControlReset();
+			}
 			return 0;
 		}
 
