@@ -221,6 +221,8 @@ namespace beldaTo
         {
             //Clear the active window variable
             AppMain.GUIBuilder.SetWindowClosed();
+            //A designer surface cleaned up later must not reach the closed window
+            ctlGUIBuilder.UndoChanged -= new beldaNor.UndoEventHandler(ctlGUIBuilder_UndoChanged);
         }
 
         /// <summary>

@@ -30,6 +30,23 @@ namespace ActiveX
         /// <summary>The control read and wrote files in the system's ANSI code page; the Western one here.</summary>
         private static readonly Encoding fileEncoding = Encoding.GetEncoding(1252);
         private const int BreakMark = 1, ExecMark = 2, StepMark = 4, CallMark = 8, ErrorMark = 16;
+        /// <summary>Mono marks a font as kerning once a line ends in a tab (its measure counts the tab, its check trims
+        /// it) and then lays each tab out twice: every colour run after a tab was drawn a tab too far right. The text
+        /// fonts are left unmarked.</summary>
+        private static readonly HashSet<int> unkerned = new HashSet<int>();
+
+        private sealed class Kerning : System.Collections.Hashtable
+        {
+            public Kerning(System.Collections.IDictionary marked) : base(marked) { }
+            public override void Add(object key, object value) { this[key] = value; }
+            public override bool ContainsKey(object key) { return !unkerned.Contains((int)key) && base.ContainsKey(key); }
+        }
+
+        static Progedit()
+        {
+            System.Reflection.FieldInfo marked = typeof(RichTextBox).Assembly.GetType("System.Windows.Forms.Line")?.GetField("kerning_fonts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            marked?.SetValue(null, new Kerning((System.Collections.IDictionary)marked.GetValue(null)));
+        }
 
         private readonly RichTextBox box = new RichTextBox { Dock = DockStyle.Fill, WordWrap = false, DetectUrls = false, AcceptsTab = true, HideSelection = false, BorderStyle = System.Windows.Forms.BorderStyle.None };
         private readonly Panel margin = new Panel { Dock = DockStyle.Left, Width = 16, BackColor = SystemColors.Control };
@@ -559,6 +576,7 @@ namespace ActiveX
         private void Font(string name, float size, FontStyle style, int charset)
         {
             textFont = new Font(name, size, style, GraphicsUnit.Point, (byte)charset);
+            unkerned.Add(textFont.GetHashCode());
             busy++;
             int ss = box.SelectionStart, sl = box.SelectionLength;
             if (box.TextLength == 0)
