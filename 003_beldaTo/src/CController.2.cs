@@ -118,7 +118,7 @@ namespace beldaTo
 			else
 			{
 				m_firmware1500 = Utils.CompareVersions(m_firmwareVersion, "1.5.0.0") >= 0;
-				m_firmware1800 = Utils.CompareVersions(m_firmwareVersion, "1.7.0.0") >= 0;
+				m_firmware1800 = Utils.CompareVersions(m_firmwareVersion, "1.8.0.0") >= 0;
 				m_firmware1820 = Utils.CompareVersions(m_firmwareVersion, "1.8.2.0") >= 0;
 				m_firmware1902 = Utils.CompareVersions(m_firmwareVersion, "1.9.0.2") >= 0;
 				// Simulator supported?
