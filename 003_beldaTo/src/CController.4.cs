@@ -329,6 +329,7 @@ using WBPROXYLib;
 	}
 	// This runs after the mutex is released and uses whatever string the controller call left in
 	// ver.
+	if(ver == null) return null;
 	versionParts = ver.Split(splitChars, StringSplitOptions.RemoveEmptyEntries);
 	ver = versionParts[0];
 	for(i = 1; i < versionParts.Length; ++i) {
