@@ -369,9 +369,8 @@ namespace beldaTo
 
 		public bool IsUSBConnection
 		{
-			// This property has no CurrConnection > 0 check, so with no current connection it
-			// indexes -1 and throws.
-			get {return Connections[CurrConnection - 1].Type == EConnectType.ConnectTypeUSB;}
+			// With no current connection this property returns false.
+			get {return CurrConnection > 0 && Connections[CurrConnection - 1].Type == EConnectType.ConnectTypeUSB;}
 		}
 
 		public bool IsVirtualConnection
