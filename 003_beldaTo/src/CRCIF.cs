@@ -177,7 +177,7 @@ namespace beldaTo
 			if (!AppMain.Controller.IsOffline && ecCore.GetMachineRegistryValue(@"Vision\SmartCameras", "UseSpelSockets", true))
 			{
 				// CurrConnection is 1-based, while the Connections list is 0-based.
-				if (AppMain.Controller.Connections[AppMain.Controller.CurrConnection - 1].Type == CController.EConnectType.ConnectTypeUSB)
+				if (AppMain.Controller.CurrConnection > 0 && AppMain.Controller.Connections[AppMain.Controller.CurrConnection - 1].Type == CController.EConnectType.ConnectTypeUSB)
 				{
 					if (!AppMain.Controller.IsConnected)
 					{
@@ -573,9 +573,9 @@ namespace beldaTo
 				match = true;
 
 				// the function may not have any parameters
-				if (requiredParams == null && availFuncsParams != null)
+				if (requiredParams == null || availFuncsParams == null)
 				{
-					match = false;
+					match = (requiredParams == null && availFuncsParams == null);
 				}
 				else if (requiredParams != null && availFuncsParams != null 
 						&& requiredParams.Length == availFuncsParams.Length)
