@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using beldaNor;
 
 namespace beldaTo
@@ -263,9 +264,9 @@ namespace beldaTo
 				{
 					float depart = ((SArchData)Data[i]).DepartZ;
 					float approach = ((SArchData)Data[i]).ApproZ;
-					// float.ToString uses the current culture, so under a comma-decimal culture
-					// the value separator would clash with the argument separator.
-					cmd = string.Format("ARCH {0}, {1}, {2}", i, depart.ToString(), approach.ToString());
+					// The floats are formatted with the invariant culture so the decimal separator
+					// cannot clash with the argument separator.
+					cmd = string.Format("ARCH {0}, {1}, {2}", i, depart.ToString(CultureInfo.InvariantCulture), approach.ToString(CultureInfo.InvariantCulture));
 					retVal = Robot.Controller.ExecSPELCmd(cmd, true, false, 5000);
 					if(retVal != 0)
 						break;
@@ -302,7 +303,7 @@ namespace beldaTo
 						obj[3] = ((SArmData)Data[i]).parm3;
 						obj[4] = ((SArmData)Data[i]).parm4;
 						obj[5] = ((SArmData)Data[i]).parm5;
-						cmd = string.Format("ARMSET {0},{1},{2},{3},{4},{5}", obj);
+						cmd = string.Format(CultureInfo.InvariantCulture, "ARMSET {0},{1},{2},{3},{4},{5}", obj);
 					}
 					else
 					{
@@ -355,7 +356,7 @@ namespace beldaTo
 							obj[4] = ((SBoxData)Data[i]).MaxY;
 							obj[5] = ((SBoxData)Data[i]).MinZ;
 							obj[6] = ((SBoxData)Data[i]).MaxZ;
-							cmd = string.Format("BOX {0},{1},{2},{3},{4},{5},{6}", obj);
+							cmd = string.Format(CultureInfo.InvariantCulture, "BOX {0},{1},{2},{3},{4},{5},{6}", obj);
 						}
 						else
 						{
@@ -372,7 +373,7 @@ namespace beldaTo
 							else
 								polarity = "Off";
 							obj[7] = polarity;
-							cmd = string.Format("BOX {0},{1},{2},{3},{4},{5},{6},{7}", obj);
+							cmd = string.Format(CultureInfo.InvariantCulture, "BOX {0},{1},{2},{3},{4},{5},{6},{7}", obj);
 						}
 					}
 					else
@@ -417,7 +418,7 @@ namespace beldaTo
 						obj[4] = ((SEcpData)Data[i]).u;
 						obj[5] = ((SEcpData)Data[i]).v;
 						obj[6] = ((SEcpData)Data[i]).w;
-						cmd = string.Format("ECPSET {0},XY({1},{2},{3},{4},{5},{6})", obj);
+						cmd = string.Format(CultureInfo.InvariantCulture, "ECPSET {0},XY({1},{2},{3},{4},{5},{6})", obj);
 					}
 					else
 					{
@@ -661,8 +662,8 @@ namespace beldaTo
 					cmdResult = sResult.Split(split, StringSplitOptions.RemoveEmptyEntries);
 					// The reply must contain at least two tokens split by spaces or commas; fewer
 					// throws IndexOutOfRangeException.
-					LoadInertia = float.Parse(cmdResult[0]);
-					Eccentricity = float.Parse(cmdResult[1]);
+					LoadInertia = float.Parse(cmdResult[0], CultureInfo.InvariantCulture);
+					Eccentricity = float.Parse(cmdResult[1], CultureInfo.InvariantCulture);
 					DataRcvdFromController = true;
 				}
 
@@ -672,8 +673,8 @@ namespace beldaTo
 			[return: MarshalAs(UnmanagedType.U1)] public bool Write()
 			{
 				string cmd = null;
-				// string.Format also uses the current culture for these floats.
-				cmd = string.Format("INERTIA {0},{1}", LoadInertia, Eccentricity);
+				// The floats are formatted with the invariant culture.
+				cmd = string.Format(CultureInfo.InvariantCulture, "INERTIA {0},{1}", LoadInertia, Eccentricity);
 				int retVal = Robot.Controller.ExecSPELCmd(cmd, false, true, 5000);
 
                 return retVal == 0;
@@ -738,7 +739,7 @@ namespace beldaTo
 						obj[4] = ((SLocalData)Data[i]).u;
 						obj[5] = ((SLocalData)Data[i]).v;
 						obj[6] = ((SLocalData)Data[i]).w;
-						cmd = string.Format("LOCAL {0},XY({1},{2},{3},{4},{5},{6})", obj);
+						cmd = string.Format(CultureInfo.InvariantCulture, "LOCAL {0},XY({1},{2},{3},{4},{5},{6})", obj);
 					}
 					else
 					{
@@ -780,7 +781,7 @@ namespace beldaTo
 						obj[4] = ((SPlaneData)Data[i]).u;
 						obj[5] = ((SPlaneData)Data[i]).v;
 						obj[6] = ((SPlaneData)Data[i]).w;
-						cmd = string.Format("PLANE {0},XY({1},{2},{3},{4},{5},{6})", obj);
+						cmd = string.Format(CultureInfo.InvariantCulture, "PLANE {0},XY({1},{2},{3},{4},{5},{6})", obj);
 					}
 					else
 					{
@@ -961,7 +962,7 @@ namespace beldaTo
 							obj[4] = ((SToolData)Data[i]).u;
 							obj[5] = ((SToolData)Data[i]).v;
 							obj[6] = ((SToolData)Data[i]).w;
-							cmd = string.Format("TLSET {0},XY({1},{2},{3},{4},{5},{6})", obj);
+							cmd = string.Format(CultureInfo.InvariantCulture, "TLSET {0},XY({1},{2},{3},{4},{5},{6})", obj);
 						}
 						else
 						{
@@ -1014,8 +1015,8 @@ namespace beldaTo
 				{
 					cmdResult = sResult.Split(split, StringSplitOptions.RemoveEmptyEntries);
 					// The reply must hold two tokens, weight followed by length; fewer throws.
-					WeightValue = float.Parse(cmdResult[0]);  // in kg
-					Length = float.Parse(cmdResult[1]);  // in mm
+					WeightValue = float.Parse(cmdResult[0], CultureInfo.InvariantCulture);  // in kg
+					Length = float.Parse(cmdResult[1], CultureInfo.InvariantCulture);  // in mm
 					DataRcvdFromController = true;
 				}
 
@@ -1026,7 +1027,7 @@ namespace beldaTo
 			{
 				string cmd = null;
 
-				cmd = string.Format("WEIGHT {0},{1}", WeightValue, Length);
+				cmd = string.Format(CultureInfo.InvariantCulture, "WEIGHT {0},{1}", WeightValue, Length);
 				int retVal = Robot.Controller.ExecSPELCmd(cmd, false, true, 5000);
 
                 return retVal == 0;
@@ -1084,12 +1085,12 @@ namespace beldaTo
                     retVal = Robot.Controller.ExecSPELCmd("XYLIM", ref sResult, false, false, 5000);
                     if (retVal == 0) {
                         cmdResult = sResult.Split(split, StringSplitOptions.RemoveEmptyEntries);
-                        MinX = float.Parse(cmdResult[0]);
-                        MaxX = float.Parse(cmdResult[1]);
-                        MinY = float.Parse(cmdResult[2]);
-                        MaxY = float.Parse(cmdResult[3]);
-                        MinZ = float.Parse(cmdResult[4]);
-                        MaxZ = float.Parse(cmdResult[5]);
+                        MinX = float.Parse(cmdResult[0], CultureInfo.InvariantCulture);
+                        MaxX = float.Parse(cmdResult[1], CultureInfo.InvariantCulture);
+                        MinY = float.Parse(cmdResult[2], CultureInfo.InvariantCulture);
+                        MaxY = float.Parse(cmdResult[3], CultureInfo.InvariantCulture);
+                        MinZ = float.Parse(cmdResult[4], CultureInfo.InvariantCulture);
+                        MaxZ = float.Parse(cmdResult[5], CultureInfo.InvariantCulture);
                     }
                 } else {
                     MaxX = 0;
@@ -1119,7 +1120,7 @@ namespace beldaTo
 				obj[5] = MaxZ;
 				// The limits are always sent, even when Defined is false; in that case Read has
 				// left them at zero.
-				cmd = string.Format("XYLIM {0},{1},{2},{3},{4},{5}", obj);
+				cmd = string.Format(CultureInfo.InvariantCulture, "XYLIM {0},{1},{2},{3},{4},{5}", obj);
 				int retVal = Robot.Controller.ExecSPELCmd(cmd, false, true, 5000);
 
                 return retVal == 0;
