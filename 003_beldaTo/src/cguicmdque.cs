@@ -118,13 +118,12 @@ namespace beldaTo
 		/// </summary>
 		public int ErrCode;
 		/// <summary>
-		/// This is set only after the command has run and only when DeleteAfterExecuted is false. A
-		/// poster who wants a result clears that flag on the returned item and then polls Executed
-		/// and ErrCode.
+		/// This is set only after the command has run. A poster who wants a result polls Executed
+		/// and then reads ErrCode on the returned item.
 		/// </summary>
-		public bool Executed;
+		public volatile bool Executed;
 		/// <summary>
-		/// The default is true. The item is then dropped after it runs and Executed is never set.
+		/// The default is true. The item is then dropped after it runs.
 		/// </summary>
 		public bool DeleteAfterExecuted;
 		private Queue m_que;
@@ -940,8 +939,8 @@ namespace beldaTo
 						break;
 
 					case EGuiCmds.StartGUITask:
-						// Only this command writes ErrCode. A poster must have cleared
-						// DeleteAfterExecuted to read it through Executed.
+						// Only this command writes ErrCode. A poster reads it once Executed is
+						// set.
 						cmdQue.ErrCode = AppMain.Controller.StartGUITask((int)cmdQue.Param1,
 							(string)cmdQue.Param2, (string)cmdQue.Param3, (int)cmdQue.Param4);
 
@@ -1043,7 +1042,8 @@ namespace beldaTo
 						break;
 				}
 
-				// A kept item is marked Executed only after its handler returns without throwing.
+				// An item is marked Executed only after its handler returns without throwing.
+				cmdQue.Executed = true;
 				if (cmdQue.DeleteAfterExecuted)
 				{
 					disposable = cmdQue as IDisposable;
@@ -1051,8 +1051,6 @@ namespace beldaTo
 					if (disposable != null)
 						disposable.Dispose();
 				}
-				else
-					cmdQue.Executed = true;
 			}
 		}
 	}
