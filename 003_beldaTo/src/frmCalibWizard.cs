@@ -914,7 +914,10 @@ namespace beldaTo
 					{
 						ret = AppMain.Controller.Calib(axes);
 					}
-					ret = AppMain.Controller.ResetEncoder(axes);
+					if(ret == 0)
+					{
+						ret = AppMain.Controller.ResetEncoder(axes);
+					}
 					// These three codes from ResetEncoder are accepted as success, the same set as
 					// in frmCalibWizard_Shown. Keep both lists in step.
 					if( ret == 0 || ret == 5015 || ret == 9715 || ret == 9716) {
@@ -1087,7 +1090,7 @@ namespace beldaTo
 					if( ret == 0 ) {
 						// Joint 2 offset from the average of both arm orientations
 						offsets[1] += (m_pulses2[1] + m_pulses1[1]) / 2;
-						AppMain.Controller.SetHofs(offsets);
+						ret = AppMain.Controller.SetHofs(offsets);
 					}
 					
 					if( ret != 0 ) {
