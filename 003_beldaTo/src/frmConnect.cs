@@ -184,7 +184,7 @@ namespace beldaTo
 				case (int)CController.EConnectMode.Download:
 					// If the device matches none of the cases, s stays null and the format
 					// argument shows as empty text.
-					switch (appMain.Controller.ControlDevice-1)
+					switch (appMain.Controller.ControlDevice)
 					{
 						case CController.EControlDevice.PC:
 							s = CCaptions.GetCaption(2079);	//controller
