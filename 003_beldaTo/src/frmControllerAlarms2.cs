@@ -720,8 +720,11 @@ namespace beldaTo
                     break;
                 case TAB_ROBOT_JOINT:
                     // Uses the active row's hidden Part Type to pick which joint part's warning to
-                    // reset. A row must be active, and AfterRowActivate ensures Clear is only
-                    // enabled once one is.
+                    // reset. With no active row there is nothing to reset.
+                    if (this.dgRobotJoint.ActiveRow == null)
+                    {
+                        break;
+                    }
                     partType = (CController.ERobotPartType)(int)this.dgRobotJoint.ActiveRow.Cells["Part Type"].Value;
                     rc = AppMain.Controller.ResetRobotHealthWarning(m_robotNumber, m_jointNumber, partType);
                     if (rc != 0)
@@ -926,6 +929,10 @@ namespace beldaTo
                 case TAB_CTRLR_GENERAL:
                     frm.ComponentName = beldaNor.CCaptions.GetCaption((int)CCaptionID.AlarmsController);
                     frm.PartName = beldaNor.CCaptions.GetCaption((int)CCaptionID.AlarmsBattery);
+                    if (this.dgController.ActiveRow == null)
+                    {
+                        return;
+                    }
                     sValue = (string)this.dgController.ActiveRow.Cells["Installation Date"].Value;
                     // A blank date means the part's status was Unknown, so the editor starts at
                     // today's date. Otherwise the "yyyy-MM-dd" text written by the loaders is
@@ -944,6 +951,10 @@ namespace beldaTo
                 case TAB_ROBOT_GENERAL:
                     frm.ComponentName = string.Format(beldaNor.CCaptions.GetCaption((int)CCaptionID.AlarmsRobot), m_robotNumber);
                     frm.PartName = beldaNor.CCaptions.GetCaption((int)CCaptionID.AlarmsBattery);
+                    if (this.dgRobotGeneral.ActiveRow == null)
+                    {
+                        return;
+                    }
                     sValue = (string)this.dgRobotGeneral.ActiveRow.Cells["Installation Date"].Value;
                     if (string.IsNullOrEmpty(sValue))
                     {
@@ -959,6 +970,10 @@ namespace beldaTo
                     break;
                 case TAB_ROBOT_JOINT:
                     frm.ComponentName = string.Format(beldaNor.CCaptions.GetCaption((int)CCaptionID.AlarmsRobotJoint), m_jointNumber);
+                    if (this.dgRobotJoint.ActiveRow == null)
+                    {
+                        return;
+                    }
                     frm.PartName = AppMain.Controller.GetRobotPartName((CController.ERobotPartType)(int)this.dgRobotJoint.ActiveRow.Cells["Part Type"].Value);
                     sValue = (string)this.dgRobotJoint.ActiveRow.Cells["Installation Date"].Value;
                     if (string.IsNullOrEmpty(sValue))
