@@ -273,7 +273,7 @@ namespace beldaTo
                         break;
 
                     case EMotionCmd.JumpZ0:
-                        str2 = string.Format("Jump P{0} :Z({1}) LIMZ {2}", numArray[0], this.m_txtParams[1].Text, this.m_txtParams[1].Text);
+                        str2 = string.Format("Jump P{0} :Z({1}) LIMZ {2}", numArray[0], 0, this.m_txtParams[1].Text);
                         break;
 
                     case EMotionCmd.Jump3:
@@ -323,7 +323,7 @@ namespace beldaTo
                         break;
 
                     case EMotionCmd.JumpZ0:
-                        str2 = string.Format("Jump {0}(P{1}) :Z({2}) LIMZ {3}", new object[] { str3, numArray[0], this.m_txtParams[1].Text, this.m_txtParams[1].Text });
+                        str2 = string.Format("Jump {0}(P{1}) :Z({2}) LIMZ {3}", new object[] { str3, numArray[0], 0, this.m_txtParams[1].Text });
                         break;
 
                     case EMotionCmd.Jump3:
