@@ -169,8 +169,8 @@ namespace beldaTo
 
             int ExtPos;
 
-            // Splits at the first dot, e.g. "Main.prg" gives stFile "Main" and FileExt "prg".
-            ExtPos = s.IndexOf(".");
+            // Splits at the last dot, e.g. "Main.prg" gives stFile "Main" and FileExt "prg".
+            ExtPos = s.LastIndexOf(".");
             stFile = s.Substring(0, ExtPos);
             FileExt = s.Substring(ExtPos + 1);
 
