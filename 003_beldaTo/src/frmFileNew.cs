@@ -287,6 +287,9 @@ namespace beldaTo
 					}
 				}
 
+				// The new file takes the extension of the selected type, whatever was typed.
+				fExt = (cItem.Value == 1) ? ".prg" : (cItem.Value == 2) ? ".inc" : ".pts";
+
 				if (bFound)
 				{
 					msg = string.Format(beldaNor.CCaptions.GetCaption(871), (fName + fExt));
