@@ -660,7 +660,7 @@ namespace beldaTo
             if (oChild != null && oChild.CanFindReplace)
             {
                 oProjDoc = AppMain.Project.ProjectDocs[oChild.DocIndex];
-                if (oProjDoc.SelectedText == m_textToFind)
+                if (m_matchCase ? String.Compare(oProjDoc.SelectedText, m_textToFind) == 0 : String.Compare(oProjDoc.SelectedText, m_textToFind, true) == 0)
                 {
                     ReplaceText(oChild.DocIndex);
                 }
