@@ -159,6 +159,11 @@ namespace beldaTo
             }
             else
             {
+                if (this.EditAllowed() == false)
+                {
+                    return;
+                }
+
                 // Loop through and clear the rows
                 for (index = 0; index < this.dgLabels.Selected.Rows.Count; index++)
                 {
@@ -213,6 +218,11 @@ namespace beldaTo
                 // Check for data
                 if (Clipboard.ContainsData("SPELIOLABELS"))
                 {
+                    if (this.EditAllowed() == false)
+                    {
+                        return;
+                    }
+
                     buffer = (string)Clipboard.GetData("SPELIOLABELS");
 
                     // First get the index of the first row
