@@ -2520,8 +2520,9 @@ namespace beldaTo
           }
           break;
         case 1:          
-          // The position selected in the "Ports" list is taken as the port number.
-          System.Int32 portIndex = grid.DisplayLayout.ValueLists["Ports"].SelectedIndex;          
+          // The data value of the item selected in the "Ports" list is taken as the port number.
+          System.Int32 selectedPortIndex = grid.DisplayLayout.ValueLists["Ports"].SelectedIndex;
+          System.Int32 portIndex = (System.Int32)grid.DisplayLayout.ValueLists["Ports"].ValueListItems[selectedPortIndex].DataValue;
           if (port != portIndex)
           {
             changed = true;
@@ -2640,6 +2641,10 @@ namespace beldaTo
       grid = m_customGrids[tableIndex];
       // Removes the active row. The Delete button is disabled afterwards because no row is active
       // any more.
+      if (grid.ActiveRow == null)
+      {
+        return;
+      }
       customTable.Rows.RemoveAt(grid.ActiveRow.Index);
       btnDeleteCustom.Enabled = false;
       btnApply.Enabled = true;
