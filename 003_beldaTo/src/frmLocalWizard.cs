@@ -807,8 +807,8 @@ namespace beldaTo
 			m_robotManager.Text = CCaptions.GetCaption(1893);
 
 			// init points
-			m_stepsComplete = new bool[5];
-			System.Array.Clear(m_stepsComplete, 0, 5);
+			m_stepsComplete = new bool[6];
+			System.Array.Clear(m_stepsComplete, 0, 6);
 
 			m_points = new CRobotPoint[3];
 			for (int i = 0 ; i < 3 ; i++)
