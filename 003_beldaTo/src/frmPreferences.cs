@@ -1617,11 +1617,13 @@ namespace beldaTo {
 
         private void LanguageDefaults()
         {
-            // The default is written into the in-memory LangID without saving, so SetGUILangID can
-            // tick it. Apply then stores the selection through SaveLanguagePrefs.
+            // The default is put into the in-memory LangID only while SetGUILangID ticks it, and
+            // the stored ID is put back. Apply then stores the selection through SaveLanguagePrefs.
             if (GetSelectedLangID() != AppMain.Preferences.Language.DefaultLangID) {
+                int storedLangID = AppMain.Preferences.Language.LangID;
                 AppMain.Preferences.Language.LangID = AppMain.Preferences.Language.DefaultLangID;
                 SetGUILangID();
+                AppMain.Preferences.Language.LangID = storedLangID;
                 DataChanged(this, null);
             }
         }
@@ -2771,9 +2773,13 @@ namespace beldaTo {
 
         private bool SaveGUIBuilderPrefs()
         {
+            int gridHeight, gridWidth;
+            if (!int.TryParse(txtGridHeight.Text, out gridHeight) || !int.TryParse(txtGridWidth.Text, out gridWidth)) {
+                return false;
+            }
             AppMain.Preferences.GUIBuilder.SnapToLines = optSnapLines.Checked;
-            AppMain.Preferences.GUIBuilder.GridHeight = int.Parse(txtGridHeight.Text);
-            AppMain.Preferences.GUIBuilder.GridWidth = int.Parse(txtGridWidth.Text);
+            AppMain.Preferences.GUIBuilder.GridHeight = gridHeight;
+            AppMain.Preferences.GUIBuilder.GridWidth = gridWidth;
             AppMain.Preferences.GUIBuilder.Save();
             if (AppMain.GUIBuilder.IsVisible()) {
                 AppMain.GUIBuilder.Close();
