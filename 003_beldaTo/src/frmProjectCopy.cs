@@ -308,11 +308,11 @@ namespace beldaTo
 				// With a folder selected the copy goes inside it; with a project selected it
 				// becomes a sibling of that project. The trailing backslash added below matches
 				// ProjectDir's form, and the case-insensitive compare rejects copying onto the
-				// open project itself.
+				// open project itself or onto a folder that contains it.
 				path = path + "\\" + this.txtProjectName.Text;
 				
 				// Check if to save the project from the project folder -> in that case show an error message
-				if (String.Compare(path + "\\", AppMain.Project.ProjectDir, true) == 0)
+				if (AppMain.Project.ProjectDir.StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase))
 					errorMessage = CCaptions.GetCaption(359);
 			}
 			
