@@ -1904,7 +1904,7 @@ namespace beldaTo
 							ReplaceText("OFF $", "MemOff ", ref statement, ref strippedStatement);
 
 							// OUT
-							ReplaceText("OUT $", "MemOut", ref statement, ref strippedStatement);
+							ReplaceText("OUT $", "MemOut ", ref statement, ref strippedStatement);
 
 							// IN()
 							ReplaceText("IN($", "MemIn(", ref statement, ref strippedStatement);
@@ -2211,7 +2211,7 @@ namespace beldaTo
 							ReplaceText("OFF $", "MemOff ", ref statement, ref strippedStatement);
 
 							// OUT
-							ReplaceText("OUT $", "MemOut", ref statement, ref strippedStatement);
+							ReplaceText("OUT $", "MemOut ", ref statement, ref strippedStatement);
 
 							// IN()
 							ReplaceText("IN($", "MemIn(", ref statement, ref strippedStatement);
