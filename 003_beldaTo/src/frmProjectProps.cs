@@ -1070,7 +1070,7 @@ namespace beldaTo
             fontDlg.AllowScriptChange = false;
 
             fontDlg.Font = new System.Drawing.Font(oprFont.Name,
-                oprFont.Size);
+                oprFont.Size, oprFont.Bold ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
             // Limits the sizes offered to 9 through 24 points, with fixed-pitch faces only.
             fontDlg.MinSize = 9;
             fontDlg.MaxSize = 24;
@@ -1086,6 +1086,7 @@ namespace beldaTo
                 UpdateFontLabel(oprFont, lblOprFont);
                 btnApply.Enabled = true;
                 btnRestore.Enabled = true;
+                m_dataChanged = true;
             }
         }
 
