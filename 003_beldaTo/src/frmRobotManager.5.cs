@@ -533,7 +533,7 @@ namespace beldaTo
 						return SaveWeight;
 					}
 				}
-				if (!float.TryParse(txtWeight.Text, out wtVal)) {
+				if (!float.TryParse(txtWeight.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out wtVal) && !float.TryParse(txtWeight.Text, out wtVal)) {
 					ecCore.MsgBox(CCaptions.GetCaption(3083));
 					SaveWeight = false;
 					return SaveWeight;
@@ -562,8 +562,10 @@ namespace beldaTo
 					// m_loading is set while the text boxes are refilled with the values the
 					// controller accepted, so these writes are not taken as user edits.
 					m_loading = true;
-					// This refills the box with the kg value even when pounds are selected.
-					txtWeight.Text = Robot.Weight.WeightValue.ToString("0.000");
+					// The stored kg value is shown in pounds when pounds are selected.
+					txtWeight.Text = (optWeightLbs.Checked
+						? (float)(Robot.Weight.WeightValue * 2.2f)
+						: Robot.Weight.WeightValue).ToString("0.000");
 					if (Robot.Type == beldaNor.ERobotType.erSCARA
 						|| Robot.Type == beldaNor.ERobotType.erClean) {
 						txtLength.Text = Robot.Weight.Length.ToString("0.000");
