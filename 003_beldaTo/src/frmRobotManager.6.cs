@@ -137,9 +137,9 @@ namespace beldaTo
 			{
 				box = dgBoxes.ActiveRow.Index;
 				row = m_boxDataTable.Rows[box];
-				// This is the boxes refresh, yet it checks the Planes tab index when enabling
-				// Clear.
-				btnClear.Enabled = ((bool) row["Defined"] == defined) && tabRobotManager.SelectedTab.Index == (int) CRobot.TArmMgrTabs.Planes;
+				// Clear is enabled only when the selected box is defined and the Boxes tab is
+				// shown.
+				btnClear.Enabled = ((bool) row["Defined"] == defined) && tabRobotManager.SelectedTab.Index == (int) CRobot.TArmMgrTabs.Boxes;
 			}
 
 		}
