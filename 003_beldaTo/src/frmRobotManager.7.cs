@@ -207,7 +207,7 @@ namespace beldaTo
 				// m_loading is set while the text box is rewritten so the resulting TextChanged
 				// does not mark the data as changed.
 				m_loading = true;
-				if (this.txtWeight.Text.Length > 0 && Single.TryParse(this.txtWeight.Text, out weight)) {
+				if (this.txtWeight.Text.Length > 0 && (Single.TryParse(this.txtWeight.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out weight) || Single.TryParse(this.txtWeight.Text, out weight))) {
 					// Pounds to kilograms uses a factor of 2.2, e.g. 11 lb gives 5.000 kg. Text
 					// that does not parse is left as typed.
 					weight = (float)(weight / 2.2);
@@ -229,7 +229,7 @@ namespace beldaTo
 			if (m_loading) {
 			} else {
 				m_loading = true;
-				if (this.txtWeight.Text.Length > 0 && Single.TryParse(this.txtWeight.Text, out weight)) {
+				if (this.txtWeight.Text.Length > 0 && (Single.TryParse(this.txtWeight.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out weight) || Single.TryParse(this.txtWeight.Text, out weight))) {
 					// Kilograms to pounds multiplies by 2.2, e.g. 5 kg gives 11.000 lb. Repeated
 					// switching rounds to three decimals each time.
 					weight = (float)(weight * 2.2);
@@ -854,7 +854,7 @@ namespace beldaTo
 			m_mouseUp = true;
 			// Jog distance selection 0 is continuous jogging, which runs only while the button is
 			// held, so releasing it aborts the motion; step jogs finish on their own.
-			if (Robot.JogDistSelection == 0) {
+			if (Robot.JogDistSelection == 0 && e.Button == System.Windows.Forms.MouseButtons.Left && m_currJogButton != null) {
 				Robot.Controller.AbortCommand(true);
 				if (m_currJogButton.ImageIndex > 5) {
 					m_currJogButton.ImageIndex = m_currJogButton.ImageIndex - 6;
