@@ -816,6 +816,10 @@ namespace beldaTo
 					}
 					m_controller.CurrConnection = num2;
 				}
+				else if (m_controller.CurrConnection > num)
+				{
+					m_controller.CurrConnection = m_controller.CurrConnection - 1;
+				}
 				FillConnectionGrid();
 				UpdateCurrConnection();
 				DataChanged(sender, e);
@@ -1182,6 +1186,8 @@ namespace beldaTo
 			chkWorkOffline.Checked = m_controller.IsOffline;
 			chkAutoConnect.Checked = m_controller.AutoConnect;
 			m_controller.LoadSettings();
+			m_virtualsToDelete.Clear();
+			m_simRealControllersToDelete.Clear();
 			FillConnectionGrid();
 			btnApply.Enabled = false;
 			btnRestore.Enabled = false;
