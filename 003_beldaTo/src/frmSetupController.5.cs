@@ -195,8 +195,8 @@ namespace beldaTo
 			{
 				arrayReply = strReply.Split(',');
 				port = int.Parse(arrayReply[0]);
-				if (port > 0 && port <= cmbRemoteRS232Port.Items.Count)
-					cmbRemoteRS232Port.SelectedIndex = port - 1;
+				if (port > 0 && cmbRemoteRS232Port.Items.Contains(port.ToString()))
+					cmbRemoteRS232Port.SelectedIndex = cmbRemoteRS232Port.Items.IndexOf(port.ToString());
 				m_remoteRS232Password = ecCore.StripQuotes(arrayReply[1]);
 				// The third field is optional. When it is absent, monitor-only is off.
 				if (arrayReply.Length == 3) {
