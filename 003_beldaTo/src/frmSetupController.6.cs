@@ -266,7 +266,7 @@ namespace beldaTo
 			{
 				AppMain.Controller.AutoLJM = chkListControllerPrefs.GetItemChecked(9);
 			}
-			int num3 = 10;
+			int num3 = AppMain.Controller.AutoLJMSupported ? 10 : 9;
 			if (AppMain.Controller.SupportedVersions.RC546)
 			{
 				AppMain.Controller.DisableTeachModeLJM = chkListControllerPrefs.GetItemChecked(num3) ? true : false;
@@ -330,8 +330,8 @@ namespace beldaTo
 			{
 				sEnetIPInfo.HostName = txtEnetIPHostName.Text;
 				sEnetIPInfo.DomainName = txtEnetIPDomainName.Text;
+				num = Utils.CheckIPDNS(txtEnetIPDNS1.Text);
 			}
-			num = Utils.CheckIPDNS(txtEnetIPDNS1.Text);
 			if (num == 0)
 			{
 				sEnetIPInfo.DNS1 = ecCore.StripIPAddressLeadingZeros(txtEnetIPDNS1.Text);
@@ -829,10 +829,13 @@ namespace beldaTo
 						{
 							ecCore.MsgBox(AppMain.Controller.MakeErrMsg(num));
 						}
-						num = AppMain.Controller.SetHofs(iArray2);
-						if (num != 0)
+						if (flag)
 						{
-							ecCore.MsgBox(AppMain.Controller.MakeErrMsg(num));
+							num = AppMain.Controller.SetHofs(iArray2);
+							if (num != 0)
+							{
+								ecCore.MsgBox(AppMain.Controller.MakeErrMsg(num));
+							}
 						}
 						m_restartController = false;
 					}
