@@ -829,6 +829,8 @@ namespace beldaTo
 			{
 				// Request controller to load
 				int Status = AppMain.Controller.LoadMPDFile(1, frmDlg.FileName);
+				if (Status != 0)
+					ecCore.MsgBox(AppMain.Controller.MakeErrMsg(Status));
 			}
 		}
 		// *************************************************
