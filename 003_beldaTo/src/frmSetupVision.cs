@@ -486,6 +486,7 @@ namespace beldaTo
       // Add row
       m_dataChanged = true;
       m_dataTable.Rows.Add(row);
+      btnDelete.Enabled = false;
 			DataChanged(sender, e);
       }
     }
@@ -602,8 +603,8 @@ namespace beldaTo
 
 
 			// The per-camera buttons are re-enabled only when at least one camera exists after
-			// Apply.
-			if (m_dataTable.Rows.Count > 0)
+			// Apply and a grid row is active.
+			if ((m_dataTable.Rows.Count > 0) && (dgNetworkCameras.ActiveRow != null))
 				enableState = true;
 			else
 				enableState = false;
