@@ -553,6 +553,7 @@ namespace beldaTo
 
 			m_dataChanged = true;
 			m_dataTable.Rows.Add(row);
+			btnDelete.Enabled = false;
 			DataChanged(sender, e);
 		}
 
@@ -734,8 +735,9 @@ namespace beldaTo
 			AppMain.RunWindow.UpdateControls();
 
 			// Configure, Reset and Update Firmware act on the stored camera list, so they are
-			// enabled only once it matches the grid and has at least one camera.
-			camEnabled2 = (m_dataTable.Rows.Count > 0 ? true : false);
+			// enabled only once it matches the grid and has at least one camera, and a grid row is
+			// active.
+			camEnabled2 = ((m_dataTable.Rows.Count > 0) && (dgNetworkCameras.ActiveRow != null) ? true : false);
 			this.btnConfig.Enabled = camEnabled2;
 			this.btnReset.Enabled = camEnabled2;
 			this.btnUpdateFirmware.Enabled = camEnabled2;
