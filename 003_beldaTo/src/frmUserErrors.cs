@@ -128,6 +128,7 @@ namespace beldaTo
             {
                 // Rows are never removed, because every code 8000–8999 keeps its row. Cutting only
                 // blanks the label and message.
+                if (!EditAllowed()) { return; }
                 for (i = 0; i <= dgErrors.Selected.Rows.Count - 1; i++)
                 {
                     row = dgErrors.Selected.Rows[i];
@@ -164,6 +165,7 @@ namespace beldaTo
 
             if (Clipboard.ContainsData("SPELERRORLABELS"))
             {
+                if (!EditAllowed()) { return; }
                 data = (string)Clipboard.GetData("SPELERRORLABELS");
                 int eRow;
                 // The first selected row is the paste anchor, and each clipboard entry lands at
@@ -290,7 +292,8 @@ namespace beldaTo
             fileName = AppMain.Project.ProjectDir + "UserErrors.dat";
             // The previous file is kept as a .bak copy and then removed, so the new contents are
             // written into an empty file.
-            if (File.Exists(fileName))
+            bool hadFile = File.Exists(fileName);
+            if (hadFile)
             {
                 File.Copy(fileName, fileName + ".bak", true);
                 File.Delete(fileName);
@@ -340,6 +343,11 @@ namespace beldaTo
                 cwbcommon.EnvSetValue("NumberOfLabels", nLabels);
                 cwbcommon.EnvFlushFile();
                 cwbcommon.EnvCloseFile();
+            }
+            else
+            {
+                if (hadFile) { File.Copy(fileName + ".bak", fileName, true); }
+                return false;
             }
             AppMain.Project.UserErrorsChanged = false;
             // The parser is pointed at the saved file, and the project is flagged for a rebuild so
@@ -551,9 +559,13 @@ namespace beldaTo
                             e.Cancel = true;
                             return;
                         case DialogResult.Yes:
-                            // Save can return false on a duplicate label. The close still goes
-                            // ahead in that case.
-                            Save();
+                            // Save can return false on a duplicate label. The close is cancelled
+                            // in that case.
+                            if (!Save())
+                            {
+                                e.Cancel = true;
+                                return;
+                            }
                             AppMain.UpdateSaveAllButtons();
                             break;
                         case DialogResult.No:
