@@ -45,6 +45,9 @@ namespace beldaTo
                 // grid.
                 if (Col.Index != (int)COL.COL_BARUTILIZATION)
                 {
+                    pen.Dispose();
+                    brush.Dispose();
+                    strfmt.Dispose();
                     return false;
                 }
 
@@ -74,6 +77,7 @@ namespace beldaTo
                     // The label truncates, so 99.7 shows as "99%".
                     sMsg = String.Format("{0}%", (int)pctComplete);
 
+                    brush.Dispose();
                     if (iPartType == CController.ERobotPartType.Battery)
                     {
                         // Batteries turn fully red at 100%. Other parts turn fully yellow from
@@ -150,6 +154,11 @@ namespace beldaTo
                     drawParams.Graphics.DrawString(sMsg, BarFont, brush, rect.Left + w / 2, rect.Top + h / 2, strfmt);
                 }
 
+                if (fill != null) fill.Dispose();
+                if (BarFont != null) BarFont.Dispose();
+                pen.Dispose();
+                brush.Dispose();
+                strfmt.Dispose();
                 return false;
             }
         }
