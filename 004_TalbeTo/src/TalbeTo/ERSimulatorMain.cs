@@ -625,7 +625,7 @@ namespace TalbeTo
                 ret = m_SimulatorMgr.SetManipulator(iMnpNo, strModelName);
                 m_SimulatorMgr.SimNoObjectChanged = false;
             }
-            return 0;
+            return ret;
         }
         //---------------------------------------------------------
         // Function name	: RemoveManipulator
@@ -1010,7 +1010,8 @@ namespace TalbeTo
                         // GetFileSystemEntries returns full paths and GetFileName keeps only the
                         // last segment, for folders too. So "...\A\sub\x.dat" lands in
                         // "...\B\sub\x.dat".
-                        XCopy(strPath, Path.Combine(destination, Path.GetFileName(strPath)));
+                        if (!XCopy(strPath, Path.Combine(destination, Path.GetFileName(strPath))))
+                            return false;
                     }
                     else
                     {
