@@ -243,14 +243,14 @@ namespace TalbeTo
             // Cancelling keeps the form out of its question-mark help cursor mode, so the topic
             // opens at once.
             e.Cancel = true; //Avoid sending to shell
-            m_pRobotSimulatorMgr.ShowHelp(22110);
+            if (m_pRobotSimulatorMgr != null) m_pRobotSimulatorMgr.ShowHelp(22110);
         }
         /// <summary>
         /// F1 opens the same topic as the title-bar help button.
         /// </summary>
         private void NewLogForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            m_pRobotSimulatorMgr.ShowHelp(22110);
+            if (m_pRobotSimulatorMgr != null) m_pRobotSimulatorMgr.ShowHelp(22110);
         }
         #endregion
     }
