@@ -2547,6 +2547,7 @@ namespace TalbeTo
             {
                 // The key-state block is native memory, released through Module1.delete.
                 Module1.delete(m_pKeyDownInfo);
+                m_pKeyDownInfo = null;
             }
         }
 
@@ -2856,6 +2857,11 @@ namespace TalbeTo
         private unsafe void SetPropertyHelpID()
         {
             int nRow = ObjectPropertyAxPropGrid.Row;
+
+            if (m_SelectedTreenodeTagInfo == null)
+            {
+                return;
+            }
 
             if (m_SelectedTreenodeTagInfo.nTagInfoType == (Int32)TREENODE_TAG_INFO_TYPE.SelectedTreenodeTagInfoType_Robot)
             {
