@@ -323,9 +323,12 @@ namespace TalbeTo
 			// registered name comes from GetRegInfo, not the connection name.
 			string fileName = m_pRCDirectory + "\\Simulator\\" + objectName + "\\" + ERSimulatorMain.SIMOBJECT_FILE;
 			result = Module1.SaveSimulatorObjectFile(this, fileName);
-			// The updated flag is cleared even when the save fails, so a failed save does not
-			// trigger a later "unsaved changes" prompt; any save error maps to 7751.
-			m_bSimulatorObjectUpdated = false;
+			// The updated flag is cleared only when the save succeeds, so a failed save still
+			// triggers a later "unsaved changes" prompt; any save error maps to 7751.
+			if (result == 0)
+			{
+				m_bSimulatorObjectUpdated = false;
+			}
 			if (result != 0)
 			{
 				result = 7751;
