@@ -150,6 +150,7 @@ namespace TalbeTo
             if (m_pKeyDownInfo != null)
             {
                 Marshal.FreeHGlobal((IntPtr)m_pKeyDownInfo);
+                m_pKeyDownInfo = null;
             }
         }
     }
