@@ -239,6 +239,7 @@ namespace jalmeTix
             CenterPntObjResult = blob.m_centerPntObjResult;
             MaxArea = blob.m_maxArea;
             MinArea = blob.m_minArea;
+            SizeToFind = blob.m_sizeToFind;
             NumberToFind = blob.m_numberToFind;
             Polarity = blob.m_polarity;
             RejectOnEdge = blob.m_rejectOnEdge;
