@@ -886,7 +886,7 @@ namespace jalmeTix
             string strP8;
             strP8 = "";
             props.Create(TeltaVikProps.VP_LAMPDELAY, "LampDelay", TeltaVikHelpIDs.VPHID_LAMPDELAY,
-                m_lampDelay, strP8, 1, true, CGUIProperty.EStyle.Edit,
+                m_lampDelay, strP8, 0, true, CGUIProperty.EStyle.Edit,
                 CGUIProperty.EEditStyle.PosInteger, 2, strP8);
 
             string strP6;
