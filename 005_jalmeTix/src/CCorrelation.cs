@@ -558,7 +558,7 @@ namespace jalmeTix
             // When the first result was found, the model window is moved so that its origin lies
             // on that match. Pixel values are rounded half away from zero, so 12.5 becomes 13 and
             // -12.5 becomes -13.
-            if (resultsArray[0].Found)
+            if ((resultsArray.Length > 0) && resultsArray[0].Found)
             {
                 resultsArray = m_results;
                 if (resultsArray[0].PixelX > 0.0)
@@ -633,10 +633,12 @@ namespace jalmeTix
                         // return false.
                         flag2 = Vision.NetworkCameras[camera].GetFile(source, destPath) == 0;
                     }
-                    // Both flags are cleared whichever branch ran, including when the fetch
-                    // failed.
-                    m_modelChanged = false;
-                    m_modelDeleted = false;
+                    // Both flags are cleared only when the model was handled without error.
+                    if (flag2)
+                    {
+                        m_modelChanged = false;
+                        m_modelDeleted = false;
+                    }
                 }
             }
             return flag2;
