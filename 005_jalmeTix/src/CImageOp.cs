@@ -265,6 +265,7 @@ namespace jalmeTix
             // Fields are assigned directly, bypassing setters, so nothing is sent to the camera
             // and no change flag is raised. A missing key falls back to the same defaults as Init,
             // except ThresholdColor, whose fallback is the raw value 1 cast to EThresholdColor.
+            m_angleStep = wb.EnvGetValue(section + "AngleObject", 0);
             m_iterations = wb.EnvGetValue(section + "Iterations", 1);
             // Stored integers are cast without range checks; a value of 1 is Open.
             m_operation = (EOperation)wb.EnvGetValue(section + "Operation", 1);
