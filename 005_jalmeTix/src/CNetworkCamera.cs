@@ -2437,7 +2437,7 @@ namespace jalmeTix
 				connected = Connect(true, false);
 				if (connected == false)
 				{
-					return 0;
+					return 7518;
 				}
 			}
 			oldTimeout = m_commTimeout;
@@ -2524,7 +2524,7 @@ namespace jalmeTix
 				connected = Connect(true, false);
 				if (connected == false)
 				{
-					return 0;
+					return 7518;
 				}
 			}
 
@@ -2822,7 +2822,7 @@ namespace jalmeTix
 				streamSize = (int) ms.Length;
 				do
 				{
-					bytesRead = br.Read(xferBuf, startTime, transferSize);
+					bytesRead = br.Read(xferBuf, 0, transferSize);
 					if (bytesRead == 0) break;
 					m_cmdClientSocket.Send(xferBuf, bytesRead);
 					startTime = bytesRead + startTime;
