@@ -611,10 +611,13 @@ namespace jalmeTix
                 }
                 else
                     returnValue = Vision.NetworkCameras[camNum].GetFile(s2, nvRamFile) == 0 ? true : false;
-                // Both flags are cleared even if the file transfer failed, so a failed fetch is
-                // not retried on the next Save.
-                m_modelChanged = false;
-                m_modelDeleted = false;
+                // Both flags are cleared only when the file transfer succeeded, so a failed fetch
+                // is retried on the next Save.
+                if (returnValue)
+                {
+                    m_modelChanged = false;
+                    m_modelDeleted = false;
+                }
             }
             return returnValue;
         }
