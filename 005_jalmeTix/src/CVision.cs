@@ -2212,6 +2212,7 @@ namespace jalmeTix
 		public int UpdateNetworkCameraFiles(int camera, [MarshalAs(UnmanagedType.U1)] bool clearFirst)
 		{
 			int result = 0;
+			int firstStatus = 0;
 			CWBCommon cWBCommon = new CWBCommon();
 			string visFile = this.ProjectDir + this.ProjectName + ".vis";
 			if (!File.Exists(visFile))
@@ -2322,7 +2323,7 @@ namespace jalmeTix
 													string cameraModelFile = string.Format("\\userdisk\\Project{0}\\{1}_{2}.mdl", cNetworkCamera.ProjectNumber, cVisionSequence.Name, cVisionObject.Name);
 													// Model files already on the camera are not sent
 													// again.
-													if (!cNetworkCamera.FileExists(cameraModelFile))
+													if (result == 0 && !cNetworkCamera.FileExists(cameraModelFile))
 													{
 														result = cNetworkCamera.PutFile(modelFile, cameraModelFile, true);
 													}
@@ -2337,12 +2338,16 @@ namespace jalmeTix
 								}
 							}
 						}
+						if (firstStatus == 0)
+						{
+							firstStatus = result;
+						}
 						cNetworkCamera.FilesUpdated = true;
 					}
 				}
 			}
 			File.Delete(tempFile);
-			return result;
+			return firstStatus != 0 ? firstStatus : result;
 		}
 
 		public void UpdateVideoSize()
