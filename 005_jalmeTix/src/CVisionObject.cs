@@ -1600,7 +1600,7 @@ public virtual int Run(bool updateRobotCoords, bool showProcessing) {
 				err = obj.Run(updateRobotCoords, false);
 			}
 			int startStep = m_startStep;
-			if (startStep > 0) {
+			if (err == 0 && startStep > 0) {
 				obj = Sequence[startStep];
 				err = obj.Run(updateRobotCoords, false);
 			}
