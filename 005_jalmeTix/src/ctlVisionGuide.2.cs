@@ -76,6 +76,7 @@ namespace jalmeTix
 		/// </summary>
 		public void CleanUpForClosing()
 		{
+			Vision.Mouse.PropsChanged -= PropsChangedByMouse;
 			Vision.VideoSizeChanged -= VideoSizeChanged;
 			Vision.NewResults -= NewResults;
 
