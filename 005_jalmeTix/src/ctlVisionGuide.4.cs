@@ -299,10 +299,14 @@ namespace jalmeTix
                         {
                             CImageOp op2 = (CImageOp)obj4;
                             // An image op's angle source is cleared if it was the deleted step.
-                            // Higher angle steps are not renumbered here.
+                            // Higher angle steps move down by one.
                             if (op2.AngleStep == num)
                             {
                                 op2.AngleStep = 0;
+                            }
+                            else if (op2.AngleStep > num)
+                            {
+                                op2.AngleStep = op2.AngleStep - 1;
                             }
                             break;
                         }
