@@ -822,8 +822,9 @@ namespace jalmeTix
 
 		private void txtCycles_TextChanged(System.Object sender, System.EventArgs e)
 		{
+			int cycles;
 			if (!String.IsNullOrEmpty(txtCycles.Text) &&
-				!(int.Parse(txtCycles.Text) == 1))
+				!(int.TryParse(txtCycles.Text, out cycles) && cycles == 1))
 			{
 				// Yellow marks a cycle count other than 1.
 				Color yellowClr = System.Drawing.Color.Yellow;
