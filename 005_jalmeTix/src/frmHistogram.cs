@@ -472,9 +472,9 @@ namespace jalmeTix
             this.chartHisto.Axis.X.RangeMax = 255.0;
             this.chartHisto.Axis.Y.NumericAxisType = NumericAxisType.Logarithmic;
             beldaNor.Utils.MyPerformScaling(this);
-            // Only the right edge is scaled for display; the left edge stays unscaled.
+            // Both plot edges are scaled for display.
             this.m_picMaxRight = beldaNor.Utils.ScaleX(THRESH_PIC_MAX_RIGHT);
-            this.m_picMinLeft = THRESH_PIC_MIN_LEFT;
+            this.m_picMinLeft = beldaNor.Utils.ScaleX(THRESH_PIC_MIN_LEFT);
             this.chartHisto.Axis.Y.Labels.ItemFormatString = "<DATA_VALUE:0>";
             CVisionObject obj2 = this.m_visionObject;
             switch (obj2.ObjectType)
