@@ -821,7 +821,8 @@ namespace jalmeTix
 			}
             // Setting SelectedIndex raises SelectedIndexChanged, which performs the first
             // LoadGrid.
-            cmbObject.SelectedIndex = objectIndex;
+            if (cmbObject.Items.Count > 0)
+                cmbObject.SelectedIndex = objectIndex;
 			
         }
 	}
