@@ -34,6 +34,7 @@ namespace renleRio
             // foreground thread, so the process stays alive until the dialog closes.
             Thread thrTemp;
             thrTemp = new Thread(Run);
+            thrTemp.SetApartmentState(ApartmentState.STA);
             thrTemp.Start();
         }
 
