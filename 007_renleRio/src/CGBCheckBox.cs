@@ -72,6 +72,7 @@ namespace renleRio
 
             base.InitFromComponent(component);
             checkBox = (CheckBox)component;
+            m_checked = checkBox.Checked;
             // The check box back colour follows the form back colour, not the component's own
             // colour.
             color = GBForm.BackColor;
