@@ -1403,8 +1403,8 @@ namespace renleRio
       string s = null;
       EGBEvents gbEvent = (EGBEvents)data;
 
-      // This runs on a worker thread, not the UI thread. The control members touched below are
-      // accessed from that thread.
+      // This runs on a worker thread, not the UI thread. The text box edits below are passed to
+      // the UI thread with Invoke.
       switch(gbEvent)
       {
         case EGBEvents.GP_CLICK:              
@@ -1453,6 +1453,8 @@ namespace renleRio
               // control type throws here once the function returns a character.
               textBox = (System.Windows.Forms.TextBox)RuntimeControl;
               c = param[1].Value[0];
+              textBox.Invoke((MethodInvoker)delegate
+              {
               // The control characters are handled by hand because UserKeyPress marked every key
               // handled, so the text box does no editing of its own.
               switch((int)c)
@@ -1523,6 +1525,7 @@ namespace renleRio
                   }
                   break;
               }
+              });
             }            
           }
           // This is cleared only after the queue is empty. If the task call throws, the flag stays
