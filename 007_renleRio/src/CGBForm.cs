@@ -294,6 +294,15 @@ namespace renleRio
                     case EGBObjectTypes.G_VIDEOBOX:
                         control = new CGBVideoBox();
                         break;
+                    case EGBObjectTypes.G_MENUSTRIP:
+                        control = new CGBMenuStrip();
+                        break;
+                    case EGBObjectTypes.G_TOOLSTRIPMENUITEM:
+                        control = new CGBToolStripMenuItem();
+                        break;
+                    case EGBObjectTypes.G_MAINMENU:
+                        control = new CGBMainMenu();
+                        break;
                 }
 
                 control.Name = srcForm[i].Name;
