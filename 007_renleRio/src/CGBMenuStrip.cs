@@ -106,6 +106,7 @@ namespace renleRio
         public override void InitRuntime()
         {
             m_runtimeControl.BackColor = m_backColor;
+            m_runtimeControl.Font = m_font;
             m_runtimeControl.Enabled = m_enabled;
             // ForeColor is only assigned when it differs from the current value.
             if (m_runtimeControl.ForeColor != m_foreColor)
