@@ -671,6 +671,10 @@ namespace renleRio
 			{
 				this.StartupForm = 0;
 			}
+			else if (this.StartupForm > cGBForm.FormNumber)
+			{
+				this.StartupForm = this.StartupForm - 1;
+			}
 			// RemoveAt relies on FormNumber matching the list position. If formName is not found,
 			// cGBForm is null and the StartupForm check above already throws.
 			this.m_forms.RemoveAt(cGBForm.FormNumber - 1);
