@@ -45,9 +45,9 @@ namespace renleRio
             m_guiBuilder = guiBuilder;
             m_parentForm = parentForm;
             m_message = message;
-            // Padding with one space per listed box keeps captions distinct for Close's lookup.
-            // Example: with two boxes listed, "Stop" becomes "Stop" followed by two spaces.
-            m_caption = caption + new String(' ', m_guiBuilder.MsgBoxThreads.Count);
+            // Padding with one space per instance number keeps captions distinct for Close's lookup.
+            // Example: instance two shows "Stop" followed by two spaces.
+            m_caption = caption;
             m_buttons = buttons;
             m_defaultButton = defaultButton;
             m_icon = icon;
@@ -58,6 +58,7 @@ namespace renleRio
             m_mutex.WaitOne();
             InstanceCount++;
             m_instance = InstanceCount;
+            m_caption = caption + new String(' ', m_instance);
             m_guiBuilder.MsgBoxThreads.Add(this);
             m_mutex.ReleaseMutex();
         }
