@@ -52,6 +52,8 @@ namespace renleRio {
         
         private CGBGUIEvents m_events;
         
+        private List<int> m_eventRows;
+        
         private string[] m_functionNames;
         
         private EGBHelpIDs m_helpID;
@@ -1369,7 +1371,7 @@ namespace renleRio {
                     node = childEnumerator.Current;
                     // Child node tags hold the control name, which is set where the child nodes
                     // are created.
-                    if ((node.Tag == objName)) {
+                    if ((System.Convert.ToString(node.Tag) == objName)) {
                         node.Remove();
                         break;
                     }
@@ -1633,7 +1635,9 @@ namespace renleRio {
             // is new. When an existing link is opened, the project stays unchanged.
             if (isNew) {
                 anEvent.Function = funcName;
-                this.dgEvents.set_Value(anEvent.Index, funcName);
+                if ((this.m_eventRows.IndexOf(anEvent.Index) >= 0)) {
+                    this.dgEvents.set_Value(this.m_eventRows.IndexOf(anEvent.Index), funcName);
+                }
                 this.GUIBuilder.Changed = true;
             }
 
@@ -1667,6 +1671,7 @@ namespace renleRio {
             }
 
             this.dgEvents.RemoveAllProps();
+            this.m_eventRows = new List<int>();
             for (i = 0; (i < this.m_events.Count); i = (i + 1)) {
                 if (string.IsNullOrEmpty(this.m_events[i].Function)) {
                     funcName = "(None)";
@@ -1698,9 +1703,10 @@ namespace renleRio {
                 if ((!isControl 
                             || (counter == this.m_selectedControls.Count))) {
                     this.dgEvents.AddProperty(this.m_events[i].EventName, functionName, PropGridLibSh.pgValueStyle.pgEditCmbDropList);
-                    this.dgEvents.set_ValueEditStyle(i, PropGridLibSh.pgEditStyle.pgEditCmbDropList);
+                    this.m_eventRows.Add(i);
+                    this.dgEvents.set_ValueEditStyle((this.m_eventRows.Count - 1), PropGridLibSh.pgEditStyle.pgEditCmbDropList);
                     Color color = ((System.Drawing.Color)(System.Drawing.Color.DarkBlue));
-                    this.dgEvents.set_ValueForeColor(i, ((uint)(ColorTranslator.ToOle(color))));
+                    this.dgEvents.set_ValueForeColor((this.m_eventRows.Count - 1), ((uint)(ColorTranslator.ToOle(color))));
                 }
             }
         }
@@ -1757,14 +1763,14 @@ namespace renleRio {
                 }
 
                 if ((form.CurrentControl == null)) {
-                    form.Events[this.m_events[e.propNum].EventName].Function = funcName;
+                    form.Events[this.m_events[this.m_eventRows[e.propNum]].EventName].Function = funcName;
                 }
                 else {
                     // With a control selected, the choice is applied to every selected control,
                     // which matches the merged row that UpdateEventGrid shows.
                     foreach (CGBControl controlItem in this.m_selectedControls) {
                         selCtl = controlItem;
-                        selCtl.Events[this.m_events[e.propNum].EventName].Function = funcName;
+                        selCtl.Events[this.m_events[this.m_eventRows[e.propNum]].EventName].Function = funcName;
                     }
                 }
 
@@ -2113,7 +2119,7 @@ namespace renleRio {
                 this.GUIBuilder.CurrentForm = form;
                 this.OpenDesigner(this.GUIBuilder.CurrentForm);
                 for (i = 0; (i < form.Controls.Count); i = (i + 1)) {
-                    if ((node.Tag == form.Controls[i].Name)) {
+                    if ((System.Convert.ToString(node.Tag) == form.Controls[i].Name)) {
                         System.ComponentModel.Design.ISelectionService selectionService = ((System.ComponentModel.Design.ISelectionService)(this.m_hostSurfaceManager.ActiveDesignSurface.GetService(typeof(System.ComponentModel.Design.ISelectionService))));
                         selectedControls = new ArrayList();
                         switch (form.Controls[i].ControlType) {
@@ -2339,7 +2345,7 @@ namespace renleRio {
                 return;
             }
             
-            this.m_functionNames = this.GUIBuilder.GetFunctionNames(this.m_events[i].EventCode);
+            this.m_functionNames = this.GUIBuilder.GetFunctionNames(this.m_events[this.m_eventRows[i]].EventCode);
             if ((this.m_functionNames != null)) {
                 count = (this.m_functionNames.Length + 1);
             }
@@ -2387,11 +2393,12 @@ namespace renleRio {
                         }
                     }
                     else {
-                        for (i = 0; (i < this.m_selectedControls.Count); i = (i + 1)) {
-                            prop = this.m_selectedControls[i];
-                            control = prop.DesignControl;
-                            color = prop.BackColor;
-                            if (this.GetColor(ref color)) {
+                        color = prop.BackColor;
+                        if (this.GetColor(ref color)) {
+                            for (i = 0; (i < this.m_selectedControls.Count); i = (i + 1)) {
+                                prop = this.m_selectedControls[i];
+                                control = prop.DesignControl;
+                                prop.BackColor = color;
                                 Color propBackColor = ((System.Drawing.Color)(color));
                                 this.SetDesignerProperty(control, "BackColor", propBackColor);
                                 // A default-mode button has UseVisualStyleBackColor turned off, so
@@ -2496,7 +2503,7 @@ namespace renleRio {
                 return;
             }
             
-            this.ShowEventCode(this.m_events[i].EventCode);
+            this.ShowEventCode(this.m_events[this.m_eventRows[i]].EventCode);
         }
         
         private void treeForms_Click(object sender, System.EventArgs e) {
