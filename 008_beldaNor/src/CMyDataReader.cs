@@ -107,11 +107,11 @@ namespace beldaNor
 
         public int GetIntValue(string fieldName)
         {
-            // OleDbDataReader returns DBNull.Value, not null, for a database NULL, so the cast to
-            // int throws on NULL. The cast also throws for any column whose type is not Int32.
+            // OleDbDataReader returns DBNull.Value, not null, for a database NULL, which maps to
+            // 0. The cast throws for any column whose type is not Int32.
             object Value = null;
             Value = m_dataReader[fieldName];
-            if (Value != null)
+            if (Value != null && !Convert.IsDBNull(Value))
                 return ((int)Value);
             else
                 return 0;
