@@ -71,9 +71,9 @@ namespace beldaNor
 			p3.Y = p3.Y - p1.Y;
 			p3.Z = p3.Z - p1.Z;
 
-			// A zero Y means the X direction already lies in the XZ plane, so no Z rotation is
-			// needed.
-			if (p2.Y == 0) {
+			// A zero Y with non-negative X means the X direction already lies in the XZ plane
+			// on the +X side, so no Z rotation is needed.
+			if (p2.Y == 0 && p2.X >= 0) {
 				UU = 0;
 			}
 			else {
@@ -159,7 +159,7 @@ namespace beldaNor
 			p3.Y = lSpot [1];
 			p3.Z = lSpot [2];
 
-			if (p3.Z == 0) {
+			if (p3.Z == 0 && p3.Y >= 0) {
 				cosOfU = 0;
 			}
 			else {
