@@ -202,7 +202,11 @@ namespace beldaNor
       // it must be -1 also when the combo has been initialzied 
       // but the selection has not been made
       if (e.Index == -1)
+      {
+        g.Dispose();
+        bitmap.Dispose();
         return;
+      }
 
       driveData = (DriveData)this.m_drives[e.Index];
 
@@ -248,6 +252,8 @@ namespace beldaNor
       // The item is composed in the bitmap first and then copied in one draw, so it appears all at
       // once.
       e.Graphics.DrawImage(bitmap, srcRect.X, destRect.Y);
+      g.Dispose();
+      bitmap.Dispose();
 
     } // end function cmbDrives_DrawItem
 
