@@ -927,7 +927,7 @@ namespace beldaNor
 			if (dgPoints.Selected.Rows.Count == 0)
 			{
 				// Nothing to do if not in edit mode.
-				if (!dgPoints.ActiveCell.IsInEditMode)
+				if (dgPoints.ActiveCell == null || !dgPoints.ActiveCell.IsInEditMode)
 				{
 					return;
 				}
@@ -945,9 +945,8 @@ namespace beldaNor
             for (i = 0; i < dgPoints.Selected.Rows.Count; i++)
 			{
 				gridRow = dgPoints.Selected.Rows[i];
-				// The Number cell text is used as a row index, so this relies on Number matching
-				// the row position.
-				point = this[int.Parse(gridRow.Cells[0].Text)];
+				// The Number cell text, less FirstPointNumber, gives the row index.
+				point = this[int.Parse(gridRow.Cells[0].Text) - m_firstPointNumber];
 				if (clipboardString != "")
 				{
 					clipboardString += "\n";
@@ -1018,6 +1017,10 @@ namespace beldaNor
 			// cell is removed.
 			if (dgPoints.Selected.Rows.Count == 0)
 			{
+				if (dgPoints.ActiveCell == null)
+				{
+					return;
+				}
 				int col = dgPoints.ActiveCell.Column.Index;
 				if (!(col >= 1 && col <= 10 || col == 21))
 				{
@@ -1030,14 +1033,14 @@ namespace beldaNor
                 for (i = 0; i < dgPoints.Selected.Rows.Count; i++)
                 {
                     gridRow = dgPoints.Selected.Rows[i];
-                    row = int.Parse(gridRow.Cells[0].Text);
+                    row = int.Parse(gridRow.Cells[0].Text) - m_firstPointNumber;
 
                     // Clear point in row.
                     point = this[row];
                     // Cutting a row undefines the point; the row itself stays in the grid.
                     point.Defined = false;
                     this[row] = point;
-                    RaisePointChanged(this, new PointChangedEventArgs(row, point));
+                    RaisePointChanged(this, new PointChangedEventArgs(row + m_firstPointNumber, point));
                 }
             }
 
@@ -2338,18 +2341,23 @@ namespace beldaNor
 					case Keys.Delete:
 						// Delete clears selected points instead of removing rows, since
 						// AllowDelete is off.
+						if (m_readOnly)
+						{
+							RaiseReadOnlyEdit(this, new EventArgs());
+							return;
+						}
 						if (dgPoints.Selected.Rows.Count > 0)
 						{
 							for (i = 0; i < dgPoints.Selected.Rows.Count; i++)
 							{
 								gridRow = dgPoints.Selected.Rows[i];
-								row = int.Parse(gridRow.Cells[0].Text);
+								row = int.Parse(gridRow.Cells[0].Text) - m_firstPointNumber;
 
 								// Clear point in row.
 								point = this[row];
 								point.Defined = false;
 								this[row] = point;
-								RaisePointChanged(this, new PointChangedEventArgs(row, point));
+								RaisePointChanged(this, new PointChangedEventArgs(row + m_firstPointNumber, point));
 							}
 						}
 						// DataChanged fires even when no rows are selected.
