@@ -490,7 +490,7 @@ namespace SpelNetLib {
       bool functionValue;
       string returnVal = null;
       int result = ExecCommand(90, "", ref returnVal);
-      functionValue = bool.Parse(returnVal);
+      functionValue = result == 0 && bool.Parse(returnVal);
       return functionValue;
     }
 
@@ -1238,7 +1238,7 @@ namespace SpelNetLib {
       int functionValue;
       string returnVal = null;
       int result = ExecCommand(315, "", ref returnVal);
-      functionValue = int.Parse(returnVal);
+      functionValue = result == 0 ? int.Parse(returnVal) : 0;
       return functionValue;
     }
 
@@ -1250,7 +1250,7 @@ namespace SpelNetLib {
       int functionValue;
       string returnVal = null;
       int result = ExecCommand(320, "", ref returnVal);
-      functionValue = int.Parse(returnVal);
+      functionValue = result == 0 ? int.Parse(returnVal) : 0;
       return functionValue;
     }
 
@@ -1860,7 +1860,9 @@ namespace SpelNetLib {
       string returnVal = null;
       commandStr = string.Format("{0}\f{1}\f{2}\f{3}", pointFileName, pointNumber, prompt, ownerHwnd);
       result = ExecCommand(550, commandStr, ref returnVal);
-      pointTaught = bool.Parse(returnVal);
+      if (result==0) {
+        pointTaught = bool.Parse(returnVal);
+      }
       
       ret = result;
       return ret;
@@ -2293,7 +2295,7 @@ namespace SpelNetLib {
     /// <returns>0 if command completed successfully</returns>
     public int WaitSPELCmdComplete(ref string reply) {
       int functionValue;
-      int result = ExecCommand(810, reply);
+      int result = ExecCommand(810, reply, ref reply);
       functionValue = result;
       return functionValue;
     }
