@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Threading;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
+using System.Globalization;
 using beldaTo;
 
 namespace SpelNetLib
@@ -719,28 +720,28 @@ namespace SpelNetLib
 
         public void AccelR(float Accel, float Decel)
         {
-            string cmd = string.Format("AccelR {0},{1}", Accel, Decel);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "AccelR {0},{1}", Accel, Decel);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void AccelR(float Accel)
         {
-            string cmd = string.Format("AccelR {0}", Accel);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "AccelR {0}", Accel);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void AccelS(float Accel, float Decel, float JumpDepartAccel, float JumpDepartDecel, float JumpApproAccel, float JumpApproDecel)
         {
-            string cmd = string.Format("AccelS {0},{1},{2},{3},{4},{5}", Accel, Decel, JumpDepartAccel, JumpDepartDecel, JumpApproAccel, JumpApproDecel);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "AccelS {0},{1},{2},{3},{4},{5}", Accel, Decel, JumpDepartAccel, JumpDepartDecel, JumpApproAccel, JumpApproDecel);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void AccelS(float Accel, float Decel)
         {
-            string cmd = string.Format("AccelS {0},{1}", Accel, Decel);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "AccelS {0},{1}", Accel, Decel);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -771,7 +772,7 @@ namespace SpelNetLib
 
         public void Arch(int ArchNumber, float DepartDist, float ApproDist)
         {
-            string cmd = string.Format("Arch {0},{1},{2}", ArchNumber, DepartDist, ApproDist);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "Arch {0},{1},{2}", ArchNumber, DepartDist, ApproDist);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -802,7 +803,7 @@ namespace SpelNetLib
 
         public void ArmSet(int ArmNumber, float Param1, float Param2, float Param3, float Param4, float Param5)
         {
-            string cmd = string.Format("ArmSet {0},{1},{2},{3},{4},{5}", ArmNumber, Param1, Param2, Param3, Param4, Param5);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "ArmSet {0},{1},{2},{3},{4},{5}", ArmNumber, Param1, Param2, Param3, Param4, Param5);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -913,14 +914,14 @@ namespace SpelNetLib
             {
                 polarity = 0;
             }
-            string cmd = string.Format("Box {0},{1},{2},{3},{4},{5},{6},{7}", AreaNumber, MinX, MaxX, MinY, MaxY, MinZ, MaxZ, polarity);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "Box {0},{1},{2},{3},{4},{5},{6},{7}", AreaNumber, MinX, MaxX, MinY, MaxY, MinZ, MaxZ, polarity);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void Box(int AreaNumber, float MinX, float MaxX, float MinY, float MaxY, float MinZ, float MaxZ)
         {
-            string cmd = string.Format("Box {0},{1},{2},{3},{4},{5},{6}", AreaNumber, MinX, MaxX, MinY, MaxY, MinZ, MaxZ);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "Box {0},{1},{2},{3},{4},{5},{6}", AreaNumber, MinX, MaxX, MinY, MaxY, MinZ, MaxZ);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -952,6 +953,7 @@ namespace SpelNetLib
         public void BuildProject()
         {
             int err;
+            CheckInit();
             if (m_inProcess)
             {
                 err = m_spelComIF.BuildProject();
@@ -1208,7 +1210,7 @@ namespace SpelNetLib
 
         public void ECPSet(int ECPNumber, float X, float Y, float Z, float U, float V, float W)
         {
-            string cmd = string.Format("ECPSet {0},XY({1},{2},{3},{4},{5},{6})", ECPNumber, X, Y, Z, U, V, W);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "ECPSet {0},XY({1},{2},{3},{4},{5},{6})", ECPNumber, X, Y, Z, U, V, W);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -1698,10 +1700,10 @@ namespace SpelNetLib
                 // The event name and the /spelcom argument use the same two-digit instance count.
                 // For example instance 1 gives "RCStartupEvent01" and "/spelcom01", so the server
                 // signals the event this instance waits on.
-                EventWaitHandle startupEvent = new EventWaitHandle(false, EventResetMode.ManualReset, "RCStartupEvent" + m_instanceCount.ToString("00"));
+                EventWaitHandle startupEvent = new EventWaitHandle(false, EventResetMode.ManualReset, "RCStartupEvent" + m_instance.ToString("00"));
                 startupEvent.Reset();
                 serverProcess.StartInfo.FileName = exePath;
-                serverProcess.StartInfo.Arguments = string.Format("/spelcom{0} /hide", m_instanceCount.ToString("00"));
+                serverProcess.StartInfo.Arguments = string.Format("/spelcom{0} /hide", m_instance.ToString("00"));
                 serverProcess.Start();
                 serverProcess.WaitForInputIdle();
                 // The server has 30 s to signal startup. After that the result is 10004, and a
@@ -1717,7 +1719,7 @@ namespace SpelNetLib
                     m_closeRC = true;
                     try
                     {
-                        m_server = new RCConnClient(m_instanceCount);
+                        m_server = new RCConnClient(m_instance);
                         m_server.EventReceived += new beldaTo.ecSpelCom.EventReceivedEventHandler(ServerSpelEventReceived);
                         m_server.DataChanged += new beldaTo.ecSpelCom.DataChangedEventHandler(DataChanged);
                         m_server.CommandComplete += new RCConnClient.CommandCompleteEventHandler(ServerCommandComplete);
@@ -1849,7 +1851,7 @@ namespace SpelNetLib
 
         public void JTran(int JointNumber, float Distance)
         {
-            string cmd = string.Format("JTran {0},{1}", JointNumber, Distance);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "JTran {0},{1}", JointNumber, Distance);
             int err = ExecSPELCmd(cmd, UsesRobot, AllowAsync);
             CheckError(err);
         }
@@ -1933,7 +1935,7 @@ namespace SpelNetLib
 
         public void LimZ(float ZLimit)
         {
-            string cmd = string.Format("LimZ {0}", ZLimit);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "LimZ {0}", ZLimit);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -3105,14 +3107,14 @@ namespace SpelNetLib
             }
             // Hand, elbow and wrist go out as /L or /R, /B or /A, and /F or /NF, in the same form
             // GetPointData reads back.
-            string cmd = string.Format("P{0}=XY({1},{2},{3},{4},{5},{6}) /{7} /{8} /{9} /{10} /J4F{11} /J6F{12}", PointNumber, X, Y, Z, U, V, W, Local, hand, elbow, wrist, J4Flag, J6Flag);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4},{5},{6}) /{7} /{8} /{9} /{10} /J4F{11} /J6F{12}", PointNumber, X, Y, Z, U, V, W, Local, hand, elbow, wrist, J4Flag, J6Flag);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void SetPoint(int PointNumber, float X, float Y, float Z, float U, float V, float W)
         {
-            string cmd = string.Format("P{0}=XY({1},{2},{3},{4},{5},{6})", PointNumber, X, Y, Z, U, V, W);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4},{5},{6})", PointNumber, X, Y, Z, U, V, W);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -3128,14 +3130,14 @@ namespace SpelNetLib
             {
                 hand = "R";
             }
-            string cmd = string.Format("P{0}=XY({1},{2},{3},{4}) /{5} /{6}", PointNumber, X, Y, Z, U, Local, hand);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4}) /{5} /{6}", PointNumber, X, Y, Z, U, Local, hand);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void SetPoint(int PointNumber, float X, float Y, float Z, float U)
         {
-            string cmd = string.Format("P{0}=XY({1},{2},{3},{4})", PointNumber, X, Y, Z, U);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4})", PointNumber, X, Y, Z, U);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -3263,21 +3265,21 @@ namespace SpelNetLib
 
         public void SpeedR(float RotationSpeed)
         {
-            string cmd = string.Format("SpeedR {0}", RotationSpeed);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "SpeedR {0}", RotationSpeed);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void SpeedS(float LinearSpeed, float JumpDepartSpeed, float JumpApproSpeed)
         {
-            string cmd = string.Format("SpeedS {0},{1},{2}", LinearSpeed, JumpDepartSpeed, JumpApproSpeed);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "SpeedS {0},{1},{2}", LinearSpeed, JumpDepartSpeed, JumpApproSpeed);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void SpeedS(float LinearSpeed)
         {
-            string cmd = string.Format("SpeedS {0}", LinearSpeed);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "SpeedS {0}", LinearSpeed);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -3566,7 +3568,7 @@ namespace SpelNetLib
 
         public void TLSet(int ToolNumber, float X, float Y, float Z, float U, float V, float W)
         {
-            string cmd = string.Format("TLSet {0},XY({1},{2},{3},{4},{5},{6})", ToolNumber, X, Y, Z, U, V, W);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "TLSet {0},XY({1},{2},{3},{4},{5},{6})", ToolNumber, X, Y, Z, U, V, W);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -4156,7 +4158,7 @@ namespace SpelNetLib
             {
                 condition = 0;
             }
-            string cmd = string.Format("Wait MemSw({0})={1},{2}", BitNumber, condition, Timeout);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "Wait MemSw({0})={1},{2}", BitNumber, condition, Timeout);
             int err = ExecSPELCmd(cmd, NoRobot, NoAsync);
             CheckError(err);
         }
@@ -4172,7 +4174,7 @@ namespace SpelNetLib
             {
                 condition = 0;
             }
-            string cmd = string.Format("Wait Sw({0})={1},{2}", BitNumber, condition, Timeout);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "Wait Sw({0})={1},{2}", BitNumber, condition, Timeout);
             int err = ExecSPELCmd(cmd, NoRobot, NoAsync);
             CheckError(err);
         }
@@ -4237,7 +4239,7 @@ namespace SpelNetLib
 
         public void Weight(float PayloadWeight, float ArmLength)
         {
-            string cmd = string.Format("WEIGHT {0},{1}", PayloadWeight, ArmLength);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "WEIGHT {0},{1}", PayloadWeight, ArmLength);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -4299,14 +4301,14 @@ namespace SpelNetLib
 
         public void XYLim(float XLowerLimit, float XUpperLimit, float YLowerLimit, float YUpperLimit, float ZLowerLimit, float ZUpperLimit)
         {
-            string cmd = string.Format("XYLim {0},{1},{2},{3},{4},{5}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit, ZLowerLimit, ZUpperLimit);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "XYLim {0},{1},{2},{3},{4},{5}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit, ZLowerLimit, ZUpperLimit);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
 
         public void XYLim(float XLowerLimit, float XUpperLimit, float YLowerLimit, float YUpperLimit)
         {
-            string cmd = string.Format("XYLim {0},{1},{2},{3}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit);
+            string cmd = string.Format(CultureInfo.InvariantCulture, "XYLim {0},{1},{2},{3}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit);
             int err = ExecSPELCmd(cmd, UsesRobot, NoAsync);
             CheckError(err);
         }
@@ -4361,7 +4363,7 @@ namespace SpelNetLib
 
         /// <summary>
         /// Any nonzero controller code becomes a SpelException. The message text is fetched from
-        /// the controller, which may initialize it first.
+        /// the controller without initializing it.
         /// </summary>
         private void CheckError(int errCode)
         {
@@ -4493,7 +4495,10 @@ namespace SpelNetLib
                 // may start.
                 m_commandInCycle = false;
             }
-            m_motionCmdInCycle = false;
+            if (!m_commandInCycle)
+            {
+                m_motionCmdInCycle = false;
+            }
             return err;
         }
 
@@ -4649,7 +4654,10 @@ namespace SpelNetLib
 
         private string MakeErrorMsg(int errCode)
         {
-            CheckInit();
+            if (!m_initComplete)
+            {
+                return string.Format("Error {0}", errCode);
+            }
             string message;
             if (m_inProcess)
             {
@@ -4769,12 +4777,13 @@ namespace SpelNetLib
                     if (!m_userAborted)
                     {
                         m_commandInCycle = false;
-                        err = ExecSPELCmd(m_contCmd, UsesRobot, AllowAsync, IsMotionCommand);
+                        err = ExecSPELCmd(m_contCmd, UsesRobot, NoAsync, IsMotionCommand);
                     }
                 }
             }
             // Cleared on every path, including after a failed or resumed command.
             m_commandInCycle = false;
+            m_motionCmdInCycle = false;
             return err;
         }
 
