@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using SPELPARSERMODLib;
 
 namespace SpelNetLib {
@@ -88,7 +89,7 @@ namespace SpelNetLib {
       // The match ignores case, and "XY" gives only the coordinates. Any other format, including
       // null, gives the full text with options.
       if (String.Compare(Format, "XY", true) == 0) {
-        ret = String.Format("XY({0},{1},{2},{3},{4},{5})", X, Y, Z, U, V, W);
+        ret = String.Format(CultureInfo.InvariantCulture, "XY({0},{1},{2},{3},{4},{5})", X, Y, Z, U, V, W);
       } else {
         ret = this.ToString();
       }
@@ -127,15 +128,15 @@ namespace SpelNetLib {
         options = options + String.Format(" /J6F{0}", J6Flag);
       }
       if (J1Angle != 0) {
-        options = options + String.Format(" /J1A({0})", J1Angle);
+        options = options + String.Format(CultureInfo.InvariantCulture, " /J1A({0})", J1Angle);
       }
       if (J4Angle != 0) {
-        options = options + String.Format(" /J4A({0})", J4Angle);
+        options = options + String.Format(CultureInfo.InvariantCulture, " /J4A({0})", J4Angle);
       }
 
-      // Numbers use the current culture, so a culture with a comma decimal separator puts extra
-      // commas inside the list, for example XY(1,5,...).
-      ret = String.Format("XY({0},{1},{2},{3},{4},{5}){6}", X, Y, Z, U, V, W, options);
+      // Numbers use the invariant culture, so the decimal separator is always a period and never
+      // adds commas inside the list.
+      ret = String.Format(CultureInfo.InvariantCulture, "XY({0},{1},{2},{3},{4},{5}){6}", X, Y, Z, U, V, W, options);
       return ret;
     }
 
