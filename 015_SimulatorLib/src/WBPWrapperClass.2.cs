@@ -2961,8 +2961,8 @@ namespace SimulatorLib
 
             if (pWin32Reg != null)
             {
-                pWin32Reg.DeleteSubKey(strKey, false);
                 pWin32Reg.Close();
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKey(strKey, false);
             }
 
             return true;
