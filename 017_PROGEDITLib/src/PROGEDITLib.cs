@@ -282,10 +282,10 @@ namespace PROGEDITLib {
     }
     
     /// <summary>
-    /// Typed dispatch interface used for calls; its GUID differs from the empty one above only in
-    /// the last digit, so the two must not be swapped when editing attributes.
+    /// Typed dispatch interface used for calls; its GUID must equal that of the empty default
+    /// interface _DProgedit, so the native object answers for it.
     /// </summary>
-    [System.Runtime.InteropServices.GuidAttribute("AD92EA89-B2F9-49C3-9F36-FC045DEDC442")]
+    [System.Runtime.InteropServices.GuidAttribute("AD92EA89-B2F9-49C3-9F36-FC045DEDC441")]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface Progedit {
         [System.Runtime.InteropServices.DispIdAttribute(19)]
