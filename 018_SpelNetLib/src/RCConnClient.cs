@@ -353,9 +353,9 @@ namespace SpelNetLib {
             bool tmpReturn;
             string text1 = null;
             int num1 = this.ExecCommand(90, "", ref text1);
-            // The reply is parsed whatever status ExecCommand returned, and the status is not
-            // passed to the caller.
-            tmpReturn = bool.Parse(text1);
+            // The reply is parsed only when ExecCommand succeeded; otherwise false is returned. The
+            // status is not passed to the caller.
+            tmpReturn = num1 == 0 && bool.Parse(text1);
             return tmpReturn;
         }
 
@@ -849,9 +849,9 @@ namespace SpelNetLib {
             int retval;
             string text1 = null;
             int num1 = this.ExecCommand(315, "", ref text1);
-            // The reply is parsed whatever status ExecCommand returned. A null or non-numeric
-            // reply throws here.
-            retval = int.Parse(text1);
+            // The reply is parsed only when ExecCommand succeeded; otherwise 0 is returned. A
+            // non-numeric reply throws here.
+            retval = num1 == 0 ? int.Parse(text1) : 0;
             return retval;
         }
 
@@ -860,7 +860,7 @@ namespace SpelNetLib {
             int retval;
             string text1 = null;
             int num1 = this.ExecCommand(320, "", ref text1);
-            retval = int.Parse(text1);
+            retval = num1 == 0 ? int.Parse(text1) : 0;
             return retval;
         }
 
@@ -1295,9 +1295,11 @@ namespace SpelNetLib {
             objArray1 = new object[] { pointFileName, pointNumber, prompt, ownerHwnd };
             text1 = string.Format("{0}\x000c{1}\x000c{2}\x000c{3}", objArray1);
             tmpReturn = this.ExecCommand(550, text1, ref reply);
-            // pointTaught is parsed from the reply even when the command fails. The status is
-            // still returned to the caller.
-            pointTaught = bool.Parse(reply);
+            // pointTaught is parsed from the reply only when the command succeeds. The status is
+            // returned to the caller.
+            if (tmpReturn == 0) {
+                pointTaught = bool.Parse(reply);
+            }
             return tmpReturn;
         }
 
@@ -1591,9 +1593,9 @@ namespace SpelNetLib {
         // Waits for a command execute with reply command to complete
         public int WaitSPELCmdComplete(ref string reply) {
             int tmpReturn;
-            // The ref reply is sent as the command argument; the method never assigns it, so it
-            // reaches the caller unchanged.
-            int num1 = this.ExecCommand(810, reply);
+            // The ref reply is sent as the command argument and then receives the command's
+            // reply.
+            int num1 = this.ExecCommand(810, reply, ref reply);
             
             tmpReturn = num1;
             return tmpReturn;
