@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace SpelNetLib
 {
@@ -82,7 +83,7 @@ namespace SpelNetLib
         {
             if(String.Compare(Format, "XY", true) == 0)
             {
-                return "XY(" + X + "," + Y + "," + Z + "," + U + "," + V + "," + W + ")";
+                return String.Format(CultureInfo.InvariantCulture, "XY({0},{1},{2},{3},{4},{5})", X, Y, Z, U, V, W);
             }else
             {
                 return ToString();
@@ -131,13 +132,13 @@ namespace SpelNetLib
             }
             if(J1Angle != 0)
             {
-                parts += " /J1A(" + J1Angle + ")";
+                parts += " /J1A(" + J1Angle.ToString(CultureInfo.InvariantCulture) + ")";
             }
             if(J4Angle != 0)
             {
-                parts += " /J4A(" + J4Angle + ")";
+                parts += " /J4A(" + J4Angle.ToString(CultureInfo.InvariantCulture) + ")";
             }
-            string single = "XY(" + X + ", " + Y + ", " + Z + ", " + U + ", " + V + ", " + W + ")" + parts;
+            string single = String.Format(CultureInfo.InvariantCulture, "XY({0}, {1}, {2}, {3}, {4}, {5})", X, Y, Z, U, V, W) + parts;
             return single;
         }
 
