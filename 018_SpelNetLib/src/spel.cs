@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Globalization;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting;
@@ -1044,9 +1045,10 @@ namespace SpelNetLib
         //===========================================================
         private string MakeErrorMsg(int errCode)
         {
-            // Error text is looked up on the server, so formatting an error can start the server
-            // if it is not running.
-            CheckInit();
+            // Error text is looked up on the server; when the server is not initialized, only the
+            // code is given in the message.
+            if (m_initComplete != true)
+                return string.Format("Error {0}", errCode);
             string s = m_server.MakeErrorMsg(errCode);
             return s;
         }
@@ -1254,8 +1256,8 @@ namespace SpelNetLib
         public void Accel(int Accel, int Decel, int JumpDepartAccel, int JumpDepartDecel, int JumpApproAccel, int JumpApproDecel)
         {
             String cmd = null;
-            // Parameters are formatted with the current culture; this matters for the float
-            // overloads, where a comma decimal separator would also split the argument list.
+            // The float overloads format with the invariant culture, so a decimal separator never
+            // splits the argument list.
             cmd = string.Format("Accel {0},{1},{2},{3},{4},{5}", Accel, Decel, JumpDepartAccel, JumpDepartDecel, JumpApproAccel, JumpApproDecel);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
@@ -1282,9 +1284,9 @@ namespace SpelNetLib
         public void AccelR(float Accel, float Decel)
         {
             String cmd = null;
-            // Floats are written with the current culture's decimal separator, which must match
-            // what the controller parses.
-            cmd = string.Format("AccelR {0},{1}", Accel, Decel);
+            // Floats are written with the invariant culture's decimal point, which the controller
+            // parses.
+            cmd = string.Format(CultureInfo.InvariantCulture, "AccelR {0},{1}", Accel, Decel);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1297,7 +1299,7 @@ namespace SpelNetLib
         public void AccelR(float Accel)
         {
             String cmd = null;
-            cmd = string.Format("AccelR {0}", Accel);
+            cmd = string.Format(CultureInfo.InvariantCulture, "AccelR {0}", Accel);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1312,7 +1314,7 @@ namespace SpelNetLib
         public void AccelS(float Accel, float Decel, float JumpDepartAccel, float JumpDepartDecel, float JumpApproAccel, float JumpApproDecel)
         {
             String cmd = null;
-            cmd = string.Format("AccelS {0},{1},{2},{3},{4},{5}", Accel, Decel, JumpDepartAccel, JumpDepartDecel, JumpApproAccel, JumpApproDecel);
+            cmd = string.Format(CultureInfo.InvariantCulture, "AccelS {0},{1},{2},{3},{4},{5}", Accel, Decel, JumpDepartAccel, JumpDepartDecel, JumpApproAccel, JumpApproDecel);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1325,7 +1327,7 @@ namespace SpelNetLib
         public void AccelS(float Accel, float Decel)
         {
             String cmd = null;
-            cmd = string.Format("AccelS {0},{1}", Accel, Decel);
+            cmd = string.Format(CultureInfo.InvariantCulture, "AccelS {0},{1}", Accel, Decel);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1386,7 +1388,7 @@ namespace SpelNetLib
         public void Arch(int ArchNumber, float DepartDist, float ApproDist)
         {
             String cmd = null;
-            cmd = string.Format("Arch {0},{1},{2}", ArchNumber, DepartDist, ApproDist);
+            cmd = string.Format(CultureInfo.InvariantCulture, "Arch {0},{1},{2}", ArchNumber, DepartDist, ApproDist);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1446,7 +1448,7 @@ namespace SpelNetLib
         public void ArmSet(int ArmNumber, float Param1, float Param2, float Param3, float Param4, float Param5)
         {
             String cmd = null;
-            cmd = string.Format("ArmSet {0},{1},{2},{3},{4},{5}", ArmNumber, Param1, Param2, Param3, Param4, Param5);
+            cmd = string.Format(CultureInfo.InvariantCulture, "ArmSet {0},{1},{2},{3},{4},{5}", ArmNumber, Param1, Param2, Param3, Param4, Param5);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1641,7 +1643,7 @@ namespace SpelNetLib
         public void Box(int AreaNumber, float MinX, float MaxX, float MinY, float MaxY, float MinZ, float MaxZ)
         {
             String cmd = null;
-            cmd = string.Format("Box {0},{1},{2},{3},{4},{5},{6}", AreaNumber, MinX, MaxX, MinY, MaxY, MinZ, MaxZ);
+            cmd = string.Format(CultureInfo.InvariantCulture, "Box {0},{1},{2},{3},{4},{5},{6}", AreaNumber, MinX, MaxX, MinY, MaxY, MinZ, MaxZ);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -1707,6 +1709,7 @@ namespace SpelNetLib
         //-----------------------------------------------------------
         public void BuildProject()
         {
+            CheckInit();
             int rtn = m_server.BuildProject();
             CheckError(rtn);
         }
@@ -2068,7 +2071,7 @@ namespace SpelNetLib
         {
             String cmd = null;
             // The six coordinates are wrapped in an XY(...) point expression.
-            cmd = string.Format("ECPSet {0},XY({1},{2},{3},{4},{5},{6})", ECPNumber, X, Y, Z, U, V, W);
+            cmd = string.Format(CultureInfo.InvariantCulture, "ECPSet {0},XY({1},{2},{3},{4},{5},{6})", ECPNumber, X, Y, Z, U, V, W);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -2880,7 +2883,7 @@ namespace SpelNetLib
         public void JTran(int JointNumber, float Distance)
         {
             String cmd = null;
-            cmd = string.Format("JTran {0},{1}", JointNumber, Distance);
+            cmd = string.Format(CultureInfo.InvariantCulture, "JTran {0},{1}", JointNumber, Distance);
             int rtn = ExecSPELCmd(cmd, true, true);
             CheckError(rtn);
         }
@@ -3020,7 +3023,7 @@ namespace SpelNetLib
         public void LimZ(float ZLimit)
         {
             String cmd = null;
-            cmd = string.Format("LimZ {0}", ZLimit);
+            cmd = string.Format(CultureInfo.InvariantCulture, "LimZ {0}", ZLimit);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -4335,7 +4338,7 @@ namespace SpelNetLib
 
             // Example: point 1 at (100,200,-10,0,0,0), local 0, Lefty, Below, Flip, flags 0 and 1
             // gives "P1=XY(100,200,-10,0,0,0) /0 /L /B /F /J4F0 /J6F1".
-            cmd = string.Format("P{0}=XY({1},{2},{3},{4},{5},{6}) /{7} /{8} /{9} /{10} /J4F{11} /J6F{12}", PointNumber, X, Y, Z, U, V, W, Local, hand, elbow, wrist, J4Flag, J6Flag);
+            cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4},{5},{6}) /{7} /{8} /{9} /{10} /J4F{11} /J6F{12}", PointNumber, X, Y, Z, U, V, W, Local, hand, elbow, wrist, J4Flag, J6Flag);
 
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
@@ -4350,7 +4353,7 @@ namespace SpelNetLib
         {
             String cmd = null;
 
-            cmd = string.Format("P{0}=XY({1},{2},{3},{4},{5},{6})", PointNumber, X, Y, Z, U, V, W);
+            cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4},{5},{6})", PointNumber, X, Y, Z, U, V, W);
 
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
@@ -4374,7 +4377,7 @@ namespace SpelNetLib
 
             // Four-axis form: only local and hand follow the coordinates, for example
             // "P2=XY(1,2,3,4) /0 /R".
-            cmd = string.Format("P{0}=XY({1},{2},{3},{4}) /{5} /{6}", PointNumber, X, Y, Z, U, Local, hand);
+            cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4}) /{5} /{6}", PointNumber, X, Y, Z, U, Local, hand);
 
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
@@ -4389,7 +4392,7 @@ namespace SpelNetLib
         {
             String cmd = null;
 
-            cmd = string.Format("P{0}=XY({1},{2},{3},{4})", PointNumber, X, Y, Z, U);
+            cmd = string.Format(CultureInfo.InvariantCulture, "P{0}=XY({1},{2},{3},{4})", PointNumber, X, Y, Z, U);
 
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
@@ -4572,7 +4575,7 @@ namespace SpelNetLib
         public void SpeedR(float RotationSpeed)
         {
             String cmd = null;
-            cmd = string.Format("SpeedR {0}", RotationSpeed);
+            cmd = string.Format(CultureInfo.InvariantCulture, "SpeedR {0}", RotationSpeed);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -4586,7 +4589,7 @@ namespace SpelNetLib
         public void SpeedS(float LinearSpeed, float JumpDepartSpeed, float JumpApproSpeed)
         {
             String cmd = null;
-            cmd = string.Format("SpeedS {0},{1},{2}", LinearSpeed, JumpDepartSpeed, JumpApproSpeed);
+            cmd = string.Format(CultureInfo.InvariantCulture, "SpeedS {0},{1},{2}", LinearSpeed, JumpDepartSpeed, JumpApproSpeed);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -4599,7 +4602,7 @@ namespace SpelNetLib
         public void SpeedS(float LinearSpeed)
         {
             String cmd = null;
-            cmd = string.Format("SpeedS {0}", LinearSpeed);
+            cmd = string.Format(CultureInfo.InvariantCulture, "SpeedS {0}", LinearSpeed);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -4953,7 +4956,7 @@ namespace SpelNetLib
         {
             String cmd = null;
 
-            cmd = string.Format("TLSet {0},XY({1},{2},{3},{4},{5},{6})", ToolNumber, X, Y, Z, U, V, W);
+            cmd = string.Format(CultureInfo.InvariantCulture, "TLSet {0},XY({1},{2},{3},{4},{5},{6})", ToolNumber, X, Y, Z, U, V, W);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -5504,7 +5507,7 @@ namespace SpelNetLib
             int vb6tmp;
 
             // The bool is sent as 1 or 0 in the Wait condition; Timeout is formatted with the
-            // current culture.
+            // invariant culture.
             if (Condition)
                 vb6tmp = 1;
             else
@@ -5513,7 +5516,7 @@ namespace SpelNetLib
 
             // Example: bit 5, true, 2.5 s gives "Wait MemSw(5)=1,2.5". The wait runs on the direct
             // reply path, so the call blocks until the controller returns.
-            cmd = string.Format("Wait MemSw({0})={1},{2}", BitNumber, cond, Timeout);
+            cmd = string.Format(CultureInfo.InvariantCulture, "Wait MemSw({0})={1},{2}", BitNumber, cond, Timeout);
 
             int rtn = ExecSPELCmd(cmd, false, false);
             CheckError(rtn);
@@ -5536,7 +5539,7 @@ namespace SpelNetLib
             int cond = vb6tmp;
 
             // Example: bit 3, false, 1 s gives "Wait Sw(3)=0,1".
-            cmd = string.Format("Wait Sw({0})={1},{2}", BitNumber, cond, Timeout);
+            cmd = string.Format(CultureInfo.InvariantCulture, "Wait Sw({0})={1},{2}", BitNumber, cond, Timeout);
 
             int rtn = ExecSPELCmd(cmd, false, false);
             CheckError(rtn);
@@ -5550,7 +5553,7 @@ namespace SpelNetLib
         public void Weight(float PayloadWeight, float ArmLength)
         {
             String cmd = null;
-            cmd = string.Format("WEIGHT {0},{1}", PayloadWeight, ArmLength);
+            cmd = string.Format(CultureInfo.InvariantCulture, "WEIGHT {0},{1}", PayloadWeight, ArmLength);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -5660,7 +5663,7 @@ namespace SpelNetLib
         public void XYLim(float XLowerLimit, float XUpperLimit, float YLowerLimit, float YUpperLimit, float ZLowerLimit, float ZUpperLimit)
         {
             String cmd = null;
-            cmd = string.Format("XYLim {0},{1},{2},{3},{4},{5}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit, ZLowerLimit, ZUpperLimit);
+            cmd = string.Format(CultureInfo.InvariantCulture, "XYLim {0},{1},{2},{3},{4},{5}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit, ZLowerLimit, ZUpperLimit);
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
         }
@@ -5675,7 +5678,7 @@ namespace SpelNetLib
             String cmd = null;
 
             // The four-value form leaves the Z limits out of the command.
-            cmd = string.Format("XYLim {0},{1},{2},{3}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit);
+            cmd = string.Format(CultureInfo.InvariantCulture, "XYLim {0},{1},{2},{3}", XLowerLimit, XUpperLimit, YLowerLimit, YUpperLimit);
 
             int rtn = ExecSPELCmd(cmd, true, false);
             CheckError(rtn);
