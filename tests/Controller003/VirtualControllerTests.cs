@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using beldaTo;
 using WBPROXYLib;
 using Xunit;
@@ -79,6 +81,46 @@ namespace Controller003Tests
 				f.Close();
 				m_p.Command("LocalClr 1");
 				m_p.Command("Motor Off");
+			}
+		}
+
+		// Robot manager > Robot parameters: a fractional load inertia written under a comma-decimal culture reaches the controller
+		// and is read back as it was.
+		[Fact]
+		public void InertiaUnderCommaCultureKeepsFraction()
+		{
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				m_p.App.Robot.Inertia.LoadInertia = 0.5f;
+				m_p.App.Robot.Inertia.Eccentricity = 1.5f;
+				Assert.True(m_p.App.Robot.Inertia.Write());
+				m_p.App.Robot.Inertia.DataRcvdFromController = false;
+				Assert.True(m_p.App.Robot.Inertia.Read());
+				Assert.Equal(new[] { 0.5f, 1.5f }, new[] { m_p.App.Robot.Inertia.LoadInertia, m_p.App.Robot.Inertia.Eccentricity });
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+				m_p.App.Robot.Inertia.DataRcvdFromController = false;
+			}
+		}
+
+		// A controller that gives no firmware version: the version check refuses it instead of throwing.
+		[Fact]
+		public void ControllerWithoutVersionIsRefused()
+		{
+			string version = WBPControllerClass.FirmwareVersion;
+			WBPControllerClass.FirmwareVersion = null;
+			try
+			{
+				Assert.False(m_p.App.Controller.CheckControllerVersion(true));
+			}
+			finally
+			{
+				WBPControllerClass.FirmwareVersion = version;
+				Assert.True(m_p.App.Controller.CheckControllerVersion(true));
 			}
 		}
 	}
