@@ -494,5 +494,23 @@ namespace Controller003Tests
 				f.Close();
 			}
 		}
+
+		// Robot manager > Execute motion command: "Jump :Z(0)" with a LimZ entered goes to Z 0, with that LimZ.
+		[Fact]
+		public void JumpZ0CommandKeepsZAtZero()
+		{
+			Type cmd = typeof(ecCore).Assembly.GetType("beldaTo.frmExecMotionCmd+EMotionCmd");
+			Form f = ConnectedProgram.Window("frmExecMotionCmd", ("AppMain", m_p.App), ("PointEditor", new beldaNor.ecPointEditor()), ("CmdToExec", Enum.Parse(cmd, "JumpZ0")));
+			f.Show();
+			try
+			{
+				ConnectedProgram.Field<Control>(f, "txtParm2").Text = "-20";
+				Assert.Equal("Jump P0 :Z(0) LIMZ -20", ConnectedProgram.Call(f, "GetMotionCmd", false));
+			}
+			finally
+			{
+				f.Close();
+			}
+		}
 	}
 }
