@@ -214,8 +214,9 @@ namespace beldaTo
 			}
 			text += "\\" + this.txtProjectName.Text;
 			// The trailing backslash is added because the result only matches when ProjectDir
-			// itself ends in one. Case is ignored because Windows paths are case-insensitive.
-			if (string.Compare(text + "\\", this.AppMain.Project.ProjectDir, StringComparison.OrdinalIgnoreCase) == 0)
+			// itself ends in one. Case is ignored because Windows paths are case-insensitive. A
+			// folder that contains the open project is refused as well.
+			if (this.AppMain.Project.ProjectDir.StartsWith(text + "\\", StringComparison.OrdinalIgnoreCase))
 			{
 				message = beldaNor.CCaptions.GetCaption(359);
 				ecCore.MsgBox(message);
