@@ -254,6 +254,17 @@ namespace Project003Tests
 			Assert.True(File.Exists(Path.Combine(m_dir, "Projects", name, "robot1.pts")));
 		}
 
+		// The import's program translation: a 4.x memory output with a port number becomes MemOut and the port, as MemOn does.
+		[Fact]
+		public void OlderMemoryOutputTranslatesToMemOut()
+		{
+			string src = Path.Combine(m_dir, "MAIN.prg"), dest = Path.Combine(m_dir, "MAIN2.prg");
+			File.WriteAllText(src, "Function main\r\n  On $3\r\n  Out $5, 3\r\nFend\r\n");
+			using (var frm = (Form)Activator.CreateInstance(typeof(ecCore).Assembly.GetType("beldaTo.frmProjectImport"), true))
+				frm.GetType().GetMethod("TranslateMivolixRCProgram", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(frm, new object[] { src, dest });
+			Assert.Equal(new[] { "Function main", "  MemOn 3", "  MemOut 5, 3", "Fend" }, File.ReadAllLines(dest));
+		}
+
 		[Fact]
 		public void StepHaltsTaskAtNextLineAndEndReleasesEditor()
 		{
