@@ -185,6 +185,28 @@ namespace Controller003Tests
 			}
 		}
 
+		// Robot manager weight page in pounds: a weight saved shows again in pounds, so saving it once more keeps it.
+		[Fact]
+		public void WeightSavedInPoundsStaysInPounds()
+		{
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			try
+			{
+				ConnectedProgram.Field<RadioButton>(f, "optWeightLbs").Checked = true;
+				TextBox weight = ConnectedProgram.Field<TextBox>(f, "txtWeight");
+				weight.Text = "11";
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveWeight"));
+				Assert.Equal("11.000", weight.Text);
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveWeight"));
+				Assert.Equal(5.0, double.Parse(m_p.Command("WEIGHT").Split(',')[0]), 3);
+			}
+			finally
+			{
+				f.Close();
+			}
+		}
+
 		// Robot manager jog page: joint mode names the jog buttons after the joints; in local mode a medium step (the
 		// controller's own jog distance) goes along the chosen local's axes, and the position shows in that local.
 		[Fact]
