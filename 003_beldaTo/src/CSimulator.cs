@@ -559,8 +559,10 @@ namespace beldaTo
             }
             if (m_objectsChanged)
             {
-                m_simulator.SaveSimulatorObjects(m_connectName);
-                ObjectsChanged = false;
+                if (m_simulator.SaveSimulatorObjects(m_connectName) == 0)
+                {
+                    ObjectsChanged = false;
+                }
             }
             return true;
         }
