@@ -784,7 +784,7 @@ namespace jalmeTix {
 			result = base.Save(wb);
 			if (result == true) {
 				// The model file is synced only after a teach or a delete. Both flags are cleared
-				// whatever the GetFile status, and that status becomes the return value.
+				// only when GetFile succeeds, and its status becomes the return value.
 				if (m_modelChanged || m_modelDeleted) {
 					string pn;
 					string destFN;
@@ -804,8 +804,10 @@ namespace jalmeTix {
 						// Get a copy from the camera.
 						result = ((cncam.GetFile(destFN, srcFN) == 0) ? true : false);
 					}
-					m_modelChanged = false;
-					m_modelDeleted = false;
+					if (result) {
+						m_modelChanged = false;
+						m_modelDeleted = false;
+					}
 				}
 			}
 			return result;
