@@ -74,6 +74,30 @@ namespace VisionTests
 				new object[] { back.Sequences.Count, blob.Name, blob.ThresholdHigh, blob.SearchWin.Left, blob.SearchWin.Top, blob.SearchWin.Width, blob.SearchWin.Height });
 		}
 
+		// An image operation's angle object is saved to the project's .vis and loads back the same.
+		[Fact]
+		public void ImageOpAngleObjectLoadsBack()
+		{
+			CVision vision = NewVision(true);
+			AddBlob(vision);
+			CImageOp op = (CImageOp)vision["Seq1"].CreateObject(EObjectTypes.V_IMAGEOP);
+			op.AngleStep = 1;
+			Assert.True(vision.Save(m_dir + "proj.vis", false));
+
+			CVision back = NewVision(true);
+			Assert.True(back.Load());
+			Assert.Equal(1, ((CImageOp)back["Seq1"][2]).AngleStep);
+		}
+
+		// A run of a sequence while the camera cannot be reached fails with an error code.
+		[Fact]
+		public void SequenceRunWithoutCameraFails()
+		{
+			CVision vision = NewVision(false);
+			AddBlob(vision);
+			Assert.NotEqual(0, vision.RunSequence(1, "Seq1"));
+		}
+
 		// Against the camera: a sequence with a blob is created, run, and the camera's result read.
 		[Fact]
 		public void SequenceRunsOnCamera()
