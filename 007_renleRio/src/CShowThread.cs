@@ -25,6 +25,7 @@ using System.Threading;
 
             objThread = new Thread(Run);
             objThread.Name = string.Format("GBFormThread {0}", m_form.Text);
+            objThread.SetApartmentState(ApartmentState.STA);
             objThread.Start();
         }
 
