@@ -103,6 +103,7 @@ namespace renleRio
             }
             m_runtimeToolStripItem.BackColor = m_backColor;
             m_runtimeToolStripItem.Enabled = m_enabled;
+            m_runtimeToolStripItem.Font = m_font;
             if (m_runtimeToolStripItem.ForeColor != m_foreColor) 
             {
                 m_runtimeToolStripItem.ForeColor = m_foreColor;
