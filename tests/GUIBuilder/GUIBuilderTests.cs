@@ -89,5 +89,20 @@ namespace GUIBuilderTests
 				gui.GSet("Other", "txtName", "Text", 0, "x", false),
 				gui.GSet("Main", "txtOther", "Text", 0, "x", false) });
 		}
+
+		// A form that holds a menu item, copied to a new form: the copy has the same controls.
+		[Fact]
+		public void FormWithMenuItemCopiesToNewForm()
+		{
+			CGUIBuilder gui = NewProject();
+			ToolStripMenuItem item = new ToolStripMenuItem();
+			item.Name = "mnuFile";
+			new Container().Add(item, "mnuFile");
+			gui.Forms["Main"].CreateControl(item).Text = "File";
+
+			CGBForm copy = gui.CreateForm("Copy", "Main");
+			Assert.Equal(new object[] { 3, "btnOK", "txtName", "mnuFile", EGBObjectTypes.G_TOOLSTRIPMENUITEM, "File" },
+				new object[] { copy.Controls.Count, copy.Controls[0].Name, copy.Controls[1].Name, copy.Controls[2].Name, copy.Controls[2].ControlType, copy.Controls[2].Text });
+		}
 	}
 }
