@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using beldaNor;
 using Xunit;
 
@@ -63,6 +65,40 @@ namespace BeldaNorTests
 			Assert.Equal(0, reopened.LoadFile(TempPath("copy.pts"), false));
 			Assert.Equal(new object[] { "pick", "above the tray", 12.5, true, false },
 				new object[] { reopened[7].Name, reopened[7].Description, reopened[7].X, reopened[7].Lefty, reopened[8].Defined });
+		}
+
+		// In a grid whose points start at 1, as the robot manager's locals do, the Delete key clears the
+		// selected point and no other.
+		[Fact]
+		public void DeleteKeyClearsSelectedPointWhenNumbersStartAtOne()
+		{
+			string path = TempPath("locals.pts");
+			CWBCommon env = new CWBCommon();
+			Assert.True(env.EnvOpenFile(path));
+			env.EnvSetValue("NumberOfPoints", 3);
+			for (int i = 1; i <= 3; i++)
+			{
+				CRobotPoint pt = new CRobotPoint();
+				Assert.Equal(0, pt.ParseLine(string.Format("P{0}={0},0,0,0", i)));
+				Assert.Equal(0, pt.Write(env, i));
+			}
+			Assert.True(env.EnvFlushFile());
+			env.EnvCloseFile();
+
+			using (Form form = new Form())
+			{
+				ecPointEditor editor = new ecPointEditor();
+				editor.FirstPointNumber = 1;
+				editor.NumberOfPoints = 3;
+				form.Controls.Add(editor);
+				form.Show();
+				Assert.Equal(0, editor.LoadFile(path, false));
+				DataGridView grid = (DataGridView)typeof(ecPointEditor).GetField("dgPoints", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+				grid.ClearSelection();
+				grid.Rows[1].Selected = true;
+				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+				Assert.Equal(new[] { true, false, true }, new[] { editor[0].Defined, editor[1].Defined, editor[2].Defined });
+			}
 		}
 
 		// Records are an Int16 length and the bytes; a zero length leaves the slot empty.
