@@ -90,6 +90,18 @@ namespace GUIBuilderTests
 				gui.GSet("Main", "txtOther", "Text", 0, "x", false) });
 		}
 
+		// Deleting a form listed before the startup form leaves the same form the startup form.
+		[Fact]
+		public void StartupFormStaysWhenEarlierFormIsDeleted()
+		{
+			CGUIBuilder gui = NewProject();
+			gui.CreateForm("Second", "");
+			gui.CreateForm("Third", "").IsStartupForm = true;
+
+			gui.DeleteForm("Main");
+			Assert.Equal(new[] { false, true }, new[] { gui.Forms["Second"].IsStartupForm, gui.Forms["Third"].IsStartupForm });
+		}
+
 		// A form that holds a menu item, copied to a new form: the copy has the same controls.
 		[Fact]
 		public void FormWithMenuItemCopiesToNewForm()
