@@ -121,6 +121,25 @@ namespace SpelComTests
 			Assert.False(m_fixture.Spel.Oport(9));
 		}
 
+		// A point with fractions is sent with decimal points also where the culture writes decimal commas.
+		[Fact]
+		public void PointWithFractionsIsSetUnderACommaCulture()
+		{
+			System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				m_fixture.Spel.SetPoint(1, new SpelPoint(1.5f, 2.5f, 3f, 0.5f));
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			string reply = null;
+			m_fixture.Spel.ExecuteCommand("Print CX(P1)", ref reply);
+			Assert.Equal("1.5", reply.Trim());
+		}
+
 		[Fact]
 		public void PrintOfAProgramArrivesAsEvent()
 		{
