@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using RobotWorld;
 using TalbeTo;
 
-// The members of Module1 that the built classes call. Module1.cs, Module1.2.cs and Module1.3.cs
+// The members of Module1 that the built classes call. Module1.cs, Module1.StartupSTL.cs and Module1.STLMath.cs
 // (C++/CLI start-up, STL internals, unused imports) stay out of the build; the gl*/glu* imports
 // moved here go to Mesa through TalbeTo.dll.config, the engine, Win32 drawing and AVI calls go to
 // their stand-ins in stubs/RobotWorld, and the C runtime calls are done in managed code.
@@ -414,7 +414,7 @@ internal partial class Module1
     internal static unsafe int CADLOADER_DestroyCAD(void* p0) => Engine.CADLOADER_DestroyCAD(p0);
     internal static unsafe int CADLOADER_DestroyRobot(void* p0) => Engine.CADLOADER_DestroyRobot(p0);
 
-    // ---- moved from Module1.2.cs ----
+    // ---- moved from Module1.StartupSTL.cs ----
 
     internal static double AbsDouble(double _X)
     {
