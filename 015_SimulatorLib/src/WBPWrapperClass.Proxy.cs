@@ -29,7 +29,7 @@ namespace SimulatorLib
         }
 
         /// <summary>
-        /// Attaches the handlers of WBPWrapperClass.2.cs to the proxy's events once. Until then
+        /// Attaches the handlers of WBPWrapperClass.Internal.cs to the proxy's events once. Until then
         /// every handler drops what it receives.
         /// </summary>
         private void InitEventHandlers()
