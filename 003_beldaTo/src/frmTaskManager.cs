@@ -423,17 +423,17 @@ namespace beldaTo
             {
                 switch (e.EventID)
                 {
-                    case CController.EControllerEvent.AllTasksStopped: Set2None(); break;
-                    case CController.EControllerEvent.Continue: Set2Pause(); break;
-                    case CController.EControllerEvent.SystemError: Set2Continue(); break;
-                    case CController.EControllerEvent.TasksRunning: Set2SafeguardClosed(); break;
-                    case CController.EControllerEvent.SafeguardClosed: Set2SafeguardOpened(); break;
-                    case CController.EControllerEvent.Pause: Set2DisconnectDetected(); break;
-                    case CController.EControllerEvent.SafeguardOpened: Set2SpeedFactorChange(); break;
+                    case CController.EControllerEvent.AllTasksStopped: Set2AllTasksStopped(); break;
+                    case CController.EControllerEvent.Continue: Set2Continue(); break;
+                    case CController.EControllerEvent.SystemError: Set2SystemError(); break;
+                    case CController.EControllerEvent.TasksRunning: Set2TasksRunning(); break;
+                    case CController.EControllerEvent.SafeguardClosed: Set2SafeguardClosed(); break;
+                    case CController.EControllerEvent.Pause: Set2Pause(); break;
+                    case CController.EControllerEvent.SafeguardOpened: Set2SafeguardOpened(); break;
                     // TaskAborted is handled the same way as a system error, so a task abort only
                     // disables the Continue button.
                     case CController.EControllerEvent.Breakpoint: break;
-                    case CController.EControllerEvent.TaskAborted: Set2Continue(); break;
+                    case CController.EControllerEvent.TaskAborted: Set2SystemError(); break;
                     case CController.EControllerEvent.TaskFinished: break;
                     case CController.EControllerEvent.PowerHigh: break;
                     case CController.EControllerEvent.PowerLow: break;
@@ -441,7 +441,7 @@ namespace beldaTo
             }
         }
 
-        private void Set2DisconnectDetected()
+        private void Set2Pause()
         {
             if (AppMain.Controller.ControlDevice == CController.EControlDevice.Rcs)
             {
@@ -454,7 +454,7 @@ namespace beldaTo
             }
         }
 
-        private void Set2None()
+        private void Set2AllTasksStopped()
         {
             btnStop.Enabled = false;
             btnPause.Enabled = false;
@@ -464,7 +464,7 @@ namespace beldaTo
             btnQuit.Enabled = false;
         }
 
-        private void Set2Pause()
+        private void Set2Continue()
         {
             if (AppMain.Controller.ControlDevice == CController.EControlDevice.Rcs)
             {
@@ -473,12 +473,12 @@ namespace beldaTo
             }
         }
 
-        private void Set2Continue()
+        private void Set2SystemError()
         {
             btnContinue.Enabled = false;
         }
 
-        private void Set2SafeguardClosed()
+        private void Set2TasksRunning()
         {
             btnStop.Enabled = true;
             if (AppMain.Controller.ControlDevice == CController.EControlDevice.Rcs)
@@ -487,9 +487,9 @@ namespace beldaTo
             }
         }
 
-        private void Set2SafeguardOpened()
+        private void Set2SafeguardClosed()
         {
-            // When the safeguard opens, Continue follows the paused state, but only while tasks
+            // When the safeguard closes, Continue follows the paused state, but only while tasks
             // run under RCS control.
             if (AppMain.Controller.TasksRunning && AppMain.Controller.ControlDevice == CController.EControlDevice.Rcs)
             {
@@ -497,7 +497,7 @@ namespace beldaTo
             }
         }
 
-        private void Set2SpeedFactorChange()
+        private void Set2SafeguardOpened()
         {
             btnContinue.Enabled = false;
         }
