@@ -185,6 +185,28 @@ namespace Controller003Tests
 			}
 		}
 
+		// Robot manager weight page in pounds: a weight saved shows again in pounds, so saving it once more keeps it.
+		[Fact]
+		public void WeightSavedInPoundsStaysInPounds()
+		{
+			m_p.App.RobotManager.Show(null);
+			frmRobotManager f = ConnectedProgram.Field<frmRobotManager>(m_p.App.RobotManager, "m_theForm");
+			try
+			{
+				ConnectedProgram.Field<RadioButton>(f, "optWeightLbs").Checked = true;
+				TextBox weight = ConnectedProgram.Field<TextBox>(f, "txtWeight");
+				weight.Text = "11";
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveWeight"));
+				Assert.Equal("11.000", weight.Text);
+				Assert.True((bool)ConnectedProgram.Call(f, "SaveWeight"));
+				Assert.Equal(5.0, double.Parse(m_p.Command("WEIGHT").Split(',')[0]), 3);
+			}
+			finally
+			{
+				f.Close();
+			}
+		}
+
 		// Robot manager jog page: joint mode names the jog buttons after the joints; in local mode a medium step (the
 		// controller's own jog distance) goes along the chosen local's axes, and the position shows in that local.
 		[Fact]
@@ -491,6 +513,24 @@ namespace Controller003Tests
 			finally
 			{
 				m_p.Command("Off 9");
+				f.Close();
+			}
+		}
+
+		// Robot manager > Execute motion command: "Jump :Z(0)" with a LimZ entered goes to Z 0, with that LimZ.
+		[Fact]
+		public void JumpZ0CommandKeepsZAtZero()
+		{
+			Type cmd = typeof(ecCore).Assembly.GetType("beldaTo.frmExecMotionCmd+EMotionCmd");
+			Form f = ConnectedProgram.Window("frmExecMotionCmd", ("AppMain", m_p.App), ("PointEditor", new beldaNor.ecPointEditor()), ("CmdToExec", Enum.Parse(cmd, "JumpZ0")));
+			f.Show();
+			try
+			{
+				ConnectedProgram.Field<Control>(f, "txtParm2").Text = "-20";
+				Assert.Equal("Jump P0 :Z(0) LIMZ -20", ConnectedProgram.Call(f, "GetMotionCmd", false));
+			}
+			finally
+			{
 				f.Close();
 			}
 		}
