@@ -464,16 +464,15 @@ namespace beldaTo
 					}
 				}
 
-				// cmdArray[0] is read here without a length check, so an empty or blank command
-				// throws.
-				if(String.Compare(cmdArray[0], "_speldir", true) == 0)
+				// A command of separators only has no keyword and goes to the controller as it is.
+				if((cmdArray.Length > 0) && (String.Compare(cmdArray[0], "_speldir", true) == 0))
 				{
 					if(cmdArray.Length > 1)
 						ret = GetSpelDir(command.Substring(9), ref reply);
 					else
 						ret = GetSpelDir("", ref reply);
 				}
-				else if(String.Compare(cmdArray[0], "ClearAllFiles", true) == 0)
+				else if((cmdArray.Length > 0) && (String.Compare(cmdArray[0], "ClearAllFiles", true) == 0))
 				{
 					ret = AppMain.Controller.ClearProject(true);
 					// After clearing the controller project, the local project is marked for
@@ -485,7 +484,7 @@ namespace beldaTo
 						AppMain.Project.SaveProjectFile();
 					}
 				}
-				else if(String.Compare(cmdArray[0], "_importmodule", true) == 0)
+				else if((cmdArray.Length > 0) && (String.Compare(cmdArray[0], "_importmodule", true) == 0))
 				{
 					// _importmodule <src> <name> copies the file into the controller Modules
 					// folder. A missing argument throws.

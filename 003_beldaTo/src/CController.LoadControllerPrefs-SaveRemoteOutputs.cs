@@ -165,8 +165,8 @@ namespace beldaTo {
               robot.EnabledJoints[3] = ((flags & 8) == 8) ? true : false;
               robot.EnabledJoints[4] = ((flags & 16) == 16) ? true : false;
               robot.EnabledJoints[5] = ((flags & 32) == 32) ? true : false;
-              //If VS or Single Arm, Num of Joints, 6 : 4
-              if( robot.Type == beldaNor.ERobotType.RobotTypeSCARA || robot.Type == beldaNor.ERobotType.RobotTypeSingleArm ) {
+              //If six-axis (VS) or Single Arm, Num of Joints, 6 : 4
+              if( robot.Type == beldaNor.ERobotType.SixAxis || robot.Type == beldaNor.ERobotType.RobotTypeSingleArm ) {
                 robot.NumOfJoints = 6;
               }
               else {

@@ -244,6 +244,8 @@ namespace beldaTo
             MemoryStream memStream = null;
             int returnValue = 0;
 
+            // Begin critical section
+            WaitSpelIFMutex();
             try
             {
                 // The buffer holds exactly one Int64. A FILETIME counts 100 ns ticks since
@@ -258,8 +260,6 @@ namespace beldaTo
                 long fileTime = healthInfo.InstallationDate.ToFileTimeUtc();
                 writer.Write(fileTime);
 
-                // Begin critical section
-                WaitSpelIFMutex();
                 returnValue = SpelIF.SpelSetHealthCtrlInfo((int)partType, arg);
             }
             catch (Exception exception1)

@@ -345,6 +345,8 @@ namespace beldaTo
                 // Any failure here is reported and logged, and the robot model list is left
                 // unbuilt, so IsRobotSupported must not be called after a false return.
                 m_simulator.Initialize(EInitRCType.ERSIM_INITRC_TYPE_PROSPECT, ecCore.AppTitle);
+                // get robot models supported by simulator
+                GetSimRobotModels();
             }
             catch (Exception e)
             {
@@ -354,8 +356,6 @@ namespace beldaTo
                 return false;
             }
 
-            // get robot models supported by simulator
-            GetSimRobotModels();
             return true;
         }
 
@@ -953,8 +953,8 @@ namespace beldaTo
 
             m_simRobotModels = new List<string>();
             // Supported models are the names of the .epr files one folder level below this
-            // directory; a missing directory makes GetDirectories throw, and that call sits
-            // outside the try in Initialize.
+            // directory; a missing directory makes GetDirectories throw, which Initialize reports
+            // and returns false for.
             programFilesFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles) + "\\MivolixRC\\EPR";
             folders = Directory.GetDirectories(programFilesFolder);
             foreach (String rcsFolder_loopVariable in folders)

@@ -426,6 +426,11 @@ namespace beldaTo
                     }
                 }
             }
+            // With no points listed, nothing can be preselected.
+            if (cmbPoints.Items.Count == 0)
+            {
+                this.m_pointNumberIndex = -1;
+            }
         }
 
         /// <summary>

@@ -1318,8 +1318,8 @@ namespace beldaTo
             {
                 AppMain.VisionGuide.ReleaseDisplay(picVision.hWnd);
             }
-			// Ends the loop in frmOperator_Shown.
-			m_closing = true;
+			// Ends the loop in frmOperator_Shown when the close goes ahead.
+			m_closing = !e.Cancel;
 		}
 
 		private void btnIOMonitor_Click(object sender, System.EventArgs e)

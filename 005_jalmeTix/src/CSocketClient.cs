@@ -10,7 +10,7 @@ namespace jalmeTix
     {
         private static int MAX_RECV_BUFSIZE = 0xea60;
         private static int MAX_SEND_BUFSIZE = 0xea60;
-        private static bool m_connected;
+        private bool m_connected;
         private int m_commTimeout;
         private beldaNor.IRCIF3 m_rcif;
         private byte[] m_recvBytes;
@@ -40,13 +40,18 @@ namespace jalmeTix
         }
 
         /// <summary>
-        /// Sets the static flag before EndConnect, so the flag is set even when the connect fails
-        /// and EndConnect throws. It is shared across all instances.
+        /// Sets this client's flag only when EndConnect succeeds; a failed connect leaves it unset.
         /// </summary>
-        private static void ConnectCallback(IAsyncResult ar)
+        private void ConnectCallback(IAsyncResult ar)
         {
-            m_connected = true;
-            ((Socket) ar.AsyncState).EndConnect(ar);
+            try
+            {
+                ((Socket) ar.AsyncState).EndConnect(ar);
+                m_connected = true;
+            }
+            catch (SocketException)
+            {
+            }
         }
 
         /// <summary>

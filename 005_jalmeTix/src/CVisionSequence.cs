@@ -644,7 +644,7 @@ namespace jalmeTix
 		public void Copy(CVisionSequence srcSeq)
 		{
 			// Make sure destination conforms to source.
-			CNetworkCamera cam = Vision.NetworkCameras[m_camera];
+			CNetworkCamera cam = Vision.NetworkCameras[srcSeq.m_camera];
 			// Camera is set first so that every following setter targets the source's camera.
 			Camera = srcSeq.m_camera;
 			int calIndex = srcSeq.m_calIndex;

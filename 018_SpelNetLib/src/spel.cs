@@ -63,7 +63,7 @@ namespace SpelNetLib
         private bool m_initComplete;
         /// <summary>
         /// Static and shared: counts live instances, is used as the server instance suffix, and
-        /// brings about shutdown when it reaches zero.
+        /// releases the video when it reaches zero.
         /// </summary>
         private static int m_instanceCount = 0;
         private string m_cmdID;
@@ -73,10 +73,9 @@ namespace SpelNetLib
         private bool m_saveDebugLog;
         private EventWaitHandle m_shutdownEvent;
         /// <summary>
-        /// Static: one server connection is shared by all instances, and each Initialize replaces
-        /// it for all of them.
+        /// Each instance has its own server connection, started by its Initialize.
         /// </summary>
-        private static RCConnClient m_server = null;
+        private RCConnClient m_server = null;
         /// <summary>
         /// Signaled by the completion callback and waited on by WaitSPELCmdComplete; auto-reset, so
         /// each completion releases one wait.
@@ -97,8 +96,7 @@ namespace SpelNetLib
         public Spel()
         {
             // The static count is shared by all instances; it drives both the server instance
-            // suffix at start-up and the shutdown of the shared server when the last instance is
-            // disposed.
+            // suffix at start-up and the release of the video when the last instance is disposed.
             m_instanceCount++;
 
             m_spelVideoControl = null;
@@ -158,19 +156,18 @@ namespace SpelNetLib
                 LogDebugMsg("Shutdown started");
                 m_instanceCount--;
 
-                // The server is shared by every instance, so it is shut down only when the last
-                // instance goes away.
+                // The video is released when the last instance goes away; each instance shuts down
+                // its own server.
                 if (m_instanceCount == 0)
                 {
                     // Free shared classes that I create
                     if (m_spelVideoControl != null)
                         m_spelVideoControl.VideoEnabled = false;
 
-                    ShutdownServer();
-
                     // Clearing this makes the next call through CheckInit start a new server.
                     m_initComplete = false;
                 }
+                ShutdownServer();
 
                 LogDebugMsg("Shutdown complete");
             }

@@ -534,5 +534,23 @@ namespace Controller003Tests
 				f.Close();
 			}
 		}
+
+		// A single-target command opened while no point is defined: the dialog loads with nothing preselected.
+		[Fact]
+		public void GoCommandWithNoPointsDefinedLoads()
+		{
+			Type cmd = typeof(ecCore).Assembly.GetType("beldaTo.frmExecMotionCmd+EMotionCmd");
+			Form f = ConnectedProgram.Window("frmExecMotionCmd", ("AppMain", m_p.App), ("PointEditor", new beldaNor.ecPointEditor()), ("CmdToExec", Enum.Parse(cmd, "Go")));
+			f.Show();
+			try
+			{
+				Assert.Equal("Go", ConnectedProgram.Field<Control>(f, "lblCmd").Text);
+				Assert.Equal(-1, ConnectedProgram.Field<ComboBox>(f, "cmbParam1").SelectedIndex);
+			}
+			finally
+			{
+				f.Close();
+			}
+		}
 	}
 }

@@ -123,5 +123,22 @@ namespace Controller003Tests
 				Assert.True(m_p.App.Controller.CheckControllerVersion(true));
 			}
 		}
+
+		// Controller alarms: a battery installation date before 1601 can't be sent, and the controller's lock stays free.
+		[Fact]
+		public void HealthDateBefore1601LeavesControllerLockFree()
+		{
+			CController.SControllerHealthInfo info = new CController.SControllerHealthInfo { InstallationDate = new DateTime(1600, 1, 1) };
+			Assert.Equal(0, m_p.App.Controller.SetControllerHealthInfo(CController.EControllerPartType.Battery, info));
+			Assert.Equal("1", m_p.Command("Print 1").Trim());
+		}
+
+		// Command window: a command of separators only goes to the controller, which refuses it.
+		[Fact]
+		public void SeparatorsOnlyCommandIsRefused()
+		{
+			string reply = null;
+			Assert.NotEqual(0, m_p.App.Controller.ExecUserSPELCmd(",", ref reply, false, false, false, 0, null));
+		}
 	}
 }

@@ -314,6 +314,42 @@ namespace Windows003Tests
 		}
 
 		[Fact]
+		public void OperatorWindowRefusingCloseGoesOnFollowingController()
+		{
+			BuildProject(Looping);
+			// Start; close while main runs (refused with a box); stop main from outside; the window shows it stopped.
+			int step = 0;
+			DateTime end = DateTime.Now.AddSeconds(30);
+			m_onModal = f =>
+			{
+				if (f.GetType().Name != "frmOperator")
+					return false;
+				Func<string, bool> on = name => ((Button)Field(f, name)).Enabled;
+				if (step == 0 && on("btnStart"))
+					f.BeginInvoke((Action)(() => ((Button)Field(f, "btnStart")).PerformClick()));
+				else if (step == 1 && on("btnStop"))
+					f.BeginInvoke((Action)(() => f.Close()));
+				else if (step == 2 && m_messages.Count == 1)
+					m_app.Controller.StopAllTasks();
+				else if ((step == 3 && on("btnStart")) || DateTime.Now > end)
+				{
+					step += step == 3 && on("btnStart") ? 1 : 0;
+					m_app.Controller.StopAllTasks();
+					f.BeginInvoke((Action)(() => f.Close()));
+					end = DateTime.MaxValue;
+					return true;
+				}
+				else
+					return true;
+				step++;
+				return true;
+			};
+			m_app.OperatorWindow.ShowDialog();
+			Assert.Equal(4, step);
+			Assert.Single(m_messages);
+		}
+
+		[Fact]
 		public void TaskManagerListsAndHaltsTheRunningTasks()
 		{
 			BuildProject(Looping);

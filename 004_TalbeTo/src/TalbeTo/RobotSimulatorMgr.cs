@@ -787,9 +787,9 @@ namespace TalbeTo
 						int* width = (int*)(playback + PlaybackWindowWidthOffset);
 						int* height = (int*)(playback + PlaybackWindowHeightOffset);
 						m_pSimulatorForm.OpenGLCanvasGetWindowSize(width, height);
-						// Frame time is speed times time step, rounded; for example speed 2 and
-						// step 0.05 give Math.Round(0.1) = 0.
-						int frameTime = (int)Math.Round(*speed * *timeStep);
+						// Frame time in ms is speed times time step (s); for example speed 2 and
+						// step 0.05 give 100 ms.
+						int frameTime = (int)Math.Round(*speed * *timeStep * 1000d);
 						Module1.OpenAviFile(m_pAviManager, (char*)m_pPlaybackInfo, frameTime, *width, *height);
 						int fccType = *(int*)(playback + PlaybackFccTypeOffset);
 						int fccHandler = *(int*)(playback + PlaybackFccHandlerOffset);
