@@ -537,19 +537,24 @@ namespace Controller003Tests
 
 		// A single-target command opened while no point is defined: the dialog loads with nothing preselected.
 		[Fact]
-		public void GoCommandWithNoPointsDefinedLoads()
+		public void TGoCommandWithNoPointsDefinedLoads()
 		{
 			Type cmd = typeof(ecCore).Assembly.GetType("beldaTo.frmExecMotionCmd+EMotionCmd");
-			Form f = ConnectedProgram.Window("frmExecMotionCmd", ("AppMain", m_p.App), ("PointEditor", new beldaNor.ecPointEditor()), ("CmdToExec", Enum.Parse(cmd, "Go")));
+			beldaNor.ecPointEditor points = new beldaNor.ecPointEditor();
+			Form pointsWindow = new Form();
+			pointsWindow.Controls.Add(points);
+			pointsWindow.Show();
+			Form f = ConnectedProgram.Window("frmExecMotionCmd", ("AppMain", m_p.App), ("PointEditor", points), ("CmdToExec", Enum.Parse(cmd, "TGo")));
 			f.Show();
 			try
 			{
-				Assert.Equal("Go", ConnectedProgram.Field<Control>(f, "lblCmd").Text);
+				Assert.Equal("TGo", ConnectedProgram.Field<Control>(f, "lblCmd").Text);
 				Assert.Equal(-1, ConnectedProgram.Field<ComboBox>(f, "cmbParam1").SelectedIndex);
 			}
 			finally
 			{
 				f.Close();
+				pointsWindow.Close();
 			}
 		}
 	}
