@@ -787,9 +787,9 @@ namespace TalbeTo
 						int* width = (int*)(playback + PlaybackWindowWidthOffset);
 						int* height = (int*)(playback + PlaybackWindowHeightOffset);
 						m_pSimulatorForm.OpenGLCanvasGetWindowSize(width, height);
-						// Frame time in ms is speed times time step (s); for example speed 2 and
-						// step 0.05 give 100 ms.
-						int frameTime = (int)Math.Round(*speed * *timeStep * 1000d);
+						// Frame time is speed times time step, both in ms (the movie dialog's
+						// "Sampling (ms)"); for example speed 2 and step 50 give 100 ms.
+						int frameTime = (int)Math.Round(*speed * *timeStep);
 						Module1.OpenAviFile(m_pAviManager, (char*)m_pPlaybackInfo, frameTime, *width, *height);
 						int fccType = *(int*)(playback + PlaybackFccTypeOffset);
 						int fccHandler = *(int*)(playback + PlaybackFccHandlerOffset);
