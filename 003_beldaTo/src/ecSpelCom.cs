@@ -58,6 +58,7 @@ namespace beldaTo
 		// Made on the program's thread: its Invoke runs there (Mono's WindowsFormsSynchronizationContext
 		// sends to whichever thread first made one).
 		private Control m_gui;
+		private ApplicationContext m_loop = new ApplicationContext();
 		private CController.SSpelReplyData m_cmdReply;
 		private AutoResetEvent m_cmdDone = new AutoResetEvent(false);
 		private int m_cmdErr;
@@ -103,7 +104,7 @@ namespace beldaTo
 					app.MainForm.Visible = false;
 					AppMain = app;
 					app.MainForm.tmrOpenProject.Enabled = true;
-					Application.Run();
+					Application.Run(m_loop);
 				}
 				catch (Exception e)
 				{
@@ -205,7 +206,16 @@ namespace beldaTo
 				AppMain.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ShutdownRC);
 				return;
 			}
-			OnGui(() => { AppMain.EndApplication(); Application.ExitThread(); return 0; });
+			OnGui(() =>
+			{
+				AppMain.EndApplication();
+				// Mono posts the quit to the queue of the thread that first used the display,
+				// unless the loop has a main form; a hidden one of this thread takes it here.
+				m_loop.MainForm = new Form();
+				IntPtr handle = m_loop.MainForm.Handle;
+				Application.ExitThread();
+				return 0;
+			});
 			m_guiThread.Join(5000);
 			AppMain = null;
 		}
