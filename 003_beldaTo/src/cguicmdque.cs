@@ -611,9 +611,10 @@ namespace beldaTo
 						frmExecSpelCmd.ExecCommand(AppMain, (string)cmdQue.Param1, (string)cmdQue.Param2);
 						break;
 
-					// Param1 must be a GUIBEventArgs. Each request reports its error code back to
-					// the controller, so a waiting task is not left blocked. When the GUI builder
-					// option is off, every request fails with the same fixed code.
+					// Param1 must be a GUIBEventArgs. Each request but GClose, which the controller
+					// has no completion call for, reports its error code back to the controller, so
+					// a waiting task is not left blocked. When the GUI builder option is off, every
+					// request fails with the same fixed code.
 					case EGuiCmds.GUIBEvent:
 						args = (CController.GUIBEventArgs)cmdQue.Param1;
 						bool guiEnabled = AppMain.Controller.IsOptionEnabled(CController.EOptions.GUIBuilder);
