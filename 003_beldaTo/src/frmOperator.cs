@@ -529,6 +529,7 @@ namespace beldaTo
                 break;
 
             case CController.EControllerEvent.EStopOff:
+                UpdateStatusBar();
                 break;
 
             case CController.EControllerEvent.ForceLowPowerChange:
@@ -1258,7 +1259,7 @@ namespace beldaTo
 			{
 				return;
 			}
-			else if (AppMain.VisionGuide.Enabled && AppMain.Project.OprWinSettings.DisplayVision)
+			else if (AppMain.VisionGuide.Enabled && AppMain.VisionGuide.NetworkCameras.Count > 0 && AppMain.Project.OprWinSettings.DisplayVision)
             {
                 display = true;
             }

@@ -350,6 +350,66 @@ namespace Windows003Tests
 		}
 
 		[Fact]
+		public void OperatorWindowShowsEStopOffOnceReleased()
+		{
+			BuildProject(Looping);
+			// E-stop on, then off, each delivered as the controller's event; the label follows.
+			int step = 0;
+			DateTime end = DateTime.Now.AddSeconds(10);
+			m_onModal = f =>
+			{
+				if (f.GetType().Name != "frmOperator")
+					return false;
+				Label estop = (Label)Field(f, "lblEstop");
+				if (step == 0 || (step == 1 && estop.Text == beldaNor.CCaptions.GetCaption(1573)))
+				{
+					m_app.Controller.EstopOn = step++ == 0;
+					m_app.CmdQue.AddCmd(CGuiCmdQue.EGuiCmds.ControllerEvent, new CController.ControllerEventArgs
+						{ EventID = m_app.Controller.EstopOn ? CController.EControllerEvent.EStopOn : CController.EControllerEvent.EStopOff });
+				}
+				else if ((step == 2 && estop.Text == beldaNor.CCaptions.GetCaption(1574) && estop.ForeColor == System.Drawing.Color.Green) || DateTime.Now > end)
+				{
+					step += step == 2 && DateTime.Now <= end ? 1 : 0;
+					f.BeginInvoke((Action)(() => f.Close()));
+					end = DateTime.MaxValue;
+				}
+				return true;
+			};
+			m_app.OperatorWindow.ShowDialog();
+			Assert.Equal(3, step);
+		}
+
+		[Fact]
+		public void OperatorWindowWithVisionButNoCameraGivesTheOutputTheWidth()
+		{
+			BuildProject(Looping);
+			// Vision on and shown in the operator window, but no camera: no picture, so a resize
+			// lays the output box over the whole width.
+			m_app.VisionGuide.Enabled = true;
+			m_app.Project.OprWinSettings.DisplayVision = true;
+			Assert.Equal(0, m_app.VisionGuide.NetworkCameras.Count);
+			bool? hidden = null;
+			int width = 0, client = -1;
+			m_onModal = f =>
+			{
+				if (f.GetType().Name != "frmOperator")
+					return false;
+				if (hidden == null && f.Visible)
+				{
+					f.Width += 40;
+					hidden = !((Control)Field(f, "picVision")).Visible;
+					width = ((Control)Field(f, "txtRun")).Width;
+					client = f.ClientSize.Width;
+					f.BeginInvoke((Action)(() => f.Close()));
+				}
+				return true;
+			};
+			m_app.OperatorWindow.ShowDialog();
+			Assert.True(hidden);
+			Assert.Equal(client, width);
+		}
+
+		[Fact]
 		public void TaskManagerListsAndHaltsTheRunningTasks()
 		{
 			BuildProject(Looping);
