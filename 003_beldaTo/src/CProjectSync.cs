@@ -222,6 +222,7 @@ namespace beldaTo
 			if (needsUpdate)
 			{
 				status = AppMain.Controller.CloseProject();
+				bool projectClosed = status == 0;
 				if (status == 0)
 				{
 					foreach (CPointFile pointFile_loopVariable in AppMain.Project.PointFiles)
@@ -237,12 +238,17 @@ namespace beldaTo
 					}
 				}
 
-				if (status == 0)
+				// The project is opened again even after a failed send, whose error is returned then.
+				if (projectClosed)
 				{
-					status = AppMain.Controller.OpenProject();
-					if (status == 0)
+					int openStatus = AppMain.Controller.OpenProject();
+					if (openStatus == 0)
 					{
 						AppMain.RobotManager.ReloadPointFile(null);
+					}
+					if (status == 0)
+					{
+						status = openStatus;
 					}
 				}
 			}
@@ -332,13 +338,15 @@ namespace beldaTo
 			string fileName = null;
 			string srcName = null;
 			bool changedMode = false;
+			bool projectClosed = false;
 
 			if (pointFile.SendToController)
 			{
 				if (closeAndOpenProject)
 				{
 					// When the project is closed here and the controller is in Auto, it is moved
-					// to Program first and put back to Auto only when the whole sequence worked.
+					// to Program first and put back to Auto once the project is opened again, even
+					// after a failed send.
 					if (AppMain.Controller.OperationMode == CController.EOperationMode.Auto)
 					{
 						changedMode = true;
@@ -347,6 +355,7 @@ namespace beldaTo
 					if (status == 0)
 					{
 						status = AppMain.Controller.CloseProject();
+						projectClosed = status == 0;
 					}
 				}
 
@@ -366,16 +375,21 @@ namespace beldaTo
 						status = SendFileToController(fileName, AppMain.Project.ProjectDir + fileName, srcName);
 					}
 				}
-				if (status == 0 && closeAndOpenProject)
+				// The send's error, if any, is the one returned and shown.
+				if (projectClosed)
 				{
-					status = AppMain.Controller.OpenProject();
-					if (status == 0)
+					int openStatus = AppMain.Controller.OpenProject();
+					if (openStatus == 0)
 					{
 						AppMain.RobotManager.ReloadPointFile(pointFile.FileName);
 						if (changedMode)
 						{
-							status = AppMain.Controller.SetOperationMode(CController.EOperationMode.Auto);
+							openStatus = AppMain.Controller.SetOperationMode(CController.EOperationMode.Auto);
 						}
+					}
+					if (status == 0)
+					{
+						status = openStatus;
 					}
 				}
 			}

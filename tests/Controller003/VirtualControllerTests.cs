@@ -107,6 +107,35 @@ namespace Controller003Tests
 			}
 		}
 
+		// A flagged point file whose send fails (gone from disk): the controller's project is open again afterwards, sent alone
+		// in Auto mode also with Auto put back.
+		[Fact]
+		public void FailedPointFileSendReopensControllerProject()
+		{
+			Assert.True(m_p.App.Project.Build(false));
+			CPointFile points = m_p.App.Project.PointFiles[0];
+			string path = Path.Combine(m_p.Dir, "Cell", "Points.pts");
+			File.Move(path, path + ".away");
+			try
+			{
+				points.SendToController = true;
+				Assert.NotEqual(0, m_p.App.ProjectSync.UpdateAllPointFiles());
+				Assert.Equal(0, m_p.App.Controller.SpelIF.SpelIsProjectOpened(out bool open));
+				Assert.True(open);
+				Assert.Equal(0, m_p.App.Controller.SetOperationMode(CController.EOperationMode.Auto));
+				Assert.NotEqual(0, m_p.App.ProjectSync.UpdatePointFile(points, true));
+				Assert.Equal(0, m_p.App.Controller.SpelIF.SpelIsProjectOpened(out open));
+				Assert.True(open);
+				Assert.Equal(CController.EOperationMode.Auto, m_p.App.Controller.OperationMode);
+			}
+			finally
+			{
+				File.Move(path + ".away", path);
+				points.SendToController = false;
+				m_p.App.Controller.SetOperationMode(CController.EOperationMode.Program);
+			}
+		}
+
 		// A controller that gives no firmware version: the version check refuses it instead of throwing.
 		[Fact]
 		public void ControllerWithoutVersionIsRefused()
