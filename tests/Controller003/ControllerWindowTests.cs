@@ -534,5 +534,28 @@ namespace Controller003Tests
 				f.Close();
 			}
 		}
+
+		// A single-target command opened while no point is defined: the dialog loads with nothing preselected.
+		[Fact]
+		public void TGoCommandWithNoPointsDefinedLoads()
+		{
+			Type cmd = typeof(ecCore).Assembly.GetType("beldaTo.frmExecMotionCmd+EMotionCmd");
+			beldaNor.ecPointEditor points = new beldaNor.ecPointEditor();
+			Form pointsWindow = new Form();
+			pointsWindow.Controls.Add(points);
+			pointsWindow.Show();
+			Form f = ConnectedProgram.Window("frmExecMotionCmd", ("AppMain", m_p.App), ("PointEditor", points), ("CmdToExec", Enum.Parse(cmd, "TGo")));
+			f.Show();
+			try
+			{
+				Assert.Equal("TGo", ConnectedProgram.Field<Control>(f, "lblCmd").Text);
+				Assert.Equal(-1, ConnectedProgram.Field<ComboBox>(f, "cmbParam1").SelectedIndex);
+			}
+			finally
+			{
+				f.Close();
+				pointsWindow.Close();
+			}
+		}
 	}
 }
