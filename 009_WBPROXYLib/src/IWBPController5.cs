@@ -8,8 +8,9 @@ namespace WBPROXYLib
 	/// Dual, dispatchable, hidden COM interface that extends IWBPController4. For a ComImport
 	/// interface the runtime builds the vtable from this declaration alone, in order; inherited
 	/// members get no slots, so those of IWBPController4 are declared again here, first. Inserting,
-	/// removing or reordering members here shifts every later slot and calls the wrong native method. New members belong at the end only. The Guid
-	/// must match the registered interface, or the QueryInterface cast fails.
+	/// removing or reordering members here shifts every later slot and calls the wrong native
+	/// method. New members belong at the end only. The Guid must match the registered interface,
+	/// or the QueryInterface cast fails.
 	/// </summary>
 	[ComImport, Guid("E0E304EC-C371-4A42-8A28-1684F876C186"), TypeLibType((short)0x1050)]
 	public interface IWBPController5 : IWBPController4
